@@ -1,0 +1,37 @@
+using System;
+
+[Serializable]
+public class BotonRojo : UnityEngine.MonoBehaviour
+{
+	public UnityEngine.Animator animador;
+
+	public UnityEngine.GameObject[] objeto_a_destruir;
+
+	public BotonRojo()
+	{
+	}
+
+	public virtual void Start()
+	{
+	}
+
+	public virtual void Update()
+	{
+	}
+
+	public virtual void OnTriggerEnter2D(UnityEngine.Collider2D other)
+	{
+		for (int index = 0; index < this.objeto_a_destruir.Length; index++)
+		{
+			if (other.gameObject)
+			{
+				this.animador.enabled = true;
+				this.objeto_a_destruir[index].SetActive(false);
+			}
+		}
+	}
+
+	public virtual void Main()
+	{
+	}
+}

@@ -1,0 +1,103 @@
+using System;
+using UnityEngine;
+using Boo.Lang;
+
+[Serializable]
+public class Casa07Mujer : MonoBehaviour {
+	
+	public ScriptCargarJuego ScriptCargarJuego;
+	public Touches Touches;
+	public GameObject direccionales;
+	public ScriptMovimiento ScriptMovimiento;
+	public Vidas Vidas;
+	public BotonEscape BotonEscape;
+	public Texture2D background_text;
+	public GUIStyle estilo_letras;
+	public string nombre_persona;
+	public string mensaje_linea_2;
+	public string mensaje_linea_3;
+	public int num_mensaje = 1;
+	public bool puede_hablar;
+		
+	public virtual void Start() {
+		InvokeRepeating("BuscarScripts", 0, 0);
+	}
+	
+	public virtual void Update() {
+		var espanol = true;
+		if(ScriptCargarJuego != null) {
+			if(!ScriptCargarJuego.ingles && num_mensaje == 1) {
+				nombre_persona = string.Empty;
+				mensaje_linea_2 = "Mi esposo se enlistó en el ejercito del rey y me tiene";
+				mensaje_linea_3 = "preocupada, ojalá regrese pronto sano y salvo.";
+			}
+		
+			if(ScriptCargarJuego.ingles == espanol && num_mensaje == 1) {
+				nombre_persona = string.Empty;
+				mensaje_linea_2 = "My husband enlisted in the army of the King and has me";
+				mensaje_linea_3 = "worried, hopefully back soon safe and sound.";
+			}	
+		}
+		
+		if(num_mensaje > 1) {
+			num_mensaje = 1;
+			Touches.touches_visibles = true;
+			direccionales.SetActive(true);
+			if(ScriptMovimiento != null) {
+				ScriptMovimiento.canaccion = false;
+				ScriptMovimiento.accion_leido = true;
+				Vidas.visible = true;
+				BotonEscape.visible = true;
+			}
+		}
+		
+		if(ScriptMovimiento != null) {
+			for(var i = 0; i < Input.touchCount; i++) {
+				if(Input.GetTouch(i).phase == TouchPhase.Began && ScriptMovimiento.canaccion == espanol) {
+					num_mensaje++;
+				}
+			}
+		}
+	}
+	
+	public virtual void OnGUI() {
+		estilo_letras.fontSize = (int)(Screen.width * 0.1f / 2.5f);
+		estilo_letras.padding.left = (int)(Screen.width * 0.2f);
+		estilo_letras.normal.background = background_text;
+		estilo_letras.alignment = TextAnchor.MiddleLeft;
+		
+		var espanol = true;
+		if(ScriptMovimiento != null && ScriptMovimiento.canaccion == espanol && puede_hablar == espanol) {
+			Touches.touches_visibles = false;
+			direccionales.SetActive(false);
+			Vidas.visible = false;
+			BotonEscape.visible = false;
+			GUILayout.BeginArea (new Rect (0, Screen.height * 0.7f, Screen.width, Screen.height * 0.3f));
+			GUILayout.Label(nombre_persona + "\n" + mensaje_linea_2 + "\n" + mensaje_linea_3, estilo_letras, GUILayout.Width(Screen.width), GUILayout.Height(Screen.height * 0.3f));
+			GUILayout.EndArea();
+		}
+	}
+	
+	public virtual void OnTriggerEnter2D(Collider2D colision) {
+		if(colision.gameObject.tag == "Player") {
+			ScriptMovimiento = (ScriptMovimiento)colision.gameObject.GetComponent("ScriptMovimiento");
+			Vidas = (Vidas)colision.gameObject.GetComponent("Vidas");
+			BotonEscape = (BotonEscape)colision.gameObject.GetComponent("BotonEscape");
+			puede_hablar = true;
+		}
+	}
+
+	public virtual void OnTriggerExit2D(Collider2D other) {
+		if(other.gameObject.tag == "Player") {
+			ScriptMovimiento = null;
+			puede_hablar = false;
+			num_mensaje = 1;
+		}
+	}
+	
+	public virtual void BuscarScripts() {
+		if(!Touches) Touches = GameObject.FindGameObjectWithTag("Touches").GetComponent<Touches>();
+		if(!ScriptCargarJuego) ScriptCargarJuego = GameObject.FindGameObjectWithTag("SaveLoadGame").GetComponent<ScriptCargarJuego>();
+		if(!direccionales) direccionales = GameObject.FindGameObjectWithTag("Direccionales");
+	}
+}

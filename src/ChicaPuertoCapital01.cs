@@ -1,0 +1,124 @@
+using System;
+using UnityEngine;
+[Serializable]
+public class ChicaPuertoCapital01 : MonoBehaviour
+{
+	public ScriptCargarJuego ScriptCargarJuego;
+	public Touches Touches;
+	public GameObject direccionales;
+	public ScriptMovimiento ScriptMovimiento;
+	public Vidas Vidas;
+	public BotonEscape BotonEscape;
+	public Texture2D background_text;
+	public GUIStyle estilo_letras;
+	public string nombre_persona;
+	public string mensaje_linea_2;
+	public string mensaje_linea_3;
+	public int num_mensaje = 1;
+	public bool puede_hablar;
+	public virtual void  Start ()
+	{
+		InvokeRepeating("BuscarScripts", 0, 0);
+	}
+
+	public virtual void  Update ()
+	{
+		bool x = true;
+		if (ScriptCargarJuego)
+		{
+			if (!ScriptCargarJuego.ingles && num_mensaje == 1)
+			{
+				//Texto en Español
+				nombre_persona = "";
+				mensaje_linea_2 = "Lo siento, el envío de objetos o dinero hacia Tierra";
+				mensaje_linea_3 = "Occidental ha sido suspendido hasta nueva orden del Rey.";
+			}
+			if (ScriptCargarJuego.ingles == x && num_mensaje == 1)
+			{
+				//Texto en Inglés
+				nombre_persona = "";
+				mensaje_linea_2 = "Sorry, sending objects or money towards Western Land";
+				mensaje_linea_3 = "has been suspended until further order of the King.";
+			}
+		}
+		//Fin del dialogo
+		if (num_mensaje > 1)
+		{
+			num_mensaje = 1;
+			Touches.touches_visibles = true;
+			direccionales.SetActive(true);
+			if (ScriptMovimiento)
+			{
+				ScriptMovimiento.canaccion = false;
+				ScriptMovimiento.accion_leido = true;	
+				Vidas.visible = true;
+				BotonEscape.visible = true;
+			}
+		}
+		//Avanzar en el Diálogo por cada toque en la pantalla
+		if (ScriptMovimiento)
+		{
+			for (int i = 0; i < Input.touchCount; i++)
+			{
+				if (Input.GetTouch(i).phase == TouchPhase.Began)
+				{
+					if (ScriptMovimiento.canaccion == x)
+						num_mensaje++;
+				}
+			}
+		}
+	}
+
+	public virtual void  OnGUI ()
+	{
+		bool x = true;
+		estilo_letras.fontSize = (int) (Screen.width * 0.1f / 2.5f);
+		estilo_letras.padding.left = (int) (Screen.width * 0.19f);
+		estilo_letras.normal.background = background_text;
+		estilo_letras.alignment = TextAnchor.MiddleLeft;
+		if (ScriptMovimiento)
+		{
+			if (ScriptMovimiento.canaccion == x && puede_hablar == x)
+			{
+				Touches.touches_visibles = false;
+				direccionales.SetActive(false);
+				Vidas.visible = false;
+				BotonEscape.visible = false;
+				GUILayout.BeginArea(new Rect(0, Screen.height * 0.7f, Screen.width, Screen.height * 0.3f));
+				GUILayout.Label(nombre_persona + "\n" + mensaje_linea_2 + "\n" + mensaje_linea_3, estilo_letras, GUILayout.Width(Screen.width), GUILayout.Height(Screen.height * 0.3f));
+				GUILayout.EndArea();
+			}
+		}
+	}
+
+	public virtual void  OnTriggerEnter2D (Collider2D colision)
+	{
+		if (colision.gameObject.tag == "Player")
+		{
+			ScriptMovimiento = (ScriptMovimiento) colision.gameObject.GetComponent("ScriptMovimiento");
+			Vidas = (Vidas) colision.gameObject.GetComponent("Vidas");
+			BotonEscape = (BotonEscape) colision.gameObject.GetComponent("BotonEscape");
+			puede_hablar = true;
+		}
+	}
+
+	public virtual void  OnTriggerExit2D (Collider2D other)
+	{
+		if (other.gameObject.tag == "Player")
+		{
+			ScriptMovimiento = null;
+			puede_hablar = false;
+			num_mensaje = 1;
+		}
+	}
+
+	public virtual void  BuscarScripts ()
+	{
+		if (!Touches)
+			Touches = (Touches) GameObject.FindGameObjectWithTag("Touches").GetComponent("Touches");
+		if (!ScriptCargarJuego)
+			ScriptCargarJuego = (ScriptCargarJuego) GameObject.FindGameObjectWithTag("SaveLoadGame").GetComponent("ScriptCargarJuego");
+		if (!direccionales)
+			direccionales = GameObject.FindGameObjectWithTag("Direccionales");
+	}
+}

@@ -1,0 +1,135 @@
+using UnityEngine;
+[System.Serializable]
+public class ErmitanoAccion02 : MonoBehaviour
+{
+	public ScriptCargarJuego ScriptCargarJuego;
+	public Touches Touches;
+	public GameObject direccionales;
+	public ScriptMovimiento ScriptMovimiento;
+	public Vidas Vidas;
+	public BotonEscape BotonEscape;
+	public Texture2D cara_abel_normal;
+	public Texture2D background_text;
+	public GUIStyle estilo_letras;
+	public GUIStyle fondo_boxes;
+	public string nombre_persona;
+	public string mensaje_linea_2;
+	public string mensaje_linea_3;
+	public int num_mensaje;
+	public bool puede_hablar;
+	
+	public ErmitanoAccion02()
+	{
+		this.num_mensaje = 1;
+	}
+	
+	public virtual void  Start()
+	{
+		InvokeRepeating("BuscarScripts", 0, 0);
+	}
+	
+	public virtual void  Update()
+	{
+		bool x = true;
+		if (ScriptCargarJuego) {
+			if (!ScriptCargarJuego.ingles) {
+				if (num_mensaje == 1) {
+					fondo_boxes.normal.background = cara_abel_normal;
+					nombre_persona = "Abel : ";
+					mensaje_linea_2 = "La última pista nos lleva al DESIERTO DESESPERANZADOR, ";
+					mensaje_linea_3 = "deberías ir a investigar por ahí.";
+				}
+				if (num_mensaje == 2) {
+					fondo_boxes.normal.background = cara_abel_normal;
+					nombre_persona = "Abel : ";
+					mensaje_linea_2 = "Yo seguiré buscando información acerca del paradero de ";
+					mensaje_linea_3 = "los hechiceros y de Drawde.";
+				}
+			}
+			if (ScriptCargarJuego.ingles == x) {
+				if (num_mensaje == 1) {
+					fondo_boxes.normal.background = cara_abel_normal;
+					nombre_persona = "Abel : ";
+					mensaje_linea_2 = "The last clue leads to the HOPELESSNESS DESERT, you ";
+					mensaje_linea_3 = "should go to investigate there.";
+				}
+				if (num_mensaje == 2) {
+					fondo_boxes.normal.background = cara_abel_normal;
+					nombre_persona = "Abel : ";
+					mensaje_linea_2 = "I will continue looking for information about the";
+					mensaje_linea_3 = "whereabouts of the sorcerers and Drawde.";
+				}
+			}
+		}
+		if (num_mensaje > 2) {
+			num_mensaje = 1;
+			Touches.touches_visibles = true;
+			direccionales.SetActive(true);
+			if (ScriptMovimiento) {
+				ScriptMovimiento.canaccion = false;
+				ScriptMovimiento.accion_leido = true;
+				Vidas.visible = true;
+				BotonEscape.visible = true;
+			}
+		}
+		if (ScriptMovimiento) {
+			for (int i = 0; i < Input.touchCount; ++i) {
+				if (Input.GetTouch(i).phase == TouchPhase.Began && ScriptMovimiento.canaccion == x) {
+					num_mensaje++;
+				}
+			}
+		}
+	}
+	
+	public virtual void  OnGUI()
+	{
+		bool b = true;
+		estilo_letras.normal.background = background_text;
+		estilo_letras.fontSize = (int)(Screen.width * 0.1f / 2.5f);
+		estilo_letras.padding.left = (int)(Screen.width * 0.2f);
+		if (ScriptMovimiento && ScriptMovimiento.canaccion == b && puede_hablar == b) {
+			Touches.touches_visibles = false;
+			direccionales.SetActive(false);
+			Vidas.visible = false;
+			BotonEscape.visible = false;
+			GUILayout.BeginArea(new Rect(0, Screen.height * 0.7f, Screen.width, Screen.height * 0.3f));
+			GUILayout.Label(nombre_persona + "\n" + mensaje_linea_2 + "\n" + mensaje_linea_3, estilo_letras, GUILayout.Width(Screen.width), GUILayout.Height(Screen.height * 0.3f));
+			GUILayout.EndArea();
+			GUILayout.BeginArea(new Rect(0, Screen.height * 0.7f, Screen.width, Screen.height * 0.3f));
+			GUILayout.Box(string.Empty, fondo_boxes, GUILayout.Width(Screen.width * 0.19f), GUILayout.Height(Screen.width * 0.19f));
+			GUILayout.EndArea();
+		}
+	}
+	
+	public virtual void  OnTriggerEnter2D(Collider2D colision)
+	{
+		if (colision.gameObject.tag == "Player") {
+			ScriptMovimiento = (ScriptMovimiento)colision.gameObject.GetComponent("ScriptMovimiento");
+			Vidas = (Vidas)colision.gameObject.GetComponent("Vidas");
+			BotonEscape = (BotonEscape)colision.gameObject.GetComponent("BotonEscape");
+			puede_hablar = true;
+		}
+	}
+	
+	public virtual void  OnTriggerExit2D(Collider2D other)
+	{
+		if (other.gameObject.tag == "Player") {
+			ScriptMovimiento = null;
+			puede_hablar = false;
+			num_mensaje = 1;
+		}
+	}
+	
+	public virtual void  BuscarScripts()
+	{
+		if (!Touches) {
+			Touches = (Touches)GameObject.FindGameObjectWithTag("Touches").GetComponent("Touches");
+		}
+		if (!ScriptCargarJuego) {
+			ScriptCargarJuego = (ScriptCargarJuego)GameObject.FindGameObjectWithTag("SaveLoadGame").GetComponent("ScriptCargarJuego");
+		}
+		if (!direccionales) {
+			direccionales = GameObject.FindGameObjectWithTag("Direccionales");
+		}
+	}
+}

@@ -1,0 +1,135 @@
+using UnityEngine;
+
+[System.Serializable]
+public class Guerrero_Amil_Accion01 : MonoBehaviour
+{
+	public ScriptCargarJuego ScriptCargarJuego;
+	public Touches Touches;
+	public GameObject direccionales;
+	public ScriptMovimiento ScriptMovimiento;
+	public Vidas Vidas;
+	public BotonEscape BotonEscape;
+
+	public Texture2D background_text;
+	public GUIStyle estilo_letras;
+	public GUIStyle fondo_boxes;
+
+	public string nombre_persona;
+	public string mensaje_linea_2;
+	public string mensaje_linea_3;
+	public int num_mensaje = 1;
+	public bool puede_hablar;
+
+	// Use this for initialization
+	void Start ()
+	{
+		InvokeRepeating("BuscarScripts",0,0);
+	}
+	
+	// Update is called once per frame
+	void Update ()
+	{
+		if(num_mensaje == 1 && ScriptCargarJuego)
+		{
+			if(!ScriptCargarJuego.ingles)
+			{
+				fondo_boxes.normal.background = null;
+				nombre_persona = "Guerrero : ";
+				mensaje_linea_2 = "Escuché que en esta aldea necesitaban un héroe. Yo podría";
+				mensaje_linea_3 = "ayudarlos, por una pequeña paga claro está. ¡¡¡Jajaja!!!.";
+			}
+
+			if(ScriptCargarJuego.ingles == true)
+			{
+				fondo_boxes.normal.background = null;
+				nombre_persona = "Warrior : ";
+				mensaje_linea_2 = "I heard that in this village needed a hero. I could help ";
+				mensaje_linea_3 = "you, for a small pay... indeed. Hahaha!!!";
+			}
+		}
+		
+		if(num_mensaje > 1)
+		{
+			num_mensaje = 1;
+			Touches.touches_visibles = true;
+			direccionales.SetActive(true);
+			if(ScriptMovimiento)
+			{
+				ScriptMovimiento.canaccion = false;
+				ScriptMovimiento.accion_leido = true;
+				Vidas.visible = true;
+				BotonEscape.visible = true;
+			}
+			
+		}
+		
+		if(ScriptMovimiento)
+			for (int i = 0; i < Input.touchCount; ++i)
+		{
+			if(Input.GetTouch(i).phase == TouchPhase.Began)
+			{
+				if(ScriptMovimiento.canaccion == true)
+				{
+					num_mensaje++;
+				}
+			}
+		}
+		
+	}
+	
+	void OnGUI()
+	{
+		estilo_letras.normal.background = background_text;
+		estilo_letras.fontSize = (int)(Screen.width * 0.1f / 2.5f);
+		estilo_letras.padding.left = (int)(Screen.width * 0.2f);
+		
+		if (ScriptMovimiento)
+			if(ScriptMovimiento.canaccion == true && puede_hablar == true)
+		{
+			Touches.touches_visibles = false;
+			direccionales.SetActive(false);
+			Vidas.visible = false;
+			BotonEscape.visible = false;
+			
+			
+			GUILayout.BeginArea(new Rect(0, Screen.height * 0.7f, Screen.width, Screen.height * 0.3f));
+			GUILayout.Label(nombre_persona + "\n" + mensaje_linea_2 + "\n" + mensaje_linea_3, estilo_letras, GUILayout.Width(Screen.width), GUILayout.Height(Screen.height * 0.3f));
+			GUILayout.EndArea();
+			
+			GUILayout.BeginArea(new Rect(0, Screen.height * 0.7f, Screen.width, Screen.height * 0.3f));
+			GUILayout.Box(string.Empty, fondo_boxes, GUILayout.Width(Screen.width * 0.19f), GUILayout.Height(Screen.width * 0.19f));
+			GUILayout.EndArea();
+
+		}
+	}
+	
+	void OnTriggerEnter2D(Collider2D colision)
+	{
+		if(colision.gameObject.tag == "Player")
+		{
+			ScriptMovimiento = (ScriptMovimiento)colision.gameObject.GetComponent("ScriptMovimiento");
+			Vidas = (Vidas)colision.gameObject.GetComponent("Vidas");
+			BotonEscape = (BotonEscape)colision.gameObject.GetComponent("BotonEscape");
+			puede_hablar = true;
+		}
+	}
+	
+	void OnTriggerExit2D(Collider2D other)
+	{
+		if(other.gameObject.tag == "Player")
+		{
+			ScriptMovimiento = null;
+			puede_hablar = false;
+			num_mensaje = 1;
+		}
+	}
+	
+	
+	void BuscarScripts()
+	{
+		if(!Touches)	Touches = (Touches)GameObject.FindGameObjectWithTag("Touches").GetComponent("Touches");
+		if(!ScriptCargarJuego)	ScriptCargarJuego = (ScriptCargarJuego)GameObject.FindGameObjectWithTag("SaveLoadGame").GetComponent("ScriptCargarJuego");
+		
+		if(!direccionales)	direccionales = GameObject.FindGameObjectWithTag("Direccionales");
+	}
+}

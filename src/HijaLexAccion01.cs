@@ -1,0 +1,131 @@
+using UnityEngine;
+
+[System.Serializable]
+public class HijaLexAccion01 : MonoBehaviour
+{
+	public ScriptCargarJuego ScriptCargarJuego;
+	public Touches Touches;
+	public GameObject direccionales;
+	public ScriptMovimiento ScriptMovimiento;
+	public Vidas Vidas;
+	public BotonEscape BotonEscape;
+
+	public Texture2D background_text;
+	public GUIStyle estilo_letras;
+
+	public string nombre_persona;
+	public string mensaje_linea_2;
+	public string mensaje_linea_3;
+	public int num_mensaje = 1;
+	public bool puede_hablar;
+
+	// Use this for initialization
+	void Start ()
+	{
+		InvokeRepeating("BuscarScripts",0,0);
+	}
+
+	// Update is called once per frame
+	void Update ()
+	{
+		if (ScriptCargarJuego)
+		{
+			if(!ScriptCargarJuego.ingles && num_mensaje == 1)
+			{
+				nombre_persona = "Sophie : ";
+				mensaje_linea_2 = "Me encantan mis conejitos de felpa, son tan felices";
+				mensaje_linea_3 = "como mi papá y yo...";
+			}
+			
+			if(ScriptCargarJuego.ingles == true && num_mensaje == 1)
+			{
+				nombre_persona = "Sophie : ";
+				mensaje_linea_2 = "I love my plush bunnies, are so happy as my dad and I...\t";
+				mensaje_linea_3 = string.Empty;
+			}
+		}
+		
+		if(num_mensaje > 1)
+		{
+			num_mensaje = 1;
+			Touches.touches_visibles = true;
+			direccionales.SetActive(true);
+			if(ScriptMovimiento)
+			{
+				ScriptMovimiento.canaccion = false;
+				ScriptMovimiento.accion_leido = true;
+				Vidas.visible = true;
+				BotonEscape.visible = true;
+			}
+			
+		}
+		
+		if(ScriptMovimiento)
+			for (int i = 0; i < Input.touchCount; ++i)
+		{
+			if(Input.GetTouch(i).phase == TouchPhase.Began)
+			{
+				if(ScriptMovimiento.canaccion == true)
+				{
+					num_mensaje++;
+				}
+			}
+		}
+		
+	}
+	
+	void OnGUI()
+	{
+		estilo_letras.fontSize = (int)(Screen.width * 0.1f / 2.5f);
+
+		estilo_letras.padding.left = (int)(Screen.width * 0.2f);
+
+		estilo_letras.normal.background = background_text;
+
+		estilo_letras.alignment = TextAnchor.MiddleLeft;
+		
+		if (ScriptMovimiento)
+			if(ScriptMovimiento.canaccion == true && puede_hablar == true)
+		{
+			Touches.touches_visibles = false;
+			direccionales.SetActive(false);
+			Vidas.visible = false;
+			BotonEscape.visible = false;
+			
+			
+			GUILayout.BeginArea(new Rect(0, Screen.height * 0.7f, Screen.width, Screen.height * 0.3f));
+			GUILayout.Label(nombre_persona + "\n" + mensaje_linea_2 + "\n" + mensaje_linea_3, estilo_letras, GUILayout.Width(Screen.width), GUILayout.Height(Screen.height * 0.3f));
+			GUILayout.EndArea();
+		}
+	}
+
+	void OnTriggerEnter2D(Collider2D colision)
+	{
+		if(colision.gameObject.tag == "Player")
+		{
+			ScriptMovimiento = (ScriptMovimiento)colision.gameObject.GetComponent("ScriptMovimiento");
+			Vidas = (Vidas)colision.gameObject.GetComponent("Vidas");
+			BotonEscape = (BotonEscape)colision.gameObject.GetComponent("BotonEscape");
+			puede_hablar = true;
+		}
+	}
+
+	void OnTriggerExit2D(Collider2D other)
+	{
+		if(other.gameObject.tag == "Player")
+		{
+			ScriptMovimiento = null;
+			puede_hablar = false;
+			num_mensaje = 1;
+		}
+	}
+
+	
+	void BuscarScripts()
+	{
+		if(!Touches)	Touches = (Touches)GameObject.FindGameObjectWithTag("Touches").GetComponent("Touches");
+		if(!ScriptCargarJuego)	ScriptCargarJuego = (ScriptCargarJuego)GameObject.FindGameObjectWithTag("SaveLoadGame").GetComponent("ScriptCargarJuego");
+		
+		if(!direccionales)	direccionales = GameObject.FindGameObjectWithTag("Direccionales");
+	}
+}

@@ -1,0 +1,131 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class LetreroCuevaOlvido : MonoBehaviour
+{
+	public ScriptCargarJuego ScriptCargarJuego;
+	public Touches Touches;
+	public GameObject direccionales; // GameObject de los controles direccionales de movimiento del personaje
+	public ScriptMovimiento ScriptMovimiento;
+	public Vidas Vidas;
+	public BotonEscape BotonEscape;
+	public Texture2D background_text;
+	public GUIStyle estilo_letras;
+	public string nombre_persona;
+	public string mensaje_linea_2;
+	public string mensaje_linea_3;
+	
+	public int num_mensaje = 1;
+	public bool puede_hablar = false;
+	
+	// Al iniciar el juego...
+	public virtual void Start()
+	{
+		InvokeRepeating("BuscarScripts",0,0); // Buscar Scripts que necesites
+	}
+
+	// Update is called once per frame
+	public virtual void Update()
+	{
+		if(ScriptCargarJuego)
+		{
+			if(!ScriptCargarJuego.ingles && num_mensaje == 1)
+			{
+				nombre_persona = "Aviso : ";
+				mensaje_linea_2 = "Cueva del Olvido";
+				mensaje_linea_3 = "Que los cadáveres sean tu advertencia para no entrar.";
+			}
+			
+			if(ScriptCargarJuego.ingles)
+			{
+				if(num_mensaje == 1)
+				{
+					nombre_persona = "Warning :";
+					mensaje_linea_2 = "Oblivion Cave";
+					mensaje_linea_3 = "That the corpses be your warning to not enter.";
+				}
+			}
+		}
+		
+		if(num_mensaje > 1)
+		{
+			num_mensaje = 1;
+			Touches.touches_visibles = true;
+			direccionales.SetActive(true);
+			
+			if(ScriptMovimiento)
+			{
+				ScriptMovimiento.canaccion = false;
+				ScriptMovimiento.accion_leido = true;
+				Vidas.visible = true;
+				BotonEscape.visible = true;
+			}
+		}
+		
+		if(ScriptMovimiento)
+		{
+			for(int i = 0; i < Input.touchCount; i++)
+			{
+				if(Input.GetTouch(i).phase == TouchPhase.Began && ScriptMovimiento.canaccion == true)
+					num_mensaje += 1; // Añadir 1 al Numero de mensajes
+			}
+		}
+	}
+	
+	public virtual void OnGUI()
+	{
+		estilo_letras.normal.background = background_text;
+		estilo_letras.fontSize = (int)(Screen.width * 0.1f / 2.5f);
+		estilo_letras.padding.left = (int)(Screen.width * 0.2f);
+		estilo_letras.alignment = TextAnchor.UpperLeft;
+
+		if(ScriptMovimiento && ScriptMovimiento.canaccion == true && puede_hablar == true)
+		{
+			Touches.touches_visibles = false;
+			direccionales.SetActive(false);
+			Vidas.visible = false;
+			BotonEscape.visible = false;		
+			GUILayout.BeginArea (new Rect (0, Screen.height*0.7f, Screen.width, Screen.height*0.3f));
+			GUILayout.Label(nombre_persona+"\n"+mensaje_linea_2+"\n"+mensaje_linea_3, estilo_letras, GUILayout.Width(Screen.width), GUILayout.Height(Screen.height*0.3f));
+			GUILayout.EndArea();
+		}
+	}
+	
+	public virtual void OnTriggerEnter2D(Collider2D colision)
+	{
+		if(colision.gameObject.tag == "Player")
+		{
+			ScriptMovimiento = (ScriptMovimiento)colision.gameObject.GetComponent("ScriptMovimiento");
+			Vidas = (Vidas)colision.gameObject.GetComponent("Vidas");
+			BotonEscape = (BotonEscape)colision.gameObject.GetComponent("BotonEscape");
+			puede_hablar = true;
+		}
+
+	}
+					
+	public virtual void OnTriggerExit2D(Collider2D other)
+	{		
+		if(other.gameObject.tag == "Player")
+		{
+			ScriptMovimiento = null;
+			puede_hablar = false;
+			num_mensaje = 1;
+		}
+	}
+	
+	// Funcion Iniciar al inicio del programa
+	public virtual void BuscarScripts()
+	{
+		// Buscando Scripts
+		if(!Touches)
+			Touches = (Touches) GameObject.FindGameObjectWithTag("Touches").GetComponent("Touches");
+		
+		// Buscando el script que guarda el idioma
+		if(!ScriptCargarJuego)
+			ScriptCargarJuego = (ScriptCargarJuego) GameObject.FindGameObjectWithTag("SaveLoadGame").GetComponent("ScriptCargarJuego");
+		
+		if(!direccionales)
+			direccionales = GameObject.FindGameObjectWithTag("Direccionales");
+	}
+}

@@ -1,0 +1,124 @@
+using UnityEngine;
+
+public class Niño5_bibliotecaAccion : MonoBehaviour {
+
+	public ScriptCargarJuego ScriptCargarJuego;
+	
+	public Touches Touches;
+	public GameObject direccionales;
+	public ScriptMovimiento ScriptMovimiento;
+	public Vidas Vidas;
+	public BotonEscape BotonEscape;
+	
+	public Texture2D background_text;
+	public  GUIStyle estilo_letras;
+	
+	public string nombre_persona;
+	public  string mensaje_linea_2;
+	public  string mensaje_linea_3;
+	public  int num_mensaje = 1;
+	
+	public bool puede_hablar;
+	
+	void Start () {
+		InvokeRepeating( "BuscarScripts", 0, 0 );
+	}
+
+	void Update () {
+
+		bool ingles = true;
+		
+		if (ScriptCargarJuego) {
+			if (!ScriptCargarJuego.ingles && num_mensaje == 1) {
+				
+				nombre_persona = "";	
+
+				mensaje_linea_2 = "Todos los días vengo a leer un cuento, me encantan las";
+				mensaje_linea_3 = "historias de princesas y dragones.";
+			}
+			if (ScriptCargarJuego.ingles == ingles && num_mensaje == 1) {
+
+				nombre_persona = "";			
+				
+				mensaje_linea_2 = "Every day I come to read a story, I love the stories of";
+				mensaje_linea_3 = "Princesses and dragons.";
+			}
+		}
+
+		if (num_mensaje > 1) {
+
+			num_mensaje = 1;
+			
+			Touches.touches_visibles = true;
+			
+			direccionales.SetActive(true);
+			
+			if (ScriptMovimiento) {
+				
+				ScriptMovimiento.canaccion = false;
+				ScriptMovimiento.accion_leido = true;
+				
+				Vidas.visible = true;
+				BotonEscape.visible = true;
+			}
+		}
+
+		if (ScriptMovimiento) {
+			
+			for (int i = 0; i < Input.touchCount; i++) {
+                if (Input.GetTouch(i).phase == TouchPhase.Began && ScriptMovimiento.canaccion == ingles) {
+					
+					num_mensaje++;
+				}
+			}
+		}
+	}
+
+	void OnGUI () {
+		bool ingles = true;
+		
+		estilo_letras.fontSize = (int)(Screen.width * 0.1f/2.5f);
+		estilo_letras.padding.left = (int)(Screen.width * 0.2f);
+		estilo_letras.normal.background = background_text;
+		estilo_letras.alignment = TextAnchor.MiddleLeft;
+
+		if (ScriptMovimiento && ScriptMovimiento.canaccion == ingles && puede_hablar == ingles) {
+			
+			Touches.touches_visibles = false;
+			
+			direccionales.SetActive(false);	
+			
+			Vidas.visible = false;
+			BotonEscape.visible = false;
+			
+			GUILayout.BeginArea (new Rect(0, Screen.height*0.7f, Screen.width, Screen.height*0.3f));
+			GUILayout.Label(nombre_persona + "\n" + mensaje_linea_2 + "\n" + mensaje_linea_3, estilo_letras, GUILayout.Width(Screen.width), GUILayout.Height(Screen.height*0.3f));
+			GUILayout.EndArea ();
+		}
+	}
+
+	void OnTriggerEnter2D (Collider2D colision) {
+		if (colision.gameObject.tag == "Player" ) {
+			ScriptMovimiento = (ScriptMovimiento) colision.gameObject.GetComponent("ScriptMovimiento");
+			Vidas = (Vidas) colision.gameObject.GetComponent("Vidas");
+			BotonEscape = (BotonEscape) colision.gameObject.GetComponent("BotonEscape");
+			
+			puede_hablar = true;
+		}
+	}
+
+	void OnTriggerExit2D (Collider2D other) {
+		if (other.gameObject.tag == "Player" ) {
+			ScriptMovimiento = null;
+			
+			puede_hablar = false;
+			num_mensaje = 1;
+		}
+	}
+	
+	void BuscarScripts () {
+		if (!Touches) Touches = (Touches) GameObject.FindGameObjectWithTag("Touches").GetComponent("Touches");
+		if (!ScriptCargarJuego) ScriptCargarJuego = (ScriptCargarJuego) GameObject.FindGameObjectWithTag("SaveLoadGame").GetComponent("ScriptCargarJuego");
+		if (!direccionales) direccionales = GameObject.FindGameObjectWithTag("Direccionales");
+	}
+}
