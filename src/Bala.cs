@@ -1,0 +1,28 @@
+using UnityEngine;
+using System;
+
+//Bala (proyectil): Vidas le resta su daño al player (tag "Proyectil") y Boss4Historia1 al boss.
+//Avanza sola hacia su derecha y desaparece al chocar o al pasar su tiempo de vida
+[Serializable]
+public class Bala : MonoBehaviour
+{
+	public int damage; //daño que hace al chocar
+	public float velocidad; //unidades por segundo
+	public float tiempo_vida; //segundos hasta destruirse (0 = no se destruye sola)
+
+	public void Start()
+	{
+		if (tiempo_vida > 0) Destroy(gameObject, tiempo_vida);
+	}
+
+	public void Update()
+	{
+		transform.Translate(Vector3.right * velocidad * Time.deltaTime);
+	}
+
+	//Con un poco de retraso, para que el que recibe el golpe aun pueda leer el daño
+	public void OnCollisionEnter2D(Collision2D other)
+	{
+		Destroy(gameObject, 0.1f);
+	}
+}

@@ -1,0 +1,144 @@
+// Stand-in for the Unity engine: the immediate-mode GUI. Nothing is rendered: every label, box,
+// button and texture drawn in a frame is recorded for the host to print, and a button returns
+// true in the frame where the host asked to press it. Not Unity's code: only what the scripts call.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace UnityEngine
+{
+	public enum TextAnchor { UpperLeft, UpperCenter, UpperRight, MiddleLeft, MiddleCenter, MiddleRight, LowerLeft, LowerCenter, LowerRight }
+
+	public class RectOffset { public int left, right, top, bottom; }
+
+	public class GUIStyleState
+	{
+		public Texture2D background;
+		public Color textColor = Color.black;
+	}
+
+	public class GUIStyle
+	{
+		public string name = "";
+		public int fontSize;
+		public TextAnchor alignment;
+		public bool wordWrap;
+		public GUIStyleState normal = new GUIStyleState();
+		public RectOffset padding = new RectOffset(), margin = new RectOffset();
+		public override string ToString() { return name; }
+	}
+
+	public class GUISkin : Object
+	{
+		public GUIStyle box, button, label;
+		public GUISkin() : this("") { }
+		internal GUISkin(string nombre)
+		{
+			name = nombre;
+			box = new GUIStyle { name = "box" };
+			button = new GUIStyle { name = "button" };
+			label = new GUIStyle { name = "label" };
+		}
+	}
+
+	public sealed class GUILayoutOption { }
+
+	// One thing drawn in a frame: its kind (Label, Box, Button, Texture), text, style and rect.
+	public sealed class Drawn
+	{
+		public string Kind, Text, Style;
+		public Rect? Rect;
+		public override string ToString()
+		{
+			string t = Text != "" ? Text : "<" + Style + ">";
+			return Kind + ": " + t.Replace("\n", " / ");
+		}
+	}
+
+	public static class GUI
+	{
+		static readonly GUISkin pielPorDefecto = new GUISkin("default");
+		public static GUISkin skin = pielPorDefecto;
+		public static int depth;
+
+		static readonly List<Drawn> dibujados = new List<Drawn>();
+		static List<Drawn> anteriores = new List<Drawn>();
+		static readonly Stack<Rect> areas = new Stack<Rect>();
+		static string porPulsar;
+		static int porPulsarIndice = -1, botones;
+
+		// What the last frame drew, in order.
+		public static IReadOnlyList<Drawn> Frame { get { return anteriores; } }
+		// The host: press the button with this text (or style name) in the next frame...
+		public static void Press(string textOrStyle) { porPulsar = textOrStyle; porPulsarIndice = -1; Pressed = false; }
+		// ...or the N-th button drawn (from 1).
+		public static void Press(int n) { porPulsar = null; porPulsarIndice = n; Pressed = false; }
+		// Whether the last asked press reached a button.
+		public static bool Pressed { get; private set; }
+
+		internal static void Reiniciar() { skin = pielPorDefecto; dibujados.Clear(); anteriores = new List<Drawn>(); porPulsar = null; porPulsarIndice = -1; Pressed = false; }
+		internal static void Empezar() { dibujados.Clear(); areas.Clear(); botones = 0; }
+		internal static void Terminar()
+		{
+			anteriores = dibujados.ToList();
+			porPulsar = null; porPulsarIndice = -1;
+		}
+
+		internal static void Dibujar(string tipo, string texto, Texture imagen, GUIStyle estilo, Rect? rect)
+		{
+			dibujados.Add(new Drawn { Kind = tipo, Text = texto ?? (imagen ? imagen.name : ""), Style = estilo != null ? estilo.name : tipo.ToLowerInvariant(), Rect = rect ?? (areas.Count > 0 ? areas.Peek() : (Rect?)null) });
+		}
+		internal static bool Boton(string texto, Texture imagen, GUIStyle estilo, Rect? rect)
+		{
+			Dibujar("Button", texto, imagen, estilo ?? skin.button, rect);
+			Drawn d = dibujados[dibujados.Count - 1];
+			botones++;
+			bool pulsado = (porPulsarIndice == botones) || (porPulsar != null && (d.Text == porPulsar || (d.Text == "" && d.Style == porPulsar)));
+			if (pulsado) { porPulsar = null; porPulsarIndice = -1; Pressed = true; }
+			return pulsado;
+		}
+		internal static void AbrirArea(Rect r) { areas.Push(r); }
+		internal static void CerrarArea() { if (areas.Count > 0) areas.Pop(); }
+
+		public static bool Button(Rect position, string text) { return Boton(text, null, null, position); }
+		public static bool Button(Rect position, string text, GUIStyle style) { return Boton(text, null, style, position); }
+		public static bool Button(Rect position, Texture image) { return Boton(null, image, null, position); }
+		public static bool Button(Rect position, Texture image, GUIStyle style) { return Boton(null, image, style, position); }
+		public static void Label(Rect position, string text) { Dibujar("Label", text, null, skin.label, position); }
+		public static void Label(Rect position, string text, GUIStyle style) { Dibujar("Label", text, null, style, position); }
+		public static void Label(Rect position, Texture image) { Dibujar("Label", null, image, skin.label, position); }
+		public static void DrawTexture(Rect position, Texture image) { Dibujar("Texture", null, image, null, position); }
+		public static void BeginGroup(Rect position) { AbrirArea(position); }
+		public static void BeginGroup(Rect position, GUIStyle style) { AbrirArea(position); }
+		public static void EndGroup() { CerrarArea(); }
+	}
+
+	public static class GUILayout
+	{
+		public static GUILayoutOption Width(float width) { return new GUILayoutOption(); }
+		public static GUILayoutOption Height(float height) { return new GUILayoutOption(); }
+		public static void BeginArea(Rect screenRect) { GUI.AbrirArea(screenRect); }
+		public static void BeginArea(Rect screenRect, GUIStyle style) { GUI.AbrirArea(screenRect); }
+		public static void BeginArea(Rect screenRect, Texture image) { GUI.AbrirArea(screenRect); }
+		public static void EndArea() { GUI.CerrarArea(); }
+		public static void BeginHorizontal(params GUILayoutOption[] options) { }
+		public static void BeginHorizontal(GUIStyle style, params GUILayoutOption[] options) { }
+		public static void EndHorizontal() { }
+		public static void BeginVertical(params GUILayoutOption[] options) { }
+		public static void BeginVertical(GUIStyle style, params GUILayoutOption[] options) { }
+		public static void EndVertical() { }
+		public static void FlexibleSpace() { }
+		public static void Label(string text, params GUILayoutOption[] options) { GUI.Dibujar("Label", text, null, GUI.skin.label, null); }
+		public static void Label(string text, GUIStyle style, params GUILayoutOption[] options) { GUI.Dibujar("Label", text, null, style, null); }
+		public static void Label(Texture image, params GUILayoutOption[] options) { GUI.Dibujar("Label", null, image, GUI.skin.label, null); }
+		public static void Label(Texture image, GUIStyle style, params GUILayoutOption[] options) { GUI.Dibujar("Label", null, image, style, null); }
+		public static void Box(string text, params GUILayoutOption[] options) { GUI.Dibujar("Box", text, null, GUI.skin.box, null); }
+		public static void Box(string text, GUIStyle style, params GUILayoutOption[] options) { GUI.Dibujar("Box", text, null, style, null); }
+		public static void Box(Texture image, params GUILayoutOption[] options) { GUI.Dibujar("Box", null, image, GUI.skin.box, null); }
+		public static void Box(Texture image, GUIStyle style, params GUILayoutOption[] options) { GUI.Dibujar("Box", null, image, style, null); }
+		public static bool Button(string text, params GUILayoutOption[] options) { return GUI.Boton(text, null, null, null); }
+		public static bool Button(string text, GUIStyle style, params GUILayoutOption[] options) { return GUI.Boton(text, null, style, null); }
+		public static bool Button(Texture image, params GUILayoutOption[] options) { return GUI.Boton(null, image, null, null); }
+		public static bool Button(Texture image, GUIStyle style, params GUILayoutOption[] options) { return GUI.Boton(null, image, style, null); }
+	}
+}
