@@ -9,6 +9,8 @@ using UnityEngine;
 public class ScriptMovimiento : MonoBehaviour
 {
 	public ScriptCargarJuego ScriptCargarJuego;
+	public Touches Touches;
+	public GameObject direccionales;
 	public Animator anim;
 	public float speed = 2;
 	public int estado_Yusuke = 1; // 1 nada, 2 espada, 3 escudo, 4 los dos, 5 y 6 las espadas nuevas
@@ -33,6 +35,10 @@ public class ScriptMovimiento : MonoBehaviour
 			anim = (Animator) GetComponent(typeof(Animator));
 		if (!ScriptCargarJuego)
 			ScriptCargarJuego = (ScriptCargarJuego) GameObject.FindGameObjectWithTag("SaveLoadGame").GetComponent("ScriptCargarJuego");
+		if (!Touches)
+			Touches = (Touches) GameObject.FindGameObjectWithTag("Touches").GetComponent("Touches");
+		if (!direccionales)
+			direccionales = GameObject.FindGameObjectWithTag("Direccionales");
 
 		int partida = ScriptCargarJuego.PartidaActual();
 		if (partida > 0 && PlayerPrefs.HasKey("PosicionX-S" + partida))
@@ -95,7 +101,16 @@ public class ScriptMovimiento : MonoBehaviour
 		else if (EsPersona(objeto))
 		{
 			puedehablar = false;
-			canaccion = false;
+			// Alejarse cierra el diálogo abierto y devuelve los controles
+			if (canaccion)
+			{
+				canaccion = false;
+				accion_leido = true;
+				Touches.touches_visibles = true;
+				direccionales.SetActive(true);
+				((Vidas) GetComponent("Vidas")).visible = true;
+				((BotonEscape) GetComponent("BotonEscape")).visible = true;
+			}
 		}
 		puedeatacar = !(puedehablar || entro_shop || cofre_activo || entro_quest);
 	}

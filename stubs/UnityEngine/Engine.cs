@@ -61,10 +61,15 @@ namespace UnityEngine
 				Rigidbody2D rb = g.activeInHierarchy ? g.GetComponent<Rigidbody2D>() : null;
 				if (rb) g.transform.position += (Vector3)(rb.velocity * Time.deltaTime);
 			}
-			GUI.Empezar();
-			foreach (MonoBehaviour mb in Activos())
-				if (mb.enabled && mb.iniciado) Llamar(mb, "OnGUI");
-			GUI.Terminar();
+			// The engine calls OnGUI once for the input event and again to repaint: a pass where a
+			// button was pressed is followed by one that draws what the press changed.
+			for (int pasada = 0; pasada < 2 && (pasada == 0 || GUI.pulsadoEnFrame); pasada++)
+			{
+				GUI.Empezar(pasada == 0);
+				foreach (MonoBehaviour mb in Activos())
+					if (mb.enabled && mb.iniciado) Llamar(mb, "OnGUI");
+				GUI.Terminar();
+			}
 			Destruir();
 			FrameCount++;
 			PlayerPrefs.Guardar();
@@ -140,7 +145,7 @@ namespace UnityEngine
 		static void Registrar(MonoBehaviour mb, string nombre, Exception ex)
 		{
 			string linea = ex.GetType().Name + " in " + mb.GetType().Name + "." + nombre + ": " + ex.Message;
-			if (errores.Add(linea)) { Errors.Add(linea); Console.Error.WriteLine(linea); }
+			if (errores.Add(linea)) Errors.Add(linea);
 		}
 
 		static void Invocar(MonoBehaviour mb)
@@ -219,6 +224,7 @@ namespace UnityEngine
 			{
 				foreach (Component c in g.componentes) c.destruido = true;
 				g.destruido = true;
+				foreach (GameObject hijo in objetos.ToArray()) if (ReferenceEquals(hijo.padre, g) && !hijo.destruido) DestruirYa(hijo);
 			}
 			else if (obj is Component c)
 			{

@@ -35,9 +35,10 @@ namespace UnityEngine
 		internal GUISkin(string nombre)
 		{
 			name = nombre;
-			box = new GUIStyle { name = "box" };
-			button = new GUIStyle { name = "button" };
-			label = new GUIStyle { name = "label" };
+			string prefijo = nombre == "" ? "" : nombre + ".";
+			box = new GUIStyle { name = prefijo + "box" };
+			button = new GUIStyle { name = prefijo + "button" };
+			label = new GUIStyle { name = prefijo + "label" };
 		}
 	}
 
@@ -57,7 +58,7 @@ namespace UnityEngine
 
 	public static class GUI
 	{
-		static readonly GUISkin pielPorDefecto = new GUISkin("default");
+		static readonly GUISkin pielPorDefecto = new GUISkin("");
 		public static GUISkin skin = pielPorDefecto;
 		public static int depth;
 
@@ -73,14 +74,22 @@ namespace UnityEngine
 		public static void Press(string textOrStyle) { porPulsar = textOrStyle; porPulsarIndice = -1; Pressed = false; }
 		// ...or the N-th button drawn (from 1).
 		public static void Press(int n) { porPulsar = null; porPulsarIndice = n; Pressed = false; }
+		// The level the last frame was drawn in.
+		public static string FrameLevel { get; private set; }
 		// Whether the last asked press reached a button.
 		public static bool Pressed { get; private set; }
 
 		internal static void Reiniciar() { skin = pielPorDefecto; dibujados.Clear(); anteriores = new List<Drawn>(); porPulsar = null; porPulsarIndice = -1; Pressed = false; }
-		internal static void Empezar() { dibujados.Clear(); areas.Clear(); botones = 0; }
+		internal static bool pulsadoEnFrame;
+		internal static void Empezar(bool nuevoFrame)
+		{
+			dibujados.Clear(); areas.Clear(); botones = 0;
+			if (nuevoFrame) pulsadoEnFrame = false;
+		}
 		internal static void Terminar()
 		{
 			anteriores = dibujados.ToList();
+			FrameLevel = Application.loadedLevelName;
 			porPulsar = null; porPulsarIndice = -1;
 		}
 
@@ -94,7 +103,7 @@ namespace UnityEngine
 			Drawn d = dibujados[dibujados.Count - 1];
 			botones++;
 			bool pulsado = (porPulsarIndice == botones) || (porPulsar != null && (d.Text == porPulsar || (d.Text == "" && d.Style == porPulsar)));
-			if (pulsado) { porPulsar = null; porPulsarIndice = -1; Pressed = true; }
+			if (pulsado) { porPulsar = null; porPulsarIndice = -1; Pressed = true; pulsadoEnFrame = true; }
 			return pulsado;
 		}
 		internal static void AbrirArea(Rect r) { areas.Push(r); }

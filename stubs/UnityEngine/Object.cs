@@ -60,6 +60,7 @@ namespace UnityEngine
 		internal readonly List<Component> componentes = new List<Component>();
 		internal bool activo = true;
 		internal bool persistente;
+		internal GameObject padre;
 		public string tag = "Untagged";
 
 		public GameObject() : this("New Game Object") { }
@@ -75,7 +76,7 @@ namespace UnityEngine
 		public Rigidbody2D rigidbody2D { get { return GetComponent<Rigidbody2D>(); } }
 		public GUITexture guiTexture { get { return GetComponent<GUITexture>(); } }
 		public bool activeSelf { get { return activo; } }
-		public bool activeInHierarchy { get { return activo && !destruido; } }
+		public bool activeInHierarchy { get { return activo && !destruido && (padre == null || padre.activeInHierarchy); } }
 
 		public void SetActive(bool value)
 		{
@@ -197,6 +198,13 @@ namespace UnityEngine
 	{
 		public Vector3 position;
 		public Quaternion rotation = Quaternion.identity;
+
+		// A child is active only while its parent is, and goes with it.
+		public Transform parent
+		{
+			get { return go.padre ? go.padre.transform : null; }
+			set { go.padre = value ? value.gameObject : null; }
+		}
 
 		public void Translate(Vector3 translation) { position += translation; }
 		public void Translate(float x, float y, float z) { position += new Vector3(x, y, z); }
