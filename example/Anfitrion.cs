@@ -214,7 +214,7 @@ public class Anfitrion
 
 	static object Valor(Type t, string v)
 	{
-		if (v.StartsWith("@"))
+		if (v.StartsWith("@") && !t.IsArray)
 		{
 			string[] r = v.Substring(1).Split('.');
 			GameObject g = Buscar(r[0]);

@@ -55,6 +55,8 @@ public class AutomaticSaveGame : MonoBehaviour
 
         if (player)
         {
+            pos_actual_player = player.transform.position;
+
             // Levels where no saving takes place
             if (Application.loadedLevelName == "MarSur" ||
                 Application.loadedLevelName == "Boss4" ||

@@ -136,19 +136,19 @@ public class Inventario : MonoBehaviour
         if (((UnityEngine.Component) other).gameObject.tag != "Cofre") return;
         if (ScriptCargarJuego.jugandoPartidaSlot1 == b)
         {
-            PlayerPrefs.SetInt("NumeroTeleportsS1", num_actual_pociones);
-            PlayerPrefs.SetInt("NumeroPocionesS1", num_max_teleport);
+            PlayerPrefs.SetInt("NumeroTeleportsS1", num_actual_teleport);
+            PlayerPrefs.SetInt("NumeroPocionesS1", num_actual_pociones);
         }
 
         if (ScriptCargarJuego.jugandoPartidaSlot2 == b)
         {
-            PlayerPrefs.SetInt("NumeroTeleportsS2", num_actual_pociones);
-            PlayerPrefs.SetInt("NumeroPocionesS2", num_max_teleport);
+            PlayerPrefs.SetInt("NumeroTeleportsS2", num_actual_teleport);
+            PlayerPrefs.SetInt("NumeroPocionesS2", num_actual_pociones);
         }
 
         if (ScriptCargarJuego.jugandoPartidaSlot3 != b) return;
-        PlayerPrefs.SetInt("NumeroTeleportsS3", num_actual_pociones);
-        PlayerPrefs.SetInt("NumeroPocionesS3", num_max_teleport);
+        PlayerPrefs.SetInt("NumeroTeleportsS3", num_actual_teleport);
+        PlayerPrefs.SetInt("NumeroPocionesS3", num_actual_pociones);
     }
 
     public virtual void Main()
