@@ -50,7 +50,7 @@ namespace UnityEngine
 			Time.Avanzar();
 			Input.Empezar();
 			MonoBehaviour[] activos = Activos();
-			Iniciar(activos);
+			IniciarPendientes(activos);
 			foreach (MonoBehaviour mb in activos)
 				if (mb.enabled && Vivo(mb)) Llamar(mb, "Update");
 			foreach (MonoBehaviour mb in activos) if (Vivo(mb)) Invocar(mb);
@@ -91,7 +91,7 @@ namespace UnityEngine
 		}
 
 		// Start runs once, before a script's first Update or physics message.
-		static void Iniciar(MonoBehaviour[] activos)
+		static void IniciarPendientes(MonoBehaviour[] activos)
 		{
 			foreach (MonoBehaviour mb in activos)
 				if (!mb.iniciado && mb.enabled && Vivo(mb)) { mb.iniciado = true; Llamar(mb, "Start"); }
@@ -100,7 +100,7 @@ namespace UnityEngine
 		// Delivers a physics message (OnTriggerEnter2D, OnCollisionEnter2D...) to every script of target.
 		public static void SendMessage(GameObject target, string message, GameObject other)
 		{
-			Iniciar(Activos());
+			IniciarPendientes(Activos());
 			object arg;
 			if (message.StartsWith("OnCollision")) arg = new Collision2D(other);
 			else arg = other.GetComponent<Collider2D>() ?? other.AddComponent<Collider2D>();
