@@ -123,9 +123,9 @@ public class Anfitrion
 					Objeto(p[1], p.Length > 3 ? p[3] : "Untagged", p.Length > 2 ? p[2].Split(',') : new string[0]);
 					break;
 				case "set": Poner(p[1], string.Join(" ", p.Skip(2))); break;
-				case "enter": Contacto(p[1], "OnTriggerEnter2D"); break;
-				case "leave": Contacto(p[1], "OnTriggerExit2D"); break;
-				case "hit": Contacto(p[1], "OnCollisionEnter2D"); break;
+				case "enter": Contacto(p[1], "OnTriggerEnter2D", p.Length > 2 ? p[2] : null); break;
+				case "leave": Contacto(p[1], "OnTriggerExit2D", p.Length > 2 ? p[2] : null); break;
+				case "hit": Contacto(p[1], "OnCollisionEnter2D", p.Length > 2 ? p[2] : null); break;
 				case "touch":
 					Input.SetTouch(p.Length > 4 ? int.Parse(p[4]) : 0, Numero(p[1]), Numero(p[2]), (TouchPhase)Enum.Parse(typeof(TouchPhase), p[3], true));
 					Frames(1);
@@ -192,9 +192,10 @@ public class Anfitrion
 		if (dibujo != "") salida.WriteLine(dibujo);
 	}
 
-	void Contacto(string nombre, string mensaje)
+	// NAME touches the Player, or the second object named.
+	void Contacto(string nombre, string mensaje, string segundo)
 	{
-		GameObject otro = Buscar(nombre), player = GameObject.FindGameObjectWithTag("Player");
+		GameObject otro = Buscar(nombre), player = segundo == null ? GameObject.FindGameObjectWithTag("Player") : Buscar(segundo);
 		Engine.SendMessage(otro, mensaje, player);
 		Engine.SendMessage(player, mensaje, otro);
 		Frames(1);
@@ -214,7 +215,7 @@ public class Anfitrion
 
 	static object Valor(Type t, string v)
 	{
-		if (v.StartsWith("@"))
+		if (v.StartsWith("@") && !t.IsArray)
 		{
 			string[] r = v.Substring(1).Split('.');
 			GameObject g = Buscar(r[0]);

@@ -177,7 +177,7 @@ public class Boss1Historia1 : MonoBehaviour
 			enemies_respawner.SetActive(true);
 			enojado.SetActive(true);
 			player.transform.position= new Vector3(0, 0, -0.1f);
-			transform.position= puntos_respawn[Mathf.RoundToInt(UnityEngine.Random.Range(0, puntos_respawn.Length-1))].position;
+			transform.position= puntos_respawn[Mathf.RoundToInt(UnityEngine.Random.Range(0, puntos_respawn.Length))].position;
 			animador.enabled= true;
 		}
 		//Primero se saca la cantidad de toques que estan pasando
@@ -214,7 +214,7 @@ public class Boss1Historia1 : MonoBehaviour
 			{
 				health_points-=espadadamaging.damage;//Restarle ese damage a los puntos de vida
 				//Y hacer que el boss se mueva para la sorpresa del player
-				transform.position= puntos_respawn[Mathf.RoundToInt(UnityEngine.Random.Range(0, puntos_respawn.Length-1))].position;
+				transform.position= puntos_respawn[Mathf.RoundToInt(UnityEngine.Random.Range(0, puntos_respawn.Length))].position;
 			}
 			else
 			{

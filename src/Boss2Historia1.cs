@@ -157,7 +157,7 @@ public class Boss2Historia1 : MonoBehaviour
 			leerhistoria= false;
 			inicio_batalla= true;
 			player.transform.position= new Vector3(0, -1, -0.1f);
-			transform.position= posiciones[Mathf.RoundToInt(UnityEngine.Random.Range(0, posiciones.Length-1))].position;
+			transform.position= posiciones[Mathf.RoundToInt(UnityEngine.Random.Range(0, posiciones.Length))].position;
 			for (i=0; i < this.WPObstaculos.Length; i++)
 			{
 				this.WPObstaculos[i].obstaculo_activo= true;
@@ -200,7 +200,7 @@ public class Boss2Historia1 : MonoBehaviour
 			{
 				health_points-=espadadamaging.damage;//Restarle ese damage a los puntos de vida
 				//Y hacer que el boss se mueva para la sorpresa del player
-				transform.position= posiciones[Mathf.RoundToInt(UnityEngine.Random.Range(0, posiciones.Length-1))].position;
+				transform.position= posiciones[Mathf.RoundToInt(UnityEngine.Random.Range(0, posiciones.Length))].position;
 			}
 			else
 			{

@@ -23,7 +23,7 @@ public class Boss5IA : MonoBehaviour {
 		
 		//Checkeamos por Yusuke
 		InvokeRepeating("Check4player",1f,1f);
-		transform.position = puntos_respawn[Mathf.RoundToInt(Random.Range(0,puntos_respawn.Length-1))].position;
+		transform.position = puntos_respawn[Mathf.RoundToInt(Random.Range(0,puntos_respawn.Length))].position;
 	}
 	
 	// Update is called once per frame
@@ -43,7 +43,7 @@ public class Boss5IA : MonoBehaviour {
 			EspadaDamage EspadaDamage =(EspadaDamage)other.gameObject.GetComponent(typeof(EspadaDamage));
 			if(health_points>EspadaDamage.damage){
 				health_points-=EspadaDamage.damage;
-				transform.position = puntos_respawn[Mathf.RoundToInt(Random.Range(0,puntos_respawn.Length-1))].position;
+				transform.position = puntos_respawn[Mathf.RoundToInt(Random.Range(0,puntos_respawn.Length))].position;
 			}else{
 				Morir();
 			}
