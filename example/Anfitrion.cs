@@ -201,11 +201,13 @@ public class Anfitrion
 		Frames(1);
 	}
 
-	// set NAME.Component.field VALUE: a number, true/false, x,y,z, @OBJECT (or @OBJECT.Component), or text.
+	// set NAME.Component.field VALUE: a number, true/false, x,y,z, @OBJECT (or @OBJECT.Component), or text;
+	// set NAME.GameObject.active true/false: an object the scene holds active or not.
 	void Poner(string ruta, string valor)
 	{
 		string[] r = ruta.Split('.');
 		if (r.Length != 3) throw new ArgumentException("set takes NAME.Component.field");
+		if (r[1] == "GameObject" && r[2] == "active") { Buscar(r[0]).SetActive(bool.Parse(valor)); return; }
 		Component c = Buscar(r[0]).GetComponent(Tipo(r[1]));
 		if (!c) throw new ArgumentException(r[0] + " has no " + r[1]);
 		FieldInfo f = c.GetType().GetField(r[2], BindingFlags.Instance | BindingFlags.Public);

@@ -40,7 +40,7 @@ public class ConversacionFinalBoss : MonoBehaviour {
 
 	void Update () {
 		bool o = true;
-		if (object.Equals(explosion, typeof(MissingComponentException)) && inicio_dialogo_ratziel == false) {
+		if (!explosion && inicio_dialogo_ratziel == false) {
 			termino_explosion = true;
 			WPYusukeFinalBoss.molesto.SetActive(false);
 			WPYusukeFinalBoss.yusuke_cae = true;

@@ -474,7 +474,7 @@ public class ScriptLeerHistoria3 : UnityEngine.MonoBehaviour {
 			}
 		}
 		if((num_mensaje > 37)) {
-			num_mensaje = 37;
+			num_mensaje = 38;
 		}
 		if((UnityEngine.Input.touches.Length <= 0)) {
 		}
@@ -487,7 +487,7 @@ public class ScriptLeerHistoria3 : UnityEngine.MonoBehaviour {
 				}
 			}
 		}
-		if(((waypointHistoria3.currentWaypoint == 3) && (num_mensaje < 37))) {
+		if(((waypointHistoria3.currentWaypoint == 3) && (num_mensaje < 38))) {
 			waypointHistoria3.wpencendido = false;
 			puede_leer = true;
 		}

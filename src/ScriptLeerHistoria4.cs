@@ -259,7 +259,7 @@ public class ScriptLeerHistoria4 : MonoBehaviour
 		}
 		if (num_mensaje > 15)
 		{
-			num_mensaje = 15;
+			num_mensaje = 16;
 		}
 		if (Input.touches.Length > 0 && puede_leer)
 		{
@@ -271,7 +271,7 @@ public class ScriptLeerHistoria4 : MonoBehaviour
 				}
 			}
 		}
-		if (waypointHistoria4.currentWaypoint == 3 && num_mensaje < 15)
+		if (waypointHistoria4.currentWaypoint == 3 && num_mensaje < 16)
 		{
 			waypointHistoria4.wpencendido = false;
 			puede_leer = true;
