@@ -83,4 +83,19 @@ public class HistoriaTests
 		Assert.True(GameObject.Find("Cucharon(Clone)"));
 		Assert.InRange(Partida.Get<NivelPersonaje>("Player").exp_total, 50, 60);
 	}
+
+	[Fact]
+	public void EdGivesTheWoodenSwordToYusukeWithNoSwordOrWithOnlyTheShield()
+	{
+		Partida p = Partida.EnJuego(ingles: true);
+		ScriptMovimiento yusuke = Partida.Get<ScriptMovimiento>("Player");
+		p.Run("add Ed RegalarEspada\nenter Ed\nclick boton_accion_style\nclick Bye");
+		Assert.Equal(1, yusuke.estado_Yusuke);
+		p.Run("click boton_accion_style\nclick Sure");
+		Assert.Equal(5, yusuke.estado_Yusuke);
+		Assert.Equal(6, Partida.Get<Inventario>("Player").espada_nivel);
+		Assert.Contains("What do you think of my sword?", p.Screen);
+		p.Run("click Bye\nset Player.ScriptMovimiento.estado_Yusuke 3\nclick boton_accion_style\nclick Sure");
+		Assert.Equal(6, yusuke.estado_Yusuke);
+	}
 }
