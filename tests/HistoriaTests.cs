@@ -98,4 +98,21 @@ public class HistoriaTests
 		p.Run("click Bye\nset Player.ScriptMovimiento.estado_Yusuke 3\nclick boton_accion_style\nclick Sure");
 		Assert.Equal(6, yusuke.estado_Yusuke);
 	}
+
+	[Fact]
+	public void TheHermitsLastPageIsShownBeforeYusukeWalksOn()
+	{
+		Partida p = Partida.EnJuego(ingles: true);
+		p.Run("add Abel ScriptLeerHistoria4\nadd Yusuke waypointHistoria4,Rigidbody2D\n" + Puntos("0,1,0", "1,1,0", "1,3,0")
+			+ "set Yusuke.waypointHistoria4.waypoint @Yusuke @W1 @W2 @W3\nset Abel.ScriptLeerHistoria4.waypointHistoria4 @Yusuke\nwait 2");
+		Assert.Contains("Oh! You have returned", p.Screen); // Yusuke stopped at W2
+		for (int i = 0; i < 14; i++) p.Run("tap 10 10");
+		Assert.Contains("out if the old villager, found something in his search.", p.Screen);
+		Assert.Equal("Historia1", Application.loadedLevelName);
+		p.Run("tap 10 10");
+		Assert.DoesNotContain("villager", p.Screen);
+		p.Run("wait 2");
+		Assert.Equal(7, PlayerPrefs.GetInt("CapituloFinalizadoS1"));
+		Assert.Equal("LoadingRoom", Application.loadedLevelName);
+	}
 }
