@@ -123,9 +123,9 @@ public class Anfitrion
 					Objeto(p[1], p.Length > 3 ? p[3] : "Untagged", p.Length > 2 ? p[2].Split(',') : new string[0]);
 					break;
 				case "set": Poner(p[1], string.Join(" ", p.Skip(2))); break;
-				case "enter": Contacto(p[1], "OnTriggerEnter2D"); break;
-				case "leave": Contacto(p[1], "OnTriggerExit2D"); break;
-				case "hit": Contacto(p[1], "OnCollisionEnter2D"); break;
+				case "enter": Contacto(p[1], "OnTriggerEnter2D", p.Length > 2 ? p[2] : null); break;
+				case "leave": Contacto(p[1], "OnTriggerExit2D", p.Length > 2 ? p[2] : null); break;
+				case "hit": Contacto(p[1], "OnCollisionEnter2D", p.Length > 2 ? p[2] : null); break;
 				case "touch":
 					Input.SetTouch(p.Length > 4 ? int.Parse(p[4]) : 0, Numero(p[1]), Numero(p[2]), (TouchPhase)Enum.Parse(typeof(TouchPhase), p[3], true));
 					Frames(1);
@@ -192,19 +192,22 @@ public class Anfitrion
 		if (dibujo != "") salida.WriteLine(dibujo);
 	}
 
-	void Contacto(string nombre, string mensaje)
+	// NAME touches the Player, or the second object named.
+	void Contacto(string nombre, string mensaje, string segundo)
 	{
-		GameObject otro = Buscar(nombre), player = GameObject.FindGameObjectWithTag("Player");
+		GameObject otro = Buscar(nombre), player = segundo == null ? GameObject.FindGameObjectWithTag("Player") : Buscar(segundo);
 		Engine.SendMessage(otro, mensaje, player);
 		Engine.SendMessage(player, mensaje, otro);
 		Frames(1);
 	}
 
-	// set NAME.Component.field VALUE: a number, true/false, x,y,z, @OBJECT (or @OBJECT.Component), or text.
+	// set NAME.Component.field VALUE: a number, true/false, x,y,z, @OBJECT (or @OBJECT.Component), or text;
+	// set NAME.GameObject.active true/false: an object the scene holds active or not.
 	void Poner(string ruta, string valor)
 	{
 		string[] r = ruta.Split('.');
 		if (r.Length != 3) throw new ArgumentException("set takes NAME.Component.field");
+		if (r[1] == "GameObject" && r[2] == "active") { Buscar(r[0]).SetActive(bool.Parse(valor)); return; }
 		Component c = Buscar(r[0]).GetComponent(Tipo(r[1]));
 		if (!c) throw new ArgumentException(r[0] + " has no " + r[1]);
 		FieldInfo f = c.GetType().GetField(r[2], BindingFlags.Instance | BindingFlags.Public);
