@@ -52,6 +52,11 @@ public class Anfitrion
 		bolsa.texturas = Enumerable.Range(0, 22).Select(i => new Texture2D { name = "texturas[" + i + "]" }).ToArray();
 		Objeto("Espada", "Espada", "EspadaDamage").transform.parent = player.transform;
 		Objeto("Escudo", "Untagged", "EscudoDamage").transform.parent = player.transform;
+		// The level-up effect, hidden until Mensaje shows it.
+		GameObject particula = Objeto("ParticulaLevelUp", "Untagged");
+		particula.transform.parent = player.transform;
+		particula.SetActive(false);
+		player.GetComponent<Mensaje>().particula_levelup = particula;
 		Objeto("GUIs", "GUIs");
 		Objeto("Touches", "Touches", "Touches");
 		GameObject direccionales = Objeto("Direccionales", "Direccionales");
@@ -125,7 +130,7 @@ public class Anfitrion
 				case "set": Poner(p[1], string.Join(" ", p.Skip(2))); break;
 				case "enter": Contacto(p[1], "OnTriggerEnter2D"); break;
 				case "leave": Contacto(p[1], "OnTriggerExit2D"); break;
-				case "hit": Contacto(p[1], "OnCollisionEnter2D"); break;
+				case "hit": Contacto(p[1], "OnCollisionEnter2D", p.Length > 2 ? p[2] : null); break;
 				case "touch":
 					Input.SetTouch(p.Length > 4 ? int.Parse(p[4]) : 0, Numero(p[1]), Numero(p[2]), (TouchPhase)Enum.Parse(typeof(TouchPhase), p[3], true));
 					Frames(1);
@@ -192,9 +197,10 @@ public class Anfitrion
 		if (dibujo != "") salida.WriteLine(dibujo);
 	}
 
-	void Contacto(string nombre, string mensaje)
+	// NAME and the Player (or the object named con) touch: the message goes to both.
+	void Contacto(string nombre, string mensaje, string con = null)
 	{
-		GameObject otro = Buscar(nombre), player = GameObject.FindGameObjectWithTag("Player");
+		GameObject otro = Buscar(nombre), player = con != null ? Buscar(con) : GameObject.FindGameObjectWithTag("Player");
 		Engine.SendMessage(otro, mensaje, player);
 		Engine.SendMessage(player, mensaje, otro);
 		Frames(1);
@@ -234,6 +240,13 @@ public class Anfitrion
 			float[] n = v.Trim('(', ')').Split(',').Select(Numero).ToArray();
 			Vector3 vec = new Vector3(n[0], n[1], n.Length > 2 ? n[2] : 0);
 			return t == typeof(Vector2) ? (object)(Vector2)vec : vec;
+		}
+		// Blank art named by the text, e.g. an enemy picture "Slime".
+		if (t == typeof(Texture) || t == typeof(Texture2D) || t == typeof(Sprite))
+		{
+			UnityEngine.Object arte = (UnityEngine.Object)Activator.CreateInstance(t);
+			arte.name = v;
+			return arte;
 		}
 		if (t == typeof(bool)) return bool.Parse(v);
 		if (t == typeof(int)) return int.Parse(v, CultureInfo.InvariantCulture);

@@ -77,13 +77,14 @@ void Update ()
 	if(seleccionar_objetivo == true)
 	mensaje = "Selecciona el objetivo.";	
 		
-	// Once IniciadorBatalla sets timeScale to 0, the count and order stop changing for the battle.
+	// Once IniciadorBatalla sets timeScale to 0, the count, order and stats stop changing for the battle.
 	if(Time.timeScale == 1)
 	{
 	// Rounding a float in [1,3] gives 1 for 1.0-1.5, 2 for 1.5-2.5 and 3 for 2.5-3.0, so two
 	// enemies come up about half the time.
 	num_enemigos = Mathf.RoundToInt(Random.Range(1.0f, 3.0f));
 	RandomizeBuiltinArray(enemigos);	
+	StatsEnemies();
 	}
 }
 
@@ -128,21 +129,19 @@ void OnGUI ()
 		GUILayout.EndArea();
 		
 		GUILayout.BeginArea(new Rect(Screen.width * 0.3f, Screen.height * 0.83f, Screen.width * 0.5f, Screen.height * 0.2f));
-		GUILayout.Label ("Yusuke HP : " + TestPlayerStatus.maxHealth+ " / " + TestPlayerStatus.curHealth ,  Style_Yusuke_status, GUILayout.Width(Screen.width * 0.5f), GUILayout.Height(Screen.height * 0.2f));
+		GUILayout.Label ("Yusuke HP : " + TestPlayerStatus.curHealth+ " / " + TestPlayerStatus.maxHealth ,  Style_Yusuke_status, GUILayout.Width(Screen.width * 0.5f), GUILayout.Height(Screen.height * 0.2f));
 		GUILayout.EndArea();
 										
 		// The centre slot shows enemigos[0] from one enemy, the left shows enemigos[1] from two,
 		// and the right shows enemigos[2] only at three; each HP label sits over its button's top
 		// edge.
 		GUI.BeginGroup (new Rect (Screen.width * 0.1f, Screen.height * 0.08f, Screen.width * 0.2f, Screen.height * 0.4f));
-		if(num_enemigos >= 2)
+		if(num_enemigos >= 2 && enemigo_healt_point[1] > 0)
 		{
-		// Each call resets all three slots' stats from their texture names.
-		StatsEnemies();
-
 		// Clicks only count while a target is being chosen after Atacar.
 		if(GUI.Button (new Rect(0,0, Screen.width * 0.2f, Screen.height * 0.4f), enemigos[1]))
 		{
+		selecciono_enemigo_1 = seleccionar_objetivo;
 		if(seleccionar_objetivo == true)
 		IniciarBatalla();		
 		}
@@ -152,12 +151,11 @@ void OnGUI ()
 		GUI.EndGroup ();									
 		
 		GUI.BeginGroup (new Rect (Screen.width * 0.4f, Screen.height * 0.08f, Screen.width * 0.2f, Screen.height * 0.4f));
-		if(num_enemigos >= 1)
+		if(num_enemigos >= 1 && enemigo_healt_point[0] > 0)
 		{
-		StatsEnemies();
-
 		if(GUI.Button (new Rect(0,0, Screen.width * 0.2f, Screen.height * 0.4f), enemigos[0]))
 		{
+		selecciono_enemigo_0 = seleccionar_objetivo;
 		if(seleccionar_objetivo == true)
 		IniciarBatalla();		
 		}
@@ -167,12 +165,11 @@ void OnGUI ()
 		GUI.EndGroup ();		
 	
 		GUI.BeginGroup (new Rect (Screen.width * 0.7f, Screen.height * 0.08f, Screen.width * 0.2f, Screen.height * 0.4f));
-		if(num_enemigos == 3)
+		if(num_enemigos == 3 && enemigo_healt_point[2] > 0)
 		{
-		StatsEnemies();
-	
 		if(GUI.Button (new Rect(0,0, Screen.width * 0.2f, Screen.height * 0.4f), enemigos[2]))
 		{
+		selecciono_enemigo_2 = seleccionar_objetivo;
 		if(seleccionar_objetivo == true)
 		IniciarBatalla();
 		}
@@ -354,7 +351,26 @@ void IniciarBatalla ()
 {
 	if(ataque_normal == true)
 	{
-
+	// Yusuke's blow lands on the chosen enemy; then each enemy still standing answers in
+	// orden_de_ataque, and hits unless Yusuke is more evasive than it (as when fleeing).
+	int objetivo = selecciono_enemigo_0 ? 0 : (selecciono_enemigo_1 ? 1 : 2);
+	enemigo_healt_point[objetivo] -= TestPlayerStatus.attack_power;
+	mensaje = "Yusuke ataca.";
+	for(turno_de_ataque = 0; turno_de_ataque < orden_de_ataque.Length; turno_de_ataque++)
+	if(orden_de_ataque[turno_de_ataque] < num_enemigos && enemigo_healt_point[orden_de_ataque[turno_de_ataque]] > 0 && enemigo_evasion[orden_de_ataque[turno_de_ataque]] >= TestPlayerStatus.evasion)
+	TestPlayerStatus.curHealth -= enemigo_attack_power[orden_de_ataque[turno_de_ataque]];
+	// Back to the fight menu while an enemy stands; with none left the battle ends as when fleeing.
+	selecciono_enemigo_0 = selecciono_enemigo_1 = selecciono_enemigo_2 = seleccionar_objetivo = ataque_normal = false;
+	pelear = enemigo_healt_point[0] > 0 || (num_enemigos >= 2 && enemigo_healt_point[1] > 0) || (num_enemigos == 3 && enemigo_healt_point[2] > 0);
+	if(pelear == false)
+	{
+	IniciadorBatalla.iniciar_batalla = false;
+	principal = true;
+	inicio = false;
+	seleccionar_accion = false;
+	mensaje = "";
+	Time.timeScale = 1;
+	}
 	}
 }
 

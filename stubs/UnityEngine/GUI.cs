@@ -59,7 +59,9 @@ namespace UnityEngine
 	public static class GUI
 	{
 		static readonly GUISkin pielPorDefecto = new GUISkin("");
-		public static GUISkin skin = pielPorDefecto;
+		static GUISkin piel = pielPorDefecto;
+		// Set to null, the skin goes back to the default one.
+		public static GUISkin skin { get { return piel; } set { piel = value ?? pielPorDefecto; } }
 		public static int depth;
 
 		static readonly List<Drawn> dibujados = new List<Drawn>();
