@@ -134,7 +134,7 @@ void OnGUI ()
 										
 		// The centre slot shows enemigos[0] from one enemy, the left shows enemigos[1] from two,
 		// and the right shows enemigos[2] only at three; each HP label sits over its button's top
-		// edge.
+		// edge. A beaten enemy (no HP left) is not drawn.
 		GUI.BeginGroup (new Rect (Screen.width * 0.1f, Screen.height * 0.08f, Screen.width * 0.2f, Screen.height * 0.4f));
 		if(num_enemigos >= 2 && enemigo_healt_point[1] > 0)
 		{
