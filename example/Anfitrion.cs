@@ -52,6 +52,11 @@ public class Anfitrion
 		bolsa.texturas = Enumerable.Range(0, 22).Select(i => new Texture2D { name = "texturas[" + i + "]" }).ToArray();
 		Objeto("Espada", "Espada", "EspadaDamage").transform.parent = player.transform;
 		Objeto("Escudo", "Untagged", "EscudoDamage").transform.parent = player.transform;
+		// The level-up effect, hidden until Mensaje shows it.
+		GameObject particula = Objeto("ParticulaLevelUp", "Untagged");
+		particula.transform.parent = player.transform;
+		particula.SetActive(false);
+		player.GetComponent<Mensaje>().particula_levelup = particula;
 		Objeto("GUIs", "GUIs");
 		Objeto("Touches", "Touches", "Touches");
 		GameObject direccionales = Objeto("Direccionales", "Direccionales");
@@ -237,6 +242,13 @@ public class Anfitrion
 			float[] n = v.Trim('(', ')').Split(',').Select(Numero).ToArray();
 			Vector3 vec = new Vector3(n[0], n[1], n.Length > 2 ? n[2] : 0);
 			return t == typeof(Vector2) ? (object)(Vector2)vec : vec;
+		}
+		// Blank art named by the text, e.g. an enemy picture "Slime".
+		if (t == typeof(Texture) || t == typeof(Texture2D) || t == typeof(Sprite))
+		{
+			UnityEngine.Object arte = (UnityEngine.Object)Activator.CreateInstance(t);
+			arte.name = v;
+			return arte;
 		}
 		if (t == typeof(bool)) return bool.Parse(v);
 		if (t == typeof(int)) return int.Parse(v, CultureInfo.InvariantCulture);
