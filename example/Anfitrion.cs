@@ -122,6 +122,16 @@ public class Anfitrion
 				case "add":
 					Objeto(p[1], p.Length > 3 ? p[3] : "Untagged", p.Length > 2 ? p[2].Split(',') : new string[0]);
 					break;
+				case "prefab":
+					Engine.Prefab(Objeto(p[1], p.Length > 3 ? p[3] : "Untagged", p.Length > 2 ? p[2].Split(',') : new string[0]));
+					break;
+				case "attach":
+					foreach (string c in p[2].Split(',')) Marcadores(Buscar(p[1]).AddComponent(Tipo(c)));
+					break;
+				case "remove":
+					UnityEngine.Object.Destroy(Buscar(p[1]));
+					Frames(1);
+					break;
 				case "set": Poner(p[1], string.Join(" ", p.Skip(2))); break;
 				case "enter": Contacto(p[1], "OnTriggerEnter2D"); break;
 				case "leave": Contacto(p[1], "OnTriggerExit2D"); break;
@@ -195,6 +205,7 @@ public class Anfitrion
 	void Contacto(string nombre, string mensaje)
 	{
 		GameObject otro = Buscar(nombre), player = GameObject.FindGameObjectWithTag("Player");
+		if (!player) throw new ArgumentException("no object tagged Player");
 		Engine.SendMessage(otro, mensaje, player);
 		Engine.SendMessage(player, mensaje, otro);
 		Frames(1);
@@ -214,7 +225,7 @@ public class Anfitrion
 
 	static object Valor(Type t, string v)
 	{
-		if (v.StartsWith("@"))
+		if (v.StartsWith("@") && !t.IsArray)
 		{
 			string[] r = v.Substring(1).Split('.');
 			GameObject g = Buscar(r[0]);
@@ -234,6 +245,17 @@ public class Anfitrion
 			float[] n = v.Trim('(', ')').Split(',').Select(Numero).ToArray();
 			Vector3 vec = new Vector3(n[0], n[1], n.Length > 2 ? n[2] : 0);
 			return t == typeof(Vector2) ? (object)(Vector2)vec : vec;
+		}
+		if (typeof(Texture).IsAssignableFrom(t))
+		{
+			Texture textura = (Texture)Activator.CreateInstance(t);
+			textura.name = v;
+			return textura;
+		}
+		if (t == typeof(Color))
+		{
+			float[] n = v.Split(',').Select(Numero).ToArray();
+			return new Color(n[0], n[1], n[2], n.Length > 3 ? n[3] : 1);
 		}
 		if (t == typeof(bool)) return bool.Parse(v);
 		if (t == typeof(int)) return int.Parse(v, CultureInfo.InvariantCulture);

@@ -28,8 +28,8 @@ public class VidasBarco : MonoBehaviour
 	{
 		if(!dentro_remolino && (curHealth < maxHealth))
 		{
-		// About 30 points per second. At 30 fps, 30×0.033 rounds to 1 point per frame.
-		curHealth += Mathf.RoundToInt(30*Time.deltaTime);
+		// About 30 points per second at any frame rate: the whole points crossed since the last frame.
+		curHealth += Mathf.RoundToInt(30*Time.time) - Mathf.RoundToInt(30*(Time.time - Time.deltaTime));
 		}
 		if(curHealth <= 0)
 		{

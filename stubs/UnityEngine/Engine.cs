@@ -26,7 +26,11 @@ namespace UnityEngine
 		internal class Invocacion { public string metodo; public float cuando; public float cada; }
 		internal class Corrutina { public Stack<IEnumerator> pila = new Stack<IEnumerator>(); public float hasta; public Coroutine esperando; public bool terminada; }
 
-		public static IEnumerable<GameObject> Objects { get { return objetos.Where(g => !g.destruido); } }
+		public static IEnumerable<GameObject> Objects { get { return objetos.Where(g => !g.destruido && !g.prefab); } }
+
+		// The host: a prefab, an asset outside the scene that Instantiate copies into it: never
+		// updated nor found by tag, kept across level loads.
+		public static void Prefab(GameObject g) { g.prefab = true; g.persistente = true; }
 
 		// A new, empty scene: no objects, time and input reset.
 		public static void Reset()

@@ -76,7 +76,12 @@ namespace UnityEngine
 				if (t.phase != TouchPhase.Ended && t.phase != TouchPhase.Canceled)
 					siguientes.Add(new Touch { fingerId = t.fingerId, position = t.position, phase = TouchPhase.Stationary });
 			bajadas.Clear(); subidas.Clear();
-			foreach (KeyCode k in porPulsar) if (pulsadas.Add(k)) bajadas.Add(k);
+			// A key let go and pressed again before this frame goes up and down in it, and stays down.
+			foreach (KeyCode k in porPulsar)
+			{
+				if (pulsadas.Add(k)) bajadas.Add(k);
+				else if (porSoltar.Remove(k)) { subidas.Add(k); bajadas.Add(k); }
+			}
 			foreach (KeyCode k in porSoltar) if (pulsadas.Remove(k)) subidas.Add(k);
 			porPulsar.Clear(); porSoltar.Clear();
 		}

@@ -60,6 +60,7 @@ namespace UnityEngine
 		internal readonly List<Component> componentes = new List<Component>();
 		internal bool activo = true;
 		internal bool persistente;
+		internal bool prefab;
 		internal GameObject padre;
 		public string tag = "Untagged";
 
@@ -76,7 +77,7 @@ namespace UnityEngine
 		public Rigidbody2D rigidbody2D { get { return GetComponent<Rigidbody2D>(); } }
 		public GUITexture guiTexture { get { return GetComponent<GUITexture>(); } }
 		public bool activeSelf { get { return activo; } }
-		public bool activeInHierarchy { get { return activo && !destruido && (padre == null || padre.activeInHierarchy); } }
+		public bool activeInHierarchy { get { return activo && !destruido && !prefab && (padre == null || padre.activeInHierarchy); } }
 
 		public void SetActive(bool value)
 		{
