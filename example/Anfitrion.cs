@@ -126,7 +126,7 @@ public class Anfitrion
 					Engine.Prefab(Objeto(p[1], p.Length > 3 ? p[3] : "Untagged", p.Length > 2 ? p[2].Split(',') : new string[0]));
 					break;
 				case "attach":
-					foreach (string c in p[2].Split(',')) Marcadores(Buscar(p[1]).AddComponent(Tipo(c)));
+					foreach (Type t in p[2].Split(',').Select(Tipo).ToArray()) Marcadores(Buscar(p[1]).AddComponent(t));
 					break;
 				case "remove":
 					UnityEngine.Object.Destroy(Buscar(p[1]));
