@@ -127,6 +127,16 @@ public class Anfitrion
 				case "add":
 					Objeto(p[1], p.Length > 3 ? p[3] : "Untagged", p.Length > 2 ? p[2].Split(',') : new string[0]);
 					break;
+				case "prefab":
+					Engine.Prefab(Objeto(p[1], p.Length > 3 ? p[3] : "Untagged", p.Length > 2 ? p[2].Split(',') : new string[0]));
+					break;
+				case "attach":
+					foreach (Type t in p[2].Split(',').Select(Tipo).ToArray()) Marcadores(Buscar(p[1]).AddComponent(t));
+					break;
+				case "remove":
+					UnityEngine.Object.Destroy(Buscar(p[1]));
+					Frames(1);
+					break;
 				case "set": Poner(p[1], string.Join(" ", p.Skip(2))); break;
 				case "enter": Contacto(p[1], "OnTriggerEnter2D", p.Length > 2 ? p[2] : null); break;
 				case "leave": Contacto(p[1], "OnTriggerExit2D", p.Length > 2 ? p[2] : null); break;
@@ -201,6 +211,7 @@ public class Anfitrion
 	void Contacto(string nombre, string mensaje, string segundo)
 	{
 		GameObject otro = Buscar(nombre), player = segundo == null ? GameObject.FindGameObjectWithTag("Player") : Buscar(segundo);
+		if (!player) throw new ArgumentException("no object tagged Player");
 		Engine.SendMessage(otro, mensaje, player);
 		Engine.SendMessage(player, mensaje, otro);
 		Frames(1);
@@ -249,6 +260,11 @@ public class Anfitrion
 			UnityEngine.Object arte = (UnityEngine.Object)Activator.CreateInstance(t);
 			arte.name = v;
 			return arte;
+		}
+		if (t == typeof(Color))
+		{
+			float[] n = v.Split(',').Select(Numero).ToArray();
+			return new Color(n[0], n[1], n[2], n.Length > 3 ? n[3] : 1);
 		}
 		if (t == typeof(bool)) return bool.Parse(v);
 		if (t == typeof(int)) return int.Parse(v, CultureInfo.InvariantCulture);
