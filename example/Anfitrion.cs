@@ -18,6 +18,7 @@ public class Anfitrion
 	string ultimoDibujo = "";
 	int erroresMostrados;
 	readonly List<KeyCode> teclasPorSoltar = new List<KeyCode>();
+	readonly List<GameObject> porActivar = new List<GameObject>();
 
 	public Anfitrion(TextWriter salida)
 	{
@@ -55,7 +56,7 @@ public class Anfitrion
 		// The level-up effect, hidden until Mensaje shows it.
 		GameObject particula = Objeto("ParticulaLevelUp", "Untagged");
 		particula.transform.parent = player.transform;
-		particula.SetActive(false);
+		porActivar.Remove(particula);
 		player.GetComponent<Mensaje>().particula_levelup = particula;
 		Objeto("GUIs", "GUIs");
 		Objeto("Touches", "Touches", "Touches");
@@ -74,12 +75,23 @@ public class Anfitrion
 						Component otro = nivelObjetos.Select(o => o.GetComponent(f.FieldType)).FirstOrDefault(x => x);
 						if (otro) f.SetValue(c, otro);
 					}
+		Activar();
+	}
+
+	// The objects just laid out or added wake up before the next frame.
+	void Activar()
+	{
+		foreach (GameObject g in porActivar) if (g) g.SetActive(true);
+		porActivar.Clear();
 	}
 
 	// A new object with these components (by name) and art placeholders for what they show.
 	public GameObject Objeto(string nombre, string tag, params string[] componentes)
 	{
 		GameObject g = new GameObject(nombre) { tag = tag };
+		// Awake comes once all its scripts and inspector values are there, as when a scene loads.
+		g.SetActive(false);
+		porActivar.Add(g);
 		foreach (string c in componentes)
 			Marcadores(g.AddComponent(Tipo(c)));
 		return g;
@@ -128,7 +140,10 @@ public class Anfitrion
 					Objeto(p[1], p.Length > 3 ? p[3] : "Untagged", p.Length > 2 ? p[2].Split(',') : new string[0]);
 					break;
 				case "prefab":
-					Engine.Prefab(Objeto(p[1], p.Length > 3 ? p[3] : "Untagged", p.Length > 2 ? p[2].Split(',') : new string[0]));
+					GameObject prefab = Objeto(p[1], p.Length > 3 ? p[3] : "Untagged", p.Length > 2 ? p[2].Split(',') : new string[0]);
+					porActivar.Remove(prefab);
+					Engine.Prefab(prefab);
+					prefab.SetActive(true);
 					break;
 				case "attach":
 					foreach (Type t in p[2].Split(',').Select(Tipo).ToArray()) Marcadores(Buscar(p[1]).AddComponent(t));
@@ -189,6 +204,7 @@ public class Anfitrion
 	{
 		for (int i = 0; i < n; i++)
 		{
+			Activar();
 			Engine.Step();
 			foreach (KeyCode k in teclasPorSoltar) Input.SetKey(k, false);
 			teclasPorSoltar.Clear();
@@ -212,6 +228,7 @@ public class Anfitrion
 	{
 		GameObject otro = Buscar(nombre), player = segundo == null ? GameObject.FindGameObjectWithTag("Player") : Buscar(segundo);
 		if (!player) throw new ArgumentException("no object tagged Player");
+		Activar();
 		Engine.SendMessage(otro, mensaje, player);
 		Engine.SendMessage(player, mensaje, otro);
 		Frames(1);
@@ -223,7 +240,12 @@ public class Anfitrion
 	{
 		string[] r = ruta.Split('.');
 		if (r.Length != 3) throw new ArgumentException("set takes NAME.Component.field");
-		if (r[1] == "GameObject" && r[2] == "active") { Buscar(r[0]).SetActive(bool.Parse(valor)); return; }
+		if (r[1] == "GameObject" && r[2] == "active")
+		{
+			porActivar.Remove(Buscar(r[0]));
+			Buscar(r[0]).SetActive(bool.Parse(valor));
+			return;
+		}
 		Component c = Buscar(r[0]).GetComponent(Tipo(r[1]));
 		if (!c) throw new ArgumentException(r[0] + " has no " + r[1]);
 		FieldInfo f = c.GetType().GetField(r[2], BindingFlags.Instance | BindingFlags.Public);

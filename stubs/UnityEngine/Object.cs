@@ -83,7 +83,7 @@ namespace UnityEngine
 		{
 			if (activo == value) return;
 			activo = value;
-			if (value) foreach (Component c in componentes.ToArray()) Engine.Despertar(c);
+			if (activeInHierarchy) foreach (Component c in componentes.ToArray()) Engine.Despertar(c);
 			else foreach (Component c in componentes) if (c is MonoBehaviour mb) mb.corrutinas.Clear();
 		}
 
@@ -94,7 +94,7 @@ namespace UnityEngine
 			c.go = this;
 			componentes.Add(c);
 			Engine.ValoresPorDefecto(c);
-			if (activo) Engine.Despertar(c);
+			if (activeInHierarchy) Engine.Despertar(c);
 			return c;
 		}
 
