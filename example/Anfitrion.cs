@@ -52,6 +52,10 @@ public class Anfitrion
 		bolsa.texturas = Enumerable.Range(0, 22).Select(i => new Texture2D { name = "texturas[" + i + "]" }).ToArray();
 		Objeto("Espada", "Espada", "EspadaDamage").transform.parent = player.transform;
 		Objeto("Escudo", "Untagged", "EscudoDamage").transform.parent = player.transform;
+		GameObject particula = Objeto("ParticulaLevelUp", "Untagged");
+		particula.transform.parent = player.transform;
+		particula.SetActive(false);
+		player.GetComponent<Mensaje>().particula_levelup = particula;
 		Objeto("GUIs", "GUIs");
 		Objeto("Touches", "Touches", "Touches");
 		GameObject direccionales = Objeto("Direccionales", "Direccionales");
@@ -214,7 +218,7 @@ public class Anfitrion
 
 	static object Valor(Type t, string v)
 	{
-		if (v.StartsWith("@"))
+		if (v.StartsWith("@") && !t.IsArray)
 		{
 			string[] r = v.Substring(1).Split('.');
 			GameObject g = Buscar(r[0]);

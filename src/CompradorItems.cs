@@ -91,6 +91,7 @@ public class CompradorItems : MonoBehaviour
                 if (item_touch_id == 1003)
                 {
                     descripcion_tooltip = "Escudo Rojo solo para testear  :D";
+                    precio_venta = 50;
                 }
 
                 if (item_touch_id == 1004)
@@ -146,6 +147,7 @@ public class CompradorItems : MonoBehaviour
                 if (item_touch_id == 1013)
                 {
                     descripcion_tooltip = "Llave pequeña \nSirve para abrir puertas o cofres cerrados.";
+                    precio_venta = 30;
                 }
 
                 if (item_touch_id == 1014)
@@ -226,6 +228,7 @@ public class CompradorItems : MonoBehaviour
                 if (item_touch_id == 1003)
                 {
                     descripcion_tooltip = "Red Shield only for test  :D";
+                    precio_venta = 50;
                 }
 
                 if (item_touch_id == 1004)
@@ -281,6 +284,7 @@ public class CompradorItems : MonoBehaviour
                 if (item_touch_id == 1013)
                 {
                     descripcion_tooltip = "Small key \nUse to open doors or locked chests.";
+                    precio_venta = 30;
                 }
 
                 if (item_touch_id == 1014)

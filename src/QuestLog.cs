@@ -2,8 +2,9 @@ using UnityEngine;
 using System;
 
 //Ventana del registro de misiones: la abre el boton "Quest" de MenuJuego (questLog_activo) con el
-//juego en pausa. Lista las misiones del nivel (objetos con tag "Quest" y script Quest) ya
-//disponibles para el capitulo, y el boton de cerrar devuelve el juego como "Reanudar Juego"
+//juego en pausa. Lista las misiones del nivel (los objetos con script Quest, como los encuentra
+//ScriptMovimiento: no llevan un tag propio) ya disponibles para el capitulo, y el boton de
+//cerrar devuelve el juego como "Reanudar Juego"
 [Serializable]
 public class QuestLog : MonoBehaviour
 {
@@ -42,11 +43,11 @@ public class QuestLog : MonoBehaviour
 		GUILayout.BeginArea(new Rect(Screen.width * 0.08f, Screen.height * 0.15f, Screen.width * 0.84f, Screen.height * 0.65f));
 		GUILayout.BeginVertical();
 		int mostradas = 0;
-		GameObject[] objetos_quest = GameObject.FindGameObjectsWithTag("Quest");
-		for (int i = 0; i < objetos_quest.Length; i++)
+		UnityEngine.Object[] quests = FindObjectsOfType(typeof(Quest));
+		for (int i = 0; i < quests.Length; i++)
 		{
-			Quest quest = (Quest)objetos_quest[i].GetComponent("Quest");
-			if (quest && ScriptCargarJuego.capitulo_finalizado >= quest.capitulo_necesario)
+			Quest quest = (Quest)quests[i];
+			if (ScriptCargarJuego.capitulo_finalizado >= quest.capitulo_necesario)
 			{
 				GUILayout.Label(TextoQuest(quest, ingles), estilo_letras, GUILayout.Width(Screen.width * 0.84f));
 				mostradas++;

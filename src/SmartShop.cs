@@ -209,7 +209,7 @@ public class SmartShop : MonoBehaviour
 				mensaje = "Do you wanna buy shield level 0 for 500 liras?";
 		}
 
-		if ( pantalla_comprar == true && compra_denegada == true && confirmar_escudo == true  )
+		if ( pantalla_comprar == true && compra_denegada == true && ( confirmar_escudo == true || confirmar_espada == true ) )
 		{
 			if ( ! ScriptCargarJuego.ingles )
 				mensaje = "No tienes suficientes liras.";

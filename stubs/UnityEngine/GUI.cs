@@ -1,6 +1,7 @@
 // Stand-in for the Unity engine: the immediate-mode GUI. Nothing is rendered: every label, box,
 // button and texture drawn in a frame is recorded for the host to print, and a button returns
-// true in the frame where the host asked to press it. Not Unity's code: only what the scripts call.
+// true in the frame where the host asked to press it (by its text, a line break written " / ",
+// by its style or by its place). Not Unity's code: only what the scripts call.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -59,7 +60,9 @@ namespace UnityEngine
 	public static class GUI
 	{
 		static readonly GUISkin pielPorDefecto = new GUISkin("");
-		public static GUISkin skin = pielPorDefecto;
+		static GUISkin piel = pielPorDefecto;
+		// Set to null, the skin goes back to the default one, as in the engine.
+		public static GUISkin skin { get { return piel; } set { piel = value ?? pielPorDefecto; } }
 		public static int depth;
 
 		static readonly List<Drawn> dibujados = new List<Drawn>();
@@ -102,7 +105,7 @@ namespace UnityEngine
 			Dibujar("Button", texto, imagen, estilo ?? skin.button, rect);
 			Drawn d = dibujados[dibujados.Count - 1];
 			botones++;
-			bool pulsado = (porPulsarIndice == botones) || (porPulsar != null && (d.Text == porPulsar || (d.Text == "" && d.Style == porPulsar)));
+			bool pulsado = (porPulsarIndice == botones) || (porPulsar != null && (d.Text == porPulsar || d.Text.Replace("\n", " / ") == porPulsar || (d.Text == "" && d.Style == porPulsar)));
 			if (pulsado) { porPulsar = null; porPulsarIndice = -1; Pressed = true; pulsadoEnFrame = true; }
 			return pulsado;
 		}

@@ -41,6 +41,12 @@ namespace UnityEngine
 			if (go) go.persistente = true;
 		}
 
+		// The components of this type on the active objects.
+		public static Object[] FindObjectsOfType(Type type)
+		{
+			return Engine.objetos.Where(g => g.activeInHierarchy).SelectMany(g => g.componentes).Where(c => !c.destruido && type.IsInstanceOfType(c)).ToArray();
+		}
+
 		public static Object Instantiate(Object original) { return Instantiate(original, null, null); }
 		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) { return Instantiate(original, (Vector3?)position, rotation); }
 		static Object Instantiate(Object original, Vector3? posicion, Quaternion? rotacion)
