@@ -107,6 +107,7 @@ public class ScriptMovimiento : MonoBehaviour
 				canaccion = false;
 				accion_leido = true;
 				Touches.touches_visibles = true;
+				Touches.gameObject.SetActive(true); // algunos (Accion05, Hombre01CPAccion) esconden el objeto entero
 				direccionales.SetActive(true);
 				((Vidas) GetComponent("Vidas")).visible = true;
 				((BotonEscape) GetComponent("BotonEscape")).visible = true;
