@@ -9,15 +9,12 @@ namespace UnityEngine
 	public class Texture2D : Texture { }
 	public class Sprite : Object { }
 
-	public enum ForceMode2D { Force, Impulse }
-
 	// Keeps a velocity; each frame the engine moves the transform by velocity x deltaTime.
 	public class Rigidbody2D : Component
 	{
 		public Vector2 velocity;
 		public float mass = 1f;
 		public void AddForce(Vector2 force) { velocity += force / mass * Time.deltaTime; }
-		public void AddForce(Vector2 force, ForceMode2D mode) { velocity += mode == ForceMode2D.Impulse ? force / mass : force / mass * Time.deltaTime; }
 	}
 
 	public class Collider2D : Behaviour { }
@@ -37,8 +34,7 @@ namespace UnityEngine
 		public Rect pixelInset;
 		public Texture texture;
 		public Color color = new Color(0.5f, 0.5f, 0.5f, 0.5f);
-		public bool HitTest(Vector3 screenPosition) { return enabled && pixelInset.Contains(screenPosition); }
-		public bool HitTest(Vector2 screenPosition) { return HitTest((Vector3)screenPosition); }
+		public bool HitTest(Vector2 screenPosition) { return enabled && pixelInset.Contains(screenPosition); }
 	}
 
 	public class Renderer : Component

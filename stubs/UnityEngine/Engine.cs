@@ -85,15 +85,6 @@ namespace UnityEngine
 			}
 		}
 
-		public static void Steps(int n) { for (int i = 0; i < n; i++) Step(); }
-
-		// Runs frames until the given seconds of game time have passed.
-		public static void Wait(float seconds)
-		{
-			float hasta = Time.real + seconds;
-			while (Time.real < hasta - 1e-4f) Step();
-		}
-
 		// Start runs once, before a script's first Update or physics message.
 		static void IniciarPendientes(MonoBehaviour[] activos)
 		{

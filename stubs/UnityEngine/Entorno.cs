@@ -14,15 +14,13 @@ namespace UnityEngine
 		public static float deltaTime { get; private set; }
 		public static float time { get; private set; }
 		public static float timeSinceLevelLoad { get; private set; }
-		internal static float real;
 
-		internal static void Reiniciar() { timeScale = 1f; deltaTime = 0; time = 0; timeSinceLevelLoad = 0; real = 0; }
+		internal static void Reiniciar() { timeScale = 1f; deltaTime = 0; time = 0; timeSinceLevelLoad = 0; }
 		internal static void Avanzar()
 		{
 			deltaTime = Engine.FrameTime * timeScale;
 			time += deltaTime;
 			timeSinceLevelLoad += deltaTime;
-			real += Engine.FrameTime;
 		}
 		internal static void NivelCargado() { timeSinceLevelLoad = 0; }
 	}
@@ -167,7 +165,6 @@ namespace UnityEngine
 		public static string GetString(string key) { return GetString(key, ""); }
 		public static string GetString(string key, string defaultValue) { return Valores.TryGetValue(key, out object v) && v is string s ? s : defaultValue; }
 		public static bool HasKey(string key) { return Valores.ContainsKey(key); }
-		public static void DeleteKey(string key) { if (Valores.Remove(key)) cambiado = true; }
 
 		// The whole store, for the host to print.
 		public static IEnumerable<KeyValuePair<string, object>> All() { return Valores.OrderBy(p => p.Key, StringComparer.Ordinal); }
@@ -180,10 +177,5 @@ namespace UnityEngine
 				p.Key + "\t" + (p.Value is int ? "int" : p.Value is float ? "float" : "string") + "\t" +
 				(p.Value is float f ? f.ToString("R", CultureInfo.InvariantCulture) : Convert.ToString(p.Value, CultureInfo.InvariantCulture).Replace("\n", "\\n"))));
 		}
-	}
-
-	public static class Debug
-	{
-		public static void Log(object message) { Console.Error.WriteLine(message); }
 	}
 }

@@ -15,7 +15,6 @@ namespace UnityEngine
 	public class GUIStyleState
 	{
 		public Texture2D background;
-		public Color textColor = Color.black;
 	}
 
 	public class GUIStyle
@@ -115,13 +114,9 @@ namespace UnityEngine
 		public static bool Button(Rect position, string text) { return Boton(text, null, null, position); }
 		public static bool Button(Rect position, string text, GUIStyle style) { return Boton(text, null, style, position); }
 		public static bool Button(Rect position, Texture image) { return Boton(null, image, null, position); }
-		public static bool Button(Rect position, Texture image, GUIStyle style) { return Boton(null, image, style, position); }
-		public static void Label(Rect position, string text) { Dibujar("Label", text, null, skin.label, position); }
 		public static void Label(Rect position, string text, GUIStyle style) { Dibujar("Label", text, null, style, position); }
-		public static void Label(Rect position, Texture image) { Dibujar("Label", null, image, skin.label, position); }
 		public static void DrawTexture(Rect position, Texture image) { Dibujar("Texture", null, image, null, position); }
 		public static void BeginGroup(Rect position) { AbrirArea(position); }
-		public static void BeginGroup(Rect position, GUIStyle style) { AbrirArea(position); }
 		public static void EndGroup() { CerrarArea(); }
 	}
 
@@ -130,24 +125,18 @@ namespace UnityEngine
 		public static GUILayoutOption Width(float width) { return new GUILayoutOption(); }
 		public static GUILayoutOption Height(float height) { return new GUILayoutOption(); }
 		public static void BeginArea(Rect screenRect) { GUI.AbrirArea(screenRect); }
-		public static void BeginArea(Rect screenRect, GUIStyle style) { GUI.AbrirArea(screenRect); }
 		public static void BeginArea(Rect screenRect, Texture image) { GUI.AbrirArea(screenRect); }
 		public static void EndArea() { GUI.CerrarArea(); }
 		public static void BeginHorizontal(params GUILayoutOption[] options) { }
-		public static void BeginHorizontal(GUIStyle style, params GUILayoutOption[] options) { }
 		public static void EndHorizontal() { }
 		public static void BeginVertical(params GUILayoutOption[] options) { }
-		public static void BeginVertical(GUIStyle style, params GUILayoutOption[] options) { }
 		public static void EndVertical() { }
 		public static void FlexibleSpace() { }
 		public static void Label(string text, params GUILayoutOption[] options) { GUI.Dibujar("Label", text, null, GUI.skin.label, null); }
 		public static void Label(string text, GUIStyle style, params GUILayoutOption[] options) { GUI.Dibujar("Label", text, null, style, null); }
 		public static void Label(Texture image, params GUILayoutOption[] options) { GUI.Dibujar("Label", null, image, GUI.skin.label, null); }
-		public static void Label(Texture image, GUIStyle style, params GUILayoutOption[] options) { GUI.Dibujar("Label", null, image, style, null); }
 		public static void Box(string text, params GUILayoutOption[] options) { GUI.Dibujar("Box", text, null, GUI.skin.box, null); }
 		public static void Box(string text, GUIStyle style, params GUILayoutOption[] options) { GUI.Dibujar("Box", text, null, style, null); }
-		public static void Box(Texture image, params GUILayoutOption[] options) { GUI.Dibujar("Box", null, image, GUI.skin.box, null); }
-		public static void Box(Texture image, GUIStyle style, params GUILayoutOption[] options) { GUI.Dibujar("Box", null, image, style, null); }
 		public static bool Button(string text, params GUILayoutOption[] options) { return GUI.Boton(text, null, null, null); }
 		public static bool Button(string text, GUIStyle style, params GUILayoutOption[] options) { return GUI.Boton(text, null, style, null); }
 		public static bool Button(Texture image, params GUILayoutOption[] options) { return GUI.Boton(null, image, null, null); }

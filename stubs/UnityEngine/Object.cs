@@ -34,7 +34,6 @@ namespace UnityEngine
 		public static void Destroy(Object obj) { Destroy(obj, 0f); }
 		public static void Destroy(Object obj, float t) { if (obj) Engine.DestruirDespues(obj, t); }
 		public static void DestroyObject(Object obj) { Destroy(obj, 0f); }
-		public static void DestroyObject(Object obj, float t) { Destroy(obj, t); }
 		public static void DontDestroyOnLoad(Object target)
 		{
 			GameObject go = target as GameObject ?? (target as Component)?.gameObject;
@@ -47,7 +46,6 @@ namespace UnityEngine
 			return Engine.objetos.Where(g => g.activeInHierarchy).SelectMany(g => g.componentes).Where(c => !c.destruido && type.IsInstanceOfType(c)).ToArray();
 		}
 
-		public static Object Instantiate(Object original) { return Instantiate(original, null, null); }
 		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) { return Instantiate(original, (Vector3?)position, rotation); }
 		static Object Instantiate(Object original, Vector3? posicion, Quaternion? rotacion)
 		{
@@ -194,7 +192,6 @@ namespace UnityEngine
 		{
 			invocaciones.Add(new Engine.Invocacion { metodo = methodName, cuando = Time.time + time, cada = repeatRate });
 		}
-		public void CancelInvoke() { invocaciones.Clear(); }
 		public void CancelInvoke(string methodName) { invocaciones.RemoveAll(i => i.metodo == methodName); }
 
 		public Coroutine StartCoroutine(System.Collections.IEnumerator routine) { return Engine.Iniciar(this, routine); }
@@ -214,6 +211,5 @@ namespace UnityEngine
 		}
 
 		public void Translate(Vector3 translation) { position += translation; }
-		public void Translate(float x, float y, float z) { position += new Vector3(x, y, z); }
 	}
 }
