@@ -14,9 +14,8 @@ public class ContadordePreguntas : MonoBehaviour
 	public void Start()
 	{
 		if (!ScriptCargarJuego) ScriptCargarJuego = (ScriptCargarJuego)GameObject.FindGameObjectWithTag("SaveLoadGame").GetComponent("ScriptCargarJuego");
-		if (ScriptCargarJuego.jugandoPartidaSlot1 == true && PlayerPrefs.HasKey("NumPreguntasS1")) preguntas_vistas = PlayerPrefs.GetInt("NumPreguntasS1");
-		if (ScriptCargarJuego.jugandoPartidaSlot2 == true && PlayerPrefs.HasKey("NumPreguntasS2")) preguntas_vistas = PlayerPrefs.GetInt("NumPreguntasS2");
-		if (ScriptCargarJuego.jugandoPartidaSlot3 == true && PlayerPrefs.HasKey("NumPreguntasS3")) preguntas_vistas = PlayerPrefs.GetInt("NumPreguntasS3");
+		int partida = ScriptCargarJuego.PartidaActual();
+		if (partida > 0 && PlayerPrefs.HasKey("NumPreguntasS" + partida)) preguntas_vistas = PlayerPrefs.GetInt("NumPreguntasS" + partida);
 	}
 
 	public IEnumerator OnTriggerEnter2D(Collider2D col)

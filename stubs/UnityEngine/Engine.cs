@@ -248,11 +248,6 @@ namespace UnityEngine
 				else if (t.IsArray) f.SetValue(c, Array.CreateInstance(t.GetElementType(), 0));
 			}
 		}
-
-		internal static IEnumerable<FieldInfo> CamposCopiables(Type t)
-		{
-			return t.GetFields(BindingFlags.Instance | BindingFlags.Public).Where(f => !f.IsInitOnly);
-		}
 	}
 
 	public sealed class Coroutine

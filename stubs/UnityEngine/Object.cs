@@ -148,7 +148,7 @@ namespace UnityEngine
 			}
 			for (int i = 0; i < componentes.Count; i++)
 			{
-				foreach (FieldInfo f in Engine.CamposCopiables(componentes[i].GetType()))
+				foreach (FieldInfo f in componentes[i].GetType().GetFields(BindingFlags.Instance | BindingFlags.Public).Where(f => !f.IsInitOnly))
 				{
 					object v = f.GetValue(componentes[i]);
 					if (v is Object o && mapa.TryGetValue(o, out Object otro)) v = otro;
