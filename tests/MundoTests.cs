@@ -9,7 +9,7 @@ public class MundoTests
 	static Partida Barco(string nivel)
 	{
 		Partida p = Partida.EnJuego();
-		p.Run("load " + nivel + "\nremove Direccionales\nadd Camara Camera\nprefab Anuncio SpriteRenderer Ad" +
+		p.Run("load " + nivel + "\nremove Arriba\nremove Derecha\nremove Abajo\nremove Izquierda\nadd Camara Camera\nprefab Anuncio SpriteRenderer Ad" +
 			"\nattach Player ScriptMovimientoBarco,VidasBarco\nset Player.VidasBarco.camara @Camara\nset Player.VidasBarco.Anuncio_prefab @Anuncio\nframes 1");
 		return p;
 	}

@@ -13,8 +13,7 @@ namespace UnityEngine
 	public class Rigidbody2D : Component
 	{
 		public Vector2 velocity;
-		public float mass = 1f;
-		public void AddForce(Vector2 force) { velocity += force / mass * Time.deltaTime; }
+		public void AddForce(Vector2 force) { velocity += force * Time.deltaTime; }
 	}
 
 	public class Collider2D : Behaviour { }
@@ -23,26 +22,17 @@ namespace UnityEngine
 	{
 		public Collision2D(GameObject other) { gameObject = other; }
 		public GameObject gameObject { get; private set; }
-		public Transform transform { get { return gameObject.transform; } }
 	}
 
-	public class GUIElement : Behaviour { }
-
 	// A screen-space image; HitTest tells whether a screen point (from the bottom left) falls on it.
-	public class GUITexture : GUIElement
+	public class GUITexture : Behaviour
 	{
 		public Rect pixelInset;
 		public Texture texture;
-		public Color color = new Color(0.5f, 0.5f, 0.5f, 0.5f);
 		public bool HitTest(Vector2 screenPosition) { return enabled && pixelInset.Contains(screenPosition); }
 	}
 
-	public class Renderer : Component
-	{
-		public bool enabled = true;
-	}
-
-	public class SpriteRenderer : Renderer
+	public class SpriteRenderer : Component
 	{
 		public Sprite sprite;
 		public Color color = Color.white;
@@ -56,12 +46,11 @@ namespace UnityEngine
 		public bool GetBool(string name) { return bools.TryGetValue(name, out bool v) && v; }
 	}
 
-	// Records whether it plays: there is no sound.
+	// There is no sound: playing and stopping do nothing.
 	public class AudioSource : Behaviour
 	{
-		public bool isPlaying { get; private set; }
-		public void Play() { isPlaying = true; }
-		public void Stop() { isPlaying = false; }
+		public void Play() { }
+		public void Stop() { }
 	}
 
 	public class Camera : Behaviour
@@ -79,12 +68,6 @@ namespace UnityEngine
 	[AttributeUsage(AttributeTargets.Field, AllowMultiple = true)]
 	public class HeaderAttribute : Attribute
 	{
-		public readonly string header;
-		public HeaderAttribute(string header) { this.header = header; }
-	}
-
-	public class MissingComponentException : Exception
-	{
-		public MissingComponentException(string message) : base(message) { }
+		public HeaderAttribute(string header) { }
 	}
 }

@@ -154,7 +154,7 @@ namespace UnityEngine
 		{
 			foreach (Invocacion i in mb.invocaciones.ToArray())
 			{
-				if (Time.time + 1e-5f < i.cuando || !mb.invocaciones.Contains(i)) continue;
+				if (Time.time + 1e-5f < i.cuando) continue;
 				if (i.cada < 0) mb.invocaciones.Remove(i);
 				else i.cuando = Time.time + i.cada;
 				Llamar(mb, i.metodo);

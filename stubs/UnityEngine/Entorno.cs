@@ -34,7 +34,7 @@ namespace UnityEngine
 		public TouchPhase phase;
 	}
 
-	public enum KeyCode { None = 0, Escape = 27, A = 97, B = 98, D = 100, S = 115, W = 119 }
+	public enum KeyCode { Escape = 27, A = 97, B = 98, D = 100, S = 115, W = 119 }
 
 	public static class Input
 	{

@@ -8,9 +8,9 @@ using System.Linq;
 
 namespace UnityEngine
 {
-	public enum TextAnchor { UpperLeft, UpperCenter, UpperRight, MiddleLeft, MiddleCenter, MiddleRight, LowerLeft, LowerCenter, LowerRight }
+	public enum TextAnchor { UpperLeft, UpperCenter, MiddleLeft, MiddleCenter, MiddleRight, LowerLeft, LowerCenter }
 
-	public class RectOffset { public int left, right, top, bottom; }
+	public class RectOffset { public int left, top, bottom; }
 
 	public class GUIStyleState
 	{
@@ -31,7 +31,6 @@ namespace UnityEngine
 	public class GUISkin : Object
 	{
 		public GUIStyle box, button, label;
-		public GUISkin() : this("") { }
 		internal GUISkin(string nombre)
 		{
 			name = nombre;
@@ -44,11 +43,10 @@ namespace UnityEngine
 
 	public sealed class GUILayoutOption { }
 
-	// One thing drawn in a frame: its kind (Label, Box, Button, Texture), text, style and rect.
+	// One thing drawn in a frame: its kind (Label, Box, Button, Texture), text and style.
 	public sealed class Drawn
 	{
 		public string Kind, Text, Style;
-		public Rect? Rect;
 		public override string ToString()
 		{
 			string t = Text != "" ? Text : "<" + Style + ">";
@@ -66,7 +64,6 @@ namespace UnityEngine
 
 		static readonly List<Drawn> dibujados = new List<Drawn>();
 		static List<Drawn> anteriores = new List<Drawn>();
-		static readonly Stack<Rect> areas = new Stack<Rect>();
 		static string porPulsar;
 		static int porPulsarIndice = -1, botones;
 
@@ -85,7 +82,7 @@ namespace UnityEngine
 		internal static bool pulsadoEnFrame;
 		internal static void Empezar(bool nuevoFrame)
 		{
-			dibujados.Clear(); areas.Clear(); botones = 0;
+			dibujados.Clear(); botones = 0;
 			if (nuevoFrame) pulsadoEnFrame = false;
 		}
 		internal static void Terminar()
@@ -95,51 +92,49 @@ namespace UnityEngine
 			porPulsar = null; porPulsarIndice = -1;
 		}
 
-		internal static void Dibujar(string tipo, string texto, Texture imagen, GUIStyle estilo, Rect? rect)
+		internal static void Dibujar(string tipo, string texto, Texture imagen, GUIStyle estilo)
 		{
-			dibujados.Add(new Drawn { Kind = tipo, Text = texto ?? (imagen ? imagen.name : ""), Style = estilo != null ? estilo.name : tipo.ToLowerInvariant(), Rect = rect ?? (areas.Count > 0 ? areas.Peek() : (Rect?)null) });
+			dibujados.Add(new Drawn { Kind = tipo, Text = texto ?? (imagen ? imagen.name : ""), Style = estilo != null ? estilo.name : tipo.ToLowerInvariant() });
 		}
-		internal static bool Boton(string texto, Texture imagen, GUIStyle estilo, Rect? rect)
+		internal static bool Boton(string texto, Texture imagen, GUIStyle estilo)
 		{
-			Dibujar("Button", texto, imagen, estilo ?? skin.button, rect);
+			Dibujar("Button", texto, imagen, estilo ?? skin.button);
 			Drawn d = dibujados[dibujados.Count - 1];
 			botones++;
 			bool pulsado = (porPulsarIndice == botones) || (porPulsar != null && (d.Text == porPulsar || d.Text.Replace("\n", " / ") == porPulsar || (d.Text == "" && d.Style == porPulsar)));
 			if (pulsado) { porPulsar = null; porPulsarIndice = -1; Pressed = true; pulsadoEnFrame = true; }
 			return pulsado;
 		}
-		internal static void AbrirArea(Rect r) { areas.Push(r); }
-		internal static void CerrarArea() { if (areas.Count > 0) areas.Pop(); }
 
-		public static bool Button(Rect position, string text) { return Boton(text, null, null, position); }
-		public static bool Button(Rect position, string text, GUIStyle style) { return Boton(text, null, style, position); }
-		public static bool Button(Rect position, Texture image) { return Boton(null, image, null, position); }
-		public static void Label(Rect position, string text, GUIStyle style) { Dibujar("Label", text, null, style, position); }
-		public static void DrawTexture(Rect position, Texture image) { Dibujar("Texture", null, image, null, position); }
-		public static void BeginGroup(Rect position) { AbrirArea(position); }
-		public static void EndGroup() { CerrarArea(); }
+		public static bool Button(Rect position, string text) { return Boton(text, null, null); }
+		public static bool Button(Rect position, string text, GUIStyle style) { return Boton(text, null, style); }
+		public static bool Button(Rect position, Texture image) { return Boton(null, image, null); }
+		public static void Label(Rect position, string text, GUIStyle style) { Dibujar("Label", text, null, style); }
+		public static void DrawTexture(Rect position, Texture image) { Dibujar("Texture", null, image, null); }
+		public static void BeginGroup(Rect position) { }
+		public static void EndGroup() { }
 	}
 
 	public static class GUILayout
 	{
 		public static GUILayoutOption Width(float width) { return new GUILayoutOption(); }
 		public static GUILayoutOption Height(float height) { return new GUILayoutOption(); }
-		public static void BeginArea(Rect screenRect) { GUI.AbrirArea(screenRect); }
-		public static void BeginArea(Rect screenRect, Texture image) { GUI.AbrirArea(screenRect); }
-		public static void EndArea() { GUI.CerrarArea(); }
+		public static void BeginArea(Rect screenRect) { }
+		public static void BeginArea(Rect screenRect, Texture image) { }
+		public static void EndArea() { }
 		public static void BeginHorizontal(params GUILayoutOption[] options) { }
 		public static void EndHorizontal() { }
 		public static void BeginVertical(params GUILayoutOption[] options) { }
 		public static void EndVertical() { }
 		public static void FlexibleSpace() { }
-		public static void Label(string text, params GUILayoutOption[] options) { GUI.Dibujar("Label", text, null, GUI.skin.label, null); }
-		public static void Label(string text, GUIStyle style, params GUILayoutOption[] options) { GUI.Dibujar("Label", text, null, style, null); }
-		public static void Label(Texture image, params GUILayoutOption[] options) { GUI.Dibujar("Label", null, image, GUI.skin.label, null); }
-		public static void Box(string text, params GUILayoutOption[] options) { GUI.Dibujar("Box", text, null, GUI.skin.box, null); }
-		public static void Box(string text, GUIStyle style, params GUILayoutOption[] options) { GUI.Dibujar("Box", text, null, style, null); }
-		public static bool Button(string text, params GUILayoutOption[] options) { return GUI.Boton(text, null, null, null); }
-		public static bool Button(string text, GUIStyle style, params GUILayoutOption[] options) { return GUI.Boton(text, null, style, null); }
-		public static bool Button(Texture image, params GUILayoutOption[] options) { return GUI.Boton(null, image, null, null); }
-		public static bool Button(Texture image, GUIStyle style, params GUILayoutOption[] options) { return GUI.Boton(null, image, style, null); }
+		public static void Label(string text, params GUILayoutOption[] options) { GUI.Dibujar("Label", text, null, GUI.skin.label); }
+		public static void Label(string text, GUIStyle style, params GUILayoutOption[] options) { GUI.Dibujar("Label", text, null, style); }
+		public static void Label(Texture image, params GUILayoutOption[] options) { GUI.Dibujar("Label", null, image, GUI.skin.label); }
+		public static void Box(string text, params GUILayoutOption[] options) { GUI.Dibujar("Box", text, null, GUI.skin.box); }
+		public static void Box(string text, GUIStyle style, params GUILayoutOption[] options) { GUI.Dibujar("Box", text, null, style); }
+		public static bool Button(string text, params GUILayoutOption[] options) { return GUI.Boton(text, null, null); }
+		public static bool Button(string text, GUIStyle style, params GUILayoutOption[] options) { return GUI.Boton(text, null, style); }
+		public static bool Button(Texture image, params GUILayoutOption[] options) { return GUI.Boton(null, image, null); }
+		public static bool Button(Texture image, GUIStyle style, params GUILayoutOption[] options) { return GUI.Boton(null, image, style); }
 	}
 }

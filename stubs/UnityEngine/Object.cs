@@ -68,7 +68,6 @@ namespace UnityEngine
 		internal GameObject padre;
 		public string tag = "Untagged";
 
-		public GameObject() : this("New Game Object") { }
 		public GameObject(string name)
 		{
 			this.name = name;
@@ -77,7 +76,6 @@ namespace UnityEngine
 		}
 
 		public Transform transform { get { return GetComponent<Transform>(); } }
-		public GameObject gameObject { get { return this; } }
 		public Rigidbody2D rigidbody2D { get { return GetComponent<Rigidbody2D>(); } }
 		public GUITexture guiTexture { get { return GetComponent<GUITexture>(); } }
 		public bool activeSelf { get { return activo; } }
@@ -125,7 +123,7 @@ namespace UnityEngine
 		{
 			return Engine.objetos.Where(g => g.activeInHierarchy && g.tag == tag).ToArray();
 		}
-		// Not Unity's: the host finds the objects it made by name.
+		// The first object of that name that is not destroyed, active or not.
 		public static GameObject Find(string name)
 		{
 			return Engine.objetos.FirstOrDefault(g => !g.destruido && g.name == name);
@@ -169,7 +167,6 @@ namespace UnityEngine
 		public string tag { get { return go.tag; } set { go.tag = value; } }
 		public Rigidbody2D rigidbody2D { get { return go.rigidbody2D; } }
 		public GUITexture guiTexture { get { return go.guiTexture; } }
-		public new string name { get { return go.name; } set { go.name = value; } }
 
 		public T GetComponent<T>() where T : Component { return go.GetComponent<T>(); }
 		public Component GetComponent(Type type) { return go.GetComponent(type); }
@@ -192,7 +189,6 @@ namespace UnityEngine
 		{
 			invocaciones.Add(new Engine.Invocacion { metodo = methodName, cuando = Time.time + time, cada = repeatRate });
 		}
-		public void CancelInvoke(string methodName) { invocaciones.RemoveAll(i => i.metodo == methodName); }
 
 		public Coroutine StartCoroutine(System.Collections.IEnumerator routine) { return Engine.Iniciar(this, routine); }
 		public Coroutine StartCoroutine_Auto(System.Collections.IEnumerator routine) { return StartCoroutine(routine); }
