@@ -1,5 +1,5 @@
 // Stand-in for the Unity engine: time, input, screen, levels, saved preferences and the log.
-// Not Unity's code: only the members that the game's scripts call, written from those calls.
+// Not Unity's code: only the members that the game's scripts and the host call.
 using System;
 using System.Collections.Generic;
 using System.Globalization;

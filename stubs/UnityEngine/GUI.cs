@@ -1,7 +1,7 @@
 // Stand-in for the Unity engine: the immediate-mode GUI. Nothing is rendered: every label, box,
 // button and texture drawn in a frame is recorded for the host to print, and a button returns
 // true in the frame where the host asked to press it (by its text, a line break written " / ",
-// by its style or by its place). Not Unity's code: only what the scripts call.
+// by its style or by its place). Not Unity's code: only what the scripts and the host call.
 using System;
 using System.Collections.Generic;
 using System.Linq;
