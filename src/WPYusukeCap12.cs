@@ -6,16 +6,9 @@ using UnityEngine;
 //muestra el elemento de la sangre, Yusuke lo recibe tras tiempo_elemento segundos y el
 //elemento desaparece (elemento_desaparecio), asi el dialogo deja seguir leyendo.
 [System.Serializable]
-public class WPYusukeCap12 : MonoBehaviour {
+public class WPYusukeCap12 : CaminanteWaypoints {
 	
 	public ConversacionCap12 ConversacionCap12;
-	
-	public Transform[] waypoint;
-	public float speed=2.0f;
-	public int currentWaypoint;
-	public bool loop;
-	
-	public Animator animadorNPC;
 	
 	public float tiempo_elemento=2.0f;
 	float tiempo_con_elemento;
@@ -25,31 +18,11 @@ public class WPYusukeCap12 : MonoBehaviour {
 	}
 	
 	void Update () {
-		Vector2 velocidad=Vector2.zero;
-		
 		//se queda quieto mientras dura cada dialogo...
 		bool detenido=(currentWaypoint==3 && !ConversacionCap12.termino_dialogo1)
 			|| (currentWaypoint==14 && !ConversacionCap12.termino_dialogo2);
 		
-		if(!detenido){
-			if(currentWaypoint<waypoint.Length){
-				Vector2 destino=waypoint[currentWaypoint].position;
-				Vector2 distancia=destino-(Vector2)transform.position;
-				velocidad=rigidbody2D.velocity;
-				
-				if(distancia.magnitude<0.1f)
-					currentWaypoint++;
-				else
-					velocidad=distancia.normalized*speed;
-			}
-			else{
-				if(loop==true)
-					currentWaypoint=0;
-				else
-					velocidad=Vector2.zero;
-			}
-		}
-		rigidbody2D.velocity=velocidad;
+		Vector2 velocidad=Caminar(!detenido);
 		
 		//recibe el elemento de la sangre que Abel le muestra...
 		if(ConversacionCap12.elemento_sangre && ConversacionCap12.elemento_sangre.activeInHierarchy && !ConversacionCap12.elemento_desaparecio){
@@ -58,21 +31,6 @@ public class WPYusukeCap12 : MonoBehaviour {
 				ConversacionCap12.elemento_desaparecio=true;
 		}
 		
-		//animaciones segun la direccion en que camina...
-		animadorNPC.SetBool("VaDerecha",Mathf.Round(velocidad.x)==speed);
-		animadorNPC.SetBool("VaIzquierda",Mathf.Round(velocidad.x)==-speed);
-		animadorNPC.SetBool("VaArriba",Mathf.Round(velocidad.y)==speed);
-		animadorNPC.SetBool("VaAbajo",Mathf.Round(velocidad.y)==-speed);
-	}
-	
-	void OnDrawGizmos(){
-		Gizmos.color=Color.red;
-		for(int i=0;i<waypoint.Length;i++){
-			Vector2 posicion=waypoint[i].position;
-			if(i>0){
-				Vector2 anterior=waypoint[i-1].position;
-				Gizmos.DrawLine(anterior,posicion);
-			}
-		}
+		Animar(velocidad);
 	}
 }

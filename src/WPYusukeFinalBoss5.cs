@@ -4,57 +4,17 @@ using UnityEngine;
 //cuando DialogoFinalBoss5 termina (wp_activo), camina; al llegar al waypoint 3 el dialogo
 //pasa al capitulo 10.
 [System.Serializable]
-public class WPYusukeFinalBoss5 : MonoBehaviour {
-	
-	public Transform[] waypoint;
-	public float speed=2.0f;
-	public int currentWaypoint=0;
-	public bool loop;
+public class WPYusukeFinalBoss5 : CaminanteWaypoints {
 	
 	public bool wp_activo;//lo da DialogoFinalBoss5 al terminar el dialogo
-	public Animator animadorNPC;
 	
 	void Start () {
 		waypoint[0]=transform;
 	}
 	
 	void Update () {
-		Vector2 velocidad=Vector2.zero;
-		if(wp_activo==true){
-			if(currentWaypoint<waypoint.Length){
-				Vector2 destino=waypoint[currentWaypoint].position;
-				Vector2 distancia=destino-(Vector2)transform.position;
-				velocidad=rigidbody2D.velocity;
-				
-				if(distancia.magnitude<0.1f)
-					currentWaypoint++;
-				else
-					velocidad=distancia.normalized*speed;
-			}
-			else{
-				if(loop==true)
-					currentWaypoint=0;
-				else
-					velocidad=Vector2.zero;
-			}
-		}
-		rigidbody2D.velocity=velocidad;
+		Vector2 velocidad=Caminar(wp_activo==true);
 		
-		//animaciones segun la direccion en que camina...
-		animadorNPC.SetBool("VaDerecha",Mathf.Round(velocidad.x)==speed);
-		animadorNPC.SetBool("VaIzquierda",Mathf.Round(velocidad.x)==-speed);
-		animadorNPC.SetBool("VaArriba",Mathf.Round(velocidad.y)==speed);
-		animadorNPC.SetBool("VaAbajo",Mathf.Round(velocidad.y)==-speed);
-	}
-	
-	void OnDrawGizmos(){
-		Gizmos.color=Color.red;
-		for(int i=0;i<waypoint.Length;i++){
-			Vector2 posicion=waypoint[i].position;
-			if(i>0){
-				Vector2 anterior=waypoint[i-1].position;
-				Gizmos.DrawLine(anterior,posicion);
-			}
-		}
+		Animar(velocidad);
 	}
 }
