@@ -36,7 +36,7 @@ public class AccionHistoria : MonoBehaviour
         bool SI = true;
         GUI.skin = AccionSkin;
         GUI.depth = -1;
-        if(GUI.Button(new Rect(Screen.width/2 +90, Screen.width/2 + 5, 64, 64), ""))
+        if(GUI.Button(new Rect(Screen.width/2 +90, Screen.height/2 + 5, 64, 64), ""))
             if(!CargoHistoria2 && !GotoGame )
                 {
                     CargoHistoria2 = true;
