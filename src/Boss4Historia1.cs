@@ -457,7 +457,7 @@ public class Boss4Historia1 : MonoBehaviour {
 	
 	void RandomizeBuiltinArray(Transform[] arr) {
 		for (int i = arr.Length - 1; i > 0; i--) {
-			int n = Random.Range(0, i);
+			int n = Random.Range(0, i + 1);
 			Transform temp = arr[i];
 			arr[i] = arr[n];
 			arr[n] = temp;
