@@ -33,9 +33,16 @@ public class Mensaje : MonoBehaviour
 
     public bool puerta_block;
 
+    private bool desapareciendo;
+
     public Mensaje()
     {
         nombre_objeto = string.Empty;
+    }
+
+    private void OnEnable()
+    {
+        desapareciendo = false;
     }
 
     public virtual void Start()
@@ -54,12 +61,14 @@ public class Mensaje : MonoBehaviour
             level_up = false;
         }
 
-        // Every frame a flag stays on, another DesaparecerMSG coroutine starts. The first one to
-        // finish, two seconds after the flag went on, clears all flags.
-        if (mensaje_on == b) StartCoroutine_Auto(DesaparecerMSG(2));
-        if (puerta_block == b) StartCoroutine_Auto(DesaparecerMSG(2));
+        // When a flag goes on and no DesaparecerMSG coroutine is running, one starts. It
+        // finishes two seconds after the flag went on and clears all flags.
+        if ((mensaje_on == b || puerta_block == b || level_up == b) && !desapareciendo)
+        {
+            desapareciendo = true;
+            StartCoroutine_Auto(DesaparecerMSG(2));
+        }
         if (level_up != b) return;
-        StartCoroutine_Auto(DesaparecerMSG(2));
         particula_levelup.SetActive(true);
     }
 
@@ -125,6 +134,7 @@ public class Mensaje : MonoBehaviour
         level_up = false;
         puerta_block = false;
         particula_levelup.SetActive(false);
+        desapareciendo = false;
     }
 
     public virtual void BuscarScripts()

@@ -82,6 +82,9 @@ public class CombateTests
 
 		p.Run("set Player.NivelPersonaje.exp_total 160\nframes 3"); // 65 to level 3, 85 to level 4
 		Assert.Equal((4, 10), (nivel.nivel_personaje, nivel.exp_total));
+		p.Run("wait 1");
+		Assert.Contains("Level Up!", p.Drawn); // the first level-up's timers do not clear this one
+
 	}
 
 	// Job 12.
