@@ -56,7 +56,7 @@ public class MovimientoRemolino : MonoBehaviour {
 
 	public void RandomizeBuiltinArray (Transform[] arr) {
 		for(var i=arr.Length-1; i>0; i--){
-			var r = Random.Range(0,i);
+			var r = Random.Range(0,i+1);
 			var tmp = arr[i];
 			arr[i] = arr[r];
 			arr[r] = tmp;
