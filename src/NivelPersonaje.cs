@@ -59,7 +59,7 @@ public class NivelPersonaje : MonoBehaviour
 
 	public virtual void  Update (){
 		
-		if (exp_total > exp_next_level && nivel_personaje < 100 && !(Time.timeSinceLevelLoad <= 3)){
+		if (exp_total >= exp_next_level && nivel_personaje < 100 && !(Time.timeSinceLevelLoad <= 3)){
 			nivel_personaje = nivel_personaje + 1;
 			exp_total = exp_total - exp_next_level;
 			SubirNivel();

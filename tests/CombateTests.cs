@@ -85,6 +85,8 @@ public class CombateTests
 		p.Run("wait 1");
 		Assert.Contains("Level Up!", p.Drawn); // the first level-up's timers do not clear this one
 
+		p.Run("set Player.NivelPersonaje.exp_total 110\nframes 1"); // just what level 5 needs
+		Assert.Equal((5, 0), (nivel.nivel_personaje, nivel.exp_total));
 	}
 
 	// Job 12.
