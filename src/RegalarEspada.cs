@@ -90,6 +90,7 @@ public class RegalarEspada : MonoBehaviour {
 								if(GUILayout.Button("Si gracias",estilo_boton,GUILayout.Width(Screen.width*0.15f),GUILayout.Height(Screen.height*0.1f))){
 									ScriptMovimiento.estado_Yusuke = 5;
 									Inventario.espada_nivel = 6;
+									GUIUtility.ExitGUI();
 								}
 								GUILayout.EndHorizontal();
 								GUILayout.EndArea();
@@ -110,6 +111,7 @@ public class RegalarEspada : MonoBehaviour {
 								if(GUILayout.Button("Si gracias",estilo_boton,GUILayout.Width(Screen.width*0.15f),GUILayout.Height(Screen.height*0.1f))){
 									ScriptMovimiento.estado_Yusuke = 6;
 									Inventario.espada_nivel = 6;
+									GUIUtility.ExitGUI();
 								}
 								GUILayout.EndHorizontal();
 								GUILayout.EndArea();
@@ -160,6 +162,7 @@ public class RegalarEspada : MonoBehaviour {
 								if(GUILayout.Button("Sure",estilo_boton,GUILayout.Width(Screen.width*0.15f),GUILayout.Height(Screen.height*0.1f))){
 									ScriptMovimiento.estado_Yusuke = 5;
 									Inventario.espada_nivel = 6;
+									GUIUtility.ExitGUI();
 								}
 								GUILayout.EndHorizontal();
 								GUILayout.EndArea();
@@ -180,6 +183,7 @@ public class RegalarEspada : MonoBehaviour {
 								if(GUILayout.Button("Sure",estilo_boton,GUILayout.Width(Screen.width*0.15f),GUILayout.Height(Screen.height*0.1f))){
 									ScriptMovimiento.estado_Yusuke = 6;
 									Inventario.espada_nivel = 6;
+									GUIUtility.ExitGUI();
 								}
 								GUILayout.EndHorizontal();
 								GUILayout.EndArea();

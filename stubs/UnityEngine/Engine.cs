@@ -141,7 +141,7 @@ namespace UnityEngine
 				object r = m.Invoke(mb, args);
 				if (r is IEnumerator e) Iniciar(mb, e);
 			}
-			catch (TargetInvocationException ex) { Registrar(mb, nombre, ex.InnerException); }
+			catch (TargetInvocationException ex) { if (!(ex.InnerException is ExitGUIException)) Registrar(mb, nombre, ex.InnerException); }
 		}
 
 		static void Registrar(MonoBehaviour mb, string nombre, Exception ex)

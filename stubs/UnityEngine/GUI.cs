@@ -115,6 +115,14 @@ namespace UnityEngine
 		public static void EndGroup() { }
 	}
 
+	// ExitGUI leaves the rest of OnGUI for this event; the engine catches it without an error.
+	public class ExitGUIException : Exception { }
+
+	public static class GUIUtility
+	{
+		public static void ExitGUI() { throw new ExitGUIException(); }
+	}
+
 	public static class GUILayout
 	{
 		public static GUILayoutOption Width(float width) { return new GUILayoutOption(); }
