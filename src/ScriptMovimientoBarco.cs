@@ -53,28 +53,37 @@ public class ScriptMovimientoBarco : MonoBehaviour
 			transform.Translate (Vector3.up * Time.deltaTime * speed);
 			GetComponent<Rigidbody2D>().velocity = Vector3.up * speed;
 		} else if (Input.GetKeyUp (KeyCode.W)) {
-			GetComponent<Rigidbody2D>().velocity = Vector3.zero;
+			GetComponent<Rigidbody2D>().velocity = HeldVelocity ();
 		}
 
 		if (Input.GetKeyDown (KeyCode.S)) {
 			transform.Translate (-Vector3.up * Time.deltaTime * speed);
 			GetComponent<Rigidbody2D>().velocity = -Vector3.up * speed;
 		} else if (Input.GetKeyUp (KeyCode.S)) {
-			GetComponent<Rigidbody2D>().velocity = -Vector3.zero;
+			GetComponent<Rigidbody2D>().velocity = HeldVelocity ();
 		}
 
 		if (Input.GetKeyDown (KeyCode.D)) {
 			transform.Translate (Vector3.right * Time.deltaTime * speed);
 			GetComponent<Rigidbody2D>().velocity = Vector3.right * speed;
 		} else if (Input.GetKeyUp (KeyCode.D)) {
-			GetComponent<Rigidbody2D>().velocity = Vector3.zero;
+			GetComponent<Rigidbody2D>().velocity = HeldVelocity ();
 		}
 
 		if (Input.GetKeyDown (KeyCode.A)) {
 			transform.Translate (-Vector3.right * Time.deltaTime * speed);
 			GetComponent<Rigidbody2D>().velocity = -Vector3.right * speed;
 		} else if (Input.GetKeyUp(KeyCode.A)) {
-			GetComponent<Rigidbody2D>().velocity = -Vector3.zero;
+			GetComponent<Rigidbody2D>().velocity = HeldVelocity ();
 		}
+	}
+
+	private Vector2 HeldVelocity ()
+	{
+		if (Input.GetKey (KeyCode.W)) return Vector3.up * speed;
+		if (Input.GetKey (KeyCode.S)) return -Vector3.up * speed;
+		if (Input.GetKey (KeyCode.D)) return Vector3.right * speed;
+		if (Input.GetKey (KeyCode.A)) return -Vector3.right * speed;
+		return Vector2.zero;
 	}
 }

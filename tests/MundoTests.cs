@@ -27,7 +27,9 @@ public class MundoTests
 		Assert.Equal(new Vector2(0, 1.5f), barco.velocity);
 		Assert.InRange(barco.transform.position.y, 0.7f, 0.8f);
 		Assert.True(anim.GetBool("VaArriba") && lanzador.GetBool("MiraArriba"));
-		p.Run("release W\nframes 1");
+		p.Run("hold D\nframes 1\nrelease W\nframes 1");
+		Assert.Equal(new Vector2(1.5f, 0), barco.velocity); // D is still held
+		p.Run("release D\nframes 1");
 		Assert.Equal(Vector2.zero, barco.velocity);
 
 		p.Run("touch 200 120 Began\ntouch 200 120 Stationary\nframes 2");
