@@ -144,6 +144,7 @@ public class TestBag : MonoBehaviour {
 					cantidad_mineral = cantidad_mineral + 1;
 					}
 					if(TestItem.numID == 1019 ){
+					cantidad_boss_key = cantidad_boss_key + 1;
 					}
 				}//else de indexx
 			}//if de stackable

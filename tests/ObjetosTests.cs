@@ -110,6 +110,8 @@ public class ObjetosTests
 			"set Tele.TestItem.item_stackable true\nenter Tele\nadd Jefe TestItem Item\nset Jefe.TestItem.numID 1019\nenter Jefe");
 		Assert.Equal(new[] { 1001, 1008, 1002, 1019, 0 }, Bolsa.casillero_identificador.Take(5));
 		Assert.Equal(2, Bolsa.cantidad_pociones_25hp);
+		p.Run("add Jefe2 TestItem Item\nset Jefe2.TestItem.numID 1019\nset Jefe2.TestItem.item_stackable true\nenter Jefe2");
+		Assert.Equal((2, 0), (Bolsa.cantidad_boss_key, Bolsa.casillero_identificador[4])); // stacked on the first key
 
 		p.Run("set Player.Vidas.curHealth 50\nkey Escape\nclick Inventario\nclick texturas[1]\nframes 1");
 		Assert.Contains("Cant: 2", p.Drawn);
