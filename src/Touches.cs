@@ -164,7 +164,7 @@ public class Touches : MonoBehaviour {
 			}
 	
 			//boton escudo up
-			if (ScriptMovimiento.escudo_activo == true)
+			else if (ScriptMovimiento.escudo_activo == true)
 			{
 				if (GUILayout.Button("", boton_escudo_style, GUILayout.Width(Screen.width * 0.15f), GUILayout.Height(Screen.width * 0.15f))) 
 				{
