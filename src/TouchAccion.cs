@@ -123,7 +123,7 @@ public class TouchAccion : MonoBehaviour {
 				{
 					if(GetComponent<GUITexture>().HitTest(Input.GetTouch(i).position))
 					{
-						if (Input.GetTouch(i).phase == TouchPhase.Began) 
+						if (Input.GetTouch(i).phase == TouchPhase.Ended) 
 						{
 							if (ScriptMovimiento.canaccion == false && ScriptMovimiento.accion_leido == false)
 							ScriptMovimiento.canaccion = true;

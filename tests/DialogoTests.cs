@@ -33,5 +33,9 @@ public class DialogoTests
 		Assert.DoesNotContain("Strange", p.Screen);
 		Assert.Contains(GUI.Frame, d => d.Style == "boton_accion_style");
 		Assert.True(GameObject.FindGameObjectWithTag("Direccionales"));
+
+		// The touch on the action button that opens the talk turns no page.
+		p.Run("enter Lex\ntouch 600 100 Began\nframes 1\ntouch 600 100 Ended\nframes 2");
+		Assert.Contains("Strange creatures have appeared on the slopes of", p.Screen);
 	}
 }
