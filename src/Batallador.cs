@@ -375,9 +375,8 @@ void IniciarBatalla ()
 }
 
 /// <summary>
-/// Shuffles in place by walking i down from the last index and swapping arr[i] with an earlier
-/// arr[j]; the integer Random.Range excludes i. For three textures, i=2 swaps with index 0 or 1,
-/// then i=1 swaps with index 0.
+/// Shuffles in place by walking i down from the last index and swapping arr[i] with an arr[j]
+/// from 0 to i; the integer Random.Range excludes its maximum, so it is given i + 1.
 /// </summary>
 void RandomizeBuiltinArray (Texture2D[] arr)
 {
@@ -386,7 +385,7 @@ void RandomizeBuiltinArray (Texture2D[] arr)
 	
 	while (--i > 0)
 	{
-		int j = Random.Range(0, i); 
+		int j = Random.Range(0, i + 1); 
 		Texture2D tempj = arr[j];
 		
 		arr[j] = arr[i];				
