@@ -1,4 +1,4 @@
-// Jobs 5, 11, 12 and 13: touch controls, experience and levels, health and damage, random battles.
+// Touch controls, experience and levels, health and damage, random battles.
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -16,7 +16,7 @@ public class CombateTests
 	static Vector3 Pos { get { return GameObject.Find("Player").transform.position; } }
 	static ScriptMovimiento Mov { get { return Partida.Get<ScriptMovimiento>("Player"); } }
 
-	// Job 5. The arrow both Translates the player and gives its body the same velocity, which the
+	// The arrow both Translates the player and gives its body the same velocity, which the
 	// engine integrates too: each held frame moves it speed x deltaTime twice.
 	[Fact]
 	public void HeldArrowsMoveTheLiftStopsAndTheActionButtonAttacksOnlyWithASword()
@@ -61,7 +61,6 @@ public class CombateTests
 		Assert.Equal(Vector3.zero, Pos);
 	}
 
-	// Job 11.
 	[Fact]
 	public void ExperiencePastTheThresholdRaisesTheLevelAndShowsLevelUp()
 	{
@@ -89,7 +88,6 @@ public class CombateTests
 		Assert.Equal((5, 0), (nivel.nivel_personaje, nivel.exp_total));
 	}
 
-	// Job 12.
 	[Fact]
 	public void EnemiesBulletsFireballsAndSpikesHurtCoinsAddAndTheSwordKills()
 	{
@@ -154,7 +152,7 @@ hit Slime");
 		Assert.True(guis.activeSelf);
 	}
 
-	// Job 13: a battle area with the battle arrows and the battle screen.
+	// A battle area with the battle arrows and the battle screen.
 	static Partida EnBatalla(string enemigos)
 	{
 		Partida p = EnCampo();

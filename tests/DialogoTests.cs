@@ -1,4 +1,4 @@
-// Job 4: talking to people and reading signs.
+// Talking to people and reading signs.
 using UnityEngine;
 using Xunit;
 

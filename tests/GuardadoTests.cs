@@ -1,4 +1,4 @@
-// Jobs 2 and 3: autosave and continuing a saved game; arriving through LoadingRoom.
+// Autosave and continuing a saved game; arriving through LoadingRoom.
 using UnityEngine;
 using Xunit;
 

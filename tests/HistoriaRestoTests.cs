@@ -1,4 +1,4 @@
-// Job 16, the rest of the story scenes: the opening story of a new game.
+// The rest of the story scenes: the opening story of a new game.
 using UnityEngine;
 using Xunit;
 

@@ -1,4 +1,4 @@
-// Jobs 16 and 17: story scenes with their walkers, and boss fights.
+// Story scenes with their walkers, and boss fights.
 using System.Collections.Generic;
 using UnityEngine;
 using Xunit;

@@ -1,4 +1,4 @@
-// Jobs 14 (sailing), 15 (wind and whirlpools) and 18 (spawners and small world pieces).
+// Sailing, wind and whirlpools, spawners and small world pieces.
 using System.Linq;
 using UnityEngine;
 using Xunit;

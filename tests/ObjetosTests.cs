@@ -1,4 +1,4 @@
-// Jobs 6 to 10: chests, shops, bag and inventory, quests and the quest log, pause menu.
+// Chests, shops, bag and inventory, quests and the quest log, pause menu.
 using System.Linq;
 using UnityEngine;
 using Xunit;

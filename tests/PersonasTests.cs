@@ -1,4 +1,4 @@
-// Job 4 across the people: chapter-dependent lines, and walking away from one who hides the whole
+// Talking, across the people: chapter-dependent lines, and walking away from one who hides the whole
 // touch controls object.
 using UnityEngine;
 using Xunit;

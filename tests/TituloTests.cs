@@ -1,4 +1,4 @@
-// Job 1: the title screen and the save slots.
+// The title screen and the save slots.
 using UnityEngine;
 using Xunit;
 
