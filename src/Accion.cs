@@ -25,10 +25,9 @@ public class Accion : MonoBehaviour
 	// Update is called once per frame
 	public void Update ()
     {
-        bool si = true;
 
             // Empieza a leer
-        if (Input.GetKeyDown("b") && accion ==si)
+        if (Input.GetKeyDown("b") && accion ==true)
         {
             canaccion = true;
             Time.timeScale = 0;
@@ -62,8 +61,7 @@ public class Accion : MonoBehaviour
     }
     public void OnGUI()
     {
-        bool SI =true;
-        if (accion == SI && canaccion == SI)
+        if (accion == true && canaccion == true)
             GUI.DrawTexture(new Rect(Screen.width/2-150,Screen.height/2-120 ,300,75), paginaActual [paginaNum-1]);
     }
 }

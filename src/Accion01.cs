@@ -61,7 +61,6 @@ public class Accion01 : MonoBehaviour {
 	public void Update () 
 	{
 		
-		bool s =true;
 
 		// Mensajes en español Nivel 2
 		if (ScriptCargarJuego && num_mensaje == 1) 
@@ -80,7 +79,7 @@ public class Accion01 : MonoBehaviour {
 			 }	
 			
 			// **** PARA ENGLISH ****
-			if (ScriptCargarJuego.ingles == s) 
+			if (ScriptCargarJuego.ingles == true) 
 			{
 				
 				// textura para cara
@@ -122,7 +121,7 @@ public class Accion01 : MonoBehaviour {
 		{
 			for (var t = 0; t < Input.touchCount; t ++) 
 			{
-				if (Input.GetTouch (t).phase == TouchPhase.Began && ScriptMovimiento.canaccion == s) {num_mensaje ++;}
+				if (Input.GetTouch (t).phase == TouchPhase.Began && ScriptMovimiento.canaccion == true) {num_mensaje ++;}
 			}
 		}	
 	}
@@ -130,7 +129,6 @@ public class Accion01 : MonoBehaviour {
 	public void OnGUI ()
 	{
 		
-		bool SI = true;
 
 		
 		// Estilos para texto
@@ -139,7 +137,7 @@ public class Accion01 : MonoBehaviour {
 		estilo_letras.padding.left = Screen.width * 20/100;
 		
 		
-		if (ScriptMovimiento && ScriptMovimiento.canaccion == SI && puede_hablar == SI)
+		if (ScriptMovimiento && ScriptMovimiento.canaccion == true && puede_hablar == true)
 		{
 			
 			Touches.touches_visibles = false;

@@ -60,7 +60,6 @@ public class Accion02 : MonoBehaviour {
 	public void Update () 
 	{
 		
-		bool s =true;
 		
 		// Mensajes en español
 		if (ScriptCargarJuego && num_mensaje == 1) 
@@ -79,7 +78,7 @@ public class Accion02 : MonoBehaviour {
 			 }	
 			
 			// **** PARA ENGLISH ****
-			if (ScriptCargarJuego.ingles == s) 
+			if (ScriptCargarJuego.ingles == true) 
 			{
 				
 				// textura para cara
@@ -120,7 +119,7 @@ public class Accion02 : MonoBehaviour {
 		{
 			for (var t = 0; t < Input.touchCount; t ++) 
 			{
-				if (Input.GetTouch (t).phase == TouchPhase.Began && ScriptMovimiento.canaccion == s) {num_mensaje ++;}
+				if (Input.GetTouch (t).phase == TouchPhase.Began && ScriptMovimiento.canaccion == true) {num_mensaje ++;}
 			}
 		}	
 	}
@@ -128,7 +127,6 @@ public class Accion02 : MonoBehaviour {
 	public void OnGUI ()
 	{
 		
-		bool SI = true;
 
 		
 		// Estilos para texto
@@ -137,7 +135,7 @@ public class Accion02 : MonoBehaviour {
 		estilo_letras.padding.left = Screen.width * 20/100;
 		
 		
-		if (ScriptMovimiento && ScriptMovimiento.canaccion == SI && puede_hablar == SI)
+		if (ScriptMovimiento && ScriptMovimiento.canaccion == true && puede_hablar == true)
 		{
 			
 			direccionales.SetActive(false);

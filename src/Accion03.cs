@@ -31,7 +31,6 @@ public class Accion03 : MonoBehaviour
     }
     public virtual void Update()
     {
-        var Activar = true;
         if ( ScriptCargarJuego )
         {
             if ( ! ScriptCargarJuego.ingles && num_mensaje == 1 )
@@ -42,7 +41,7 @@ public class Accion03 : MonoBehaviour
                 mensaje_linea_3 = "toque.";
             }
 
-            if ( ScriptCargarJuego.ingles == Activar && num_mensaje == 1 )
+            if ( ScriptCargarJuego.ingles == true && num_mensaje == 1 )
             {
                 fondo_boxes.normal.background = cara_yusuke_normal;
                 nombre_persona = "Yusuke : ";
@@ -68,7 +67,7 @@ public class Accion03 : MonoBehaviour
         {
             for ( int i = 0; i < Input.touchCount; i++ )
             {
-                if ( Input.GetTouch( i ).phase == TouchPhase.Began && ScriptMovimiento.canaccion == Activar )
+                if ( Input.GetTouch( i ).phase == TouchPhase.Began && ScriptMovimiento.canaccion == true )
                 {
                     num_mensaje ++;
                 }
@@ -79,11 +78,10 @@ public class Accion03 : MonoBehaviour
     }
     public virtual void OnGUI()
     {
-        var Activar = true;
         estilo_letras.normal.background = background_text;
         estilo_letras.fontSize = ( int ) ( Screen.width * 0.1f / 2.5f );
         estilo_letras.padding.left = ( int ) ( Screen.width * 0.2f );
-        if ( ScriptMovimiento && ScriptMovimiento.canaccion == Activar && puede_hablar == Activar )
+        if ( ScriptMovimiento && ScriptMovimiento.canaccion == true && puede_hablar == true )
         {
             direccionales.SetActive( false );
             Touches.touches_visibles = false;

@@ -31,7 +31,6 @@ public class Accion04 : MonoBehaviour
     }
     public virtual void Update()
     {
-        var Activar = true;
         if ( ScriptCargarJuego && num_mensaje == 1 )
         {
             if ( ! ScriptCargarJuego.ingles )
@@ -41,7 +40,7 @@ public class Accion04 : MonoBehaviour
                 mensaje_linea_2 = "Mamá estaba preparando el desayuno...";
                 mensaje_linea_3 = "¿Qué habrá sucedido?";
             }
-            if ( ScriptCargarJuego.ingles == Activar )
+            if ( ScriptCargarJuego.ingles == true )
             {
                 fondo_boxes.normal.background = cara_yusuke_normal;
                 nombre_persona = "Yusuke : ";
@@ -67,7 +66,7 @@ public class Accion04 : MonoBehaviour
         {
             for ( int i = 0; i < Input.touchCount; i++ )
             {
-                if ( Input.GetTouch( i ).phase == TouchPhase.Began && ScriptMovimiento.canaccion == Activar )
+                if ( Input.GetTouch( i ).phase == TouchPhase.Began && ScriptMovimiento.canaccion == true )
                 {
                     num_mensaje ++;
                 }
@@ -78,11 +77,10 @@ public class Accion04 : MonoBehaviour
     }
     public virtual void OnGUI()
     {
-        var Activar = true;
         estilo_letras.normal.background = background_text;
         estilo_letras.fontSize = ( int ) ( Screen.width * 0.1f / 2.5f );
         estilo_letras.padding.left = ( int ) ( Screen.width * 0.2f );
-        if ( ScriptMovimiento && ScriptMovimiento.canaccion == Activar && puede_hablar == Activar )
+        if ( ScriptMovimiento && ScriptMovimiento.canaccion == true && puede_hablar == true )
         {
             Touches.touches_visibles = false;
             direccionales.SetActive( false );

@@ -30,7 +30,6 @@ public class Accion05 : MonoBehaviour
     }
     public virtual void Update()
     {
-        var Activar = true;
 
         if ( num_mensaje == 1 )
         {
@@ -55,7 +54,7 @@ public class Accion05 : MonoBehaviour
         {
             for ( int i = 0; i < Input.touchCount; i++ )
             {
-                if ( Input.GetTouch( i ).phase == TouchPhase.Began && ScriptMovimiento.canaccion == Activar )
+                if ( Input.GetTouch( i ).phase == TouchPhase.Began && ScriptMovimiento.canaccion == true )
                 {
                     num_mensaje ++;
                 }
@@ -66,12 +65,11 @@ public class Accion05 : MonoBehaviour
     }
     public virtual void OnGUI()
     {
-        var Activar = true;
         estilo_letras.normal.background = background_text;
         estilo_letras.fontSize = ( int ) ( Screen.width * 0.1f / 2.5f );
         estilo_letras.padding.left = ( int ) ( Screen.width * 0.2f );
         estilo_letras.alignment = TextAnchor.MiddleLeft;
-        if ( ScriptMovimiento && ScriptMovimiento.canaccion == Activar && puede_hablar == Activar )
+        if ( ScriptMovimiento && ScriptMovimiento.canaccion == true && puede_hablar == true )
         {
             touches.SetActive( false );
             Vidas.visible = false;

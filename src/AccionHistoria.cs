@@ -33,7 +33,6 @@ public class AccionHistoria : MonoBehaviour
 	}
     public void OnGUI()
     {
-        bool SI = true;
         GUI.skin = AccionSkin;
         GUI.depth = -1;
         if(GUI.Button(new Rect(Screen.width/2 +90, Screen.height/2 + 5, 64, 64), ""))
@@ -43,7 +42,7 @@ public class AccionHistoria : MonoBehaviour
                     Application.LoadLevel ("Historia2");
                 }
 
-                else if (!GotoGame && CargoHistoria2 == SI )
+                else if (!GotoGame && CargoHistoria2 == true )
                 {
                     GotoGame = true;
                     Application.LoadLevel ("Casa de Yusuke");

@@ -29,7 +29,6 @@ public class AccionLila01 : MonoBehaviour
     }
     public virtual void Update()
     {
-        var Activar = true;
         if ( ScriptCargarJuego )
         {
             if ( ! ScriptCargarJuego.ingles )
@@ -61,7 +60,7 @@ public class AccionLila01 : MonoBehaviour
 
             }
 
-            if ( ScriptCargarJuego.ingles == Activar )
+            if ( ScriptCargarJuego.ingles == true )
             {
                 if ( num_mensaje == 1 )
                 {
@@ -107,7 +106,7 @@ public class AccionLila01 : MonoBehaviour
         {
             for ( int i = 0; i < Input.touchCount; i++ )
             {
-                if ( Input.GetTouch( i ).phase == TouchPhase.Began && ScriptMovimiento.canaccion == Activar )
+                if ( Input.GetTouch( i ).phase == TouchPhase.Began && ScriptMovimiento.canaccion == true )
                 {
                     num_mensaje ++;
                 }
@@ -116,12 +115,11 @@ public class AccionLila01 : MonoBehaviour
     }
     public virtual void OnGUI()
     {
-        var Activar = true;
         estilo_letras.normal.background = background_text;
         estilo_letras.fontSize = ( int ) ( Screen.width * 0.1f / 2.5f );
         estilo_letras.padding.left = ( int ) ( Screen.width * 0.2f );
         estilo_letras.alignment = TextAnchor.MiddleLeft;
-        if ( ScriptMovimiento && ScriptMovimiento.canaccion == Activar && puede_hablar == Activar )
+        if ( ScriptMovimiento && ScriptMovimiento.canaccion == true && puede_hablar == true )
         {
             Touches.touches_visibles = false;
             direccionales.SetActive( false );

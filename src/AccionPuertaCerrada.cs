@@ -31,7 +31,6 @@ public class AccionPuertaCerrada : MonoBehaviour
     }
     public virtual void Update()
     {
-        var Activar = true;
         if ( ScriptCargarJuego )
         {
             if ( ! ScriptCargarJuego.ingles && num_mensaje == 1 )
@@ -42,7 +41,7 @@ public class AccionPuertaCerrada : MonoBehaviour
                 mensaje_linea_3 = "";
             }
 
-            if ( ScriptCargarJuego.ingles == Activar && num_mensaje == 1 )
+            if ( ScriptCargarJuego.ingles == true && num_mensaje == 1 )
             {
                 fondo_boxes.normal.background = cara_yusuke_triste;
                 nombre_persona = "Yusuke : ";
@@ -67,7 +66,7 @@ public class AccionPuertaCerrada : MonoBehaviour
         {
             for ( int i = 0; i < Input.touchCount; i++ )
             {
-                if ( Input.GetTouch( i ).phase == TouchPhase.Began && ScriptMovimiento.canaccion == Activar )
+                if ( Input.GetTouch( i ).phase == TouchPhase.Began && ScriptMovimiento.canaccion == true )
                 {
                     num_mensaje ++;
                 }
@@ -78,11 +77,10 @@ public class AccionPuertaCerrada : MonoBehaviour
     }
     public virtual void OnGUI()
     {
-        var Activar = true;
         estilo_letras.normal.background = background_text;
         estilo_letras.fontSize = ( int ) ( Screen.width * 0.1f / 2.5f );
         estilo_letras.padding.left = ( int ) ( Screen.width * 0.2f );
-        if ( ScriptMovimiento && ScriptMovimiento.canaccion == Activar && puede_hablar == Activar )
+        if ( ScriptMovimiento && ScriptMovimiento.canaccion == true && puede_hablar == true )
         {
             Touches.touches_visibles = false;
             direccionales.SetActive( false );

@@ -26,7 +26,6 @@ public class AlcaldeAccion : MonoBehaviour
 	
 	public virtual void Update ()
 	{
-		bool x = true;
         if (ScriptCargarJuego) 
         {
             if (ScriptCargarJuego.ingles == false && ScriptCargarJuego.capitulo_finalizado < 17 && num_mensaje == 1)//español
@@ -36,7 +35,7 @@ public class AlcaldeAccion : MonoBehaviour
                 mensaje_linea_2 = "La esperanza de toda la aldea está en tus manos, Yusuke.";
                 mensaje_linea_3 = "Nuestras oraciones te acompañarán siempre.";
             }
-            if (ScriptCargarJuego.ingles == x && ScriptCargarJuego.capitulo_finalizado < 17 && num_mensaje == 1)//englis   
+            if (ScriptCargarJuego.ingles == true && ScriptCargarJuego.capitulo_finalizado < 17 && num_mensaje == 1)//englis   
             {
                 fondo_boxes.normal.background = cara_alcalde_normal;
                 nombre_persona = "Major : ";
@@ -50,7 +49,7 @@ public class AlcaldeAccion : MonoBehaviour
                 mensaje_linea_2 = "Muchas gracias Yusuke. Toda la aldea está en deuda contigo.";
                 mensaje_linea_3 = "Ahora ve a descansar.";
             }
-            if (ScriptCargarJuego.ingles == x && ScriptCargarJuego.capitulo_finalizado == 17 && num_mensaje == 1)//englis   
+            if (ScriptCargarJuego.ingles == true && ScriptCargarJuego.capitulo_finalizado == 17 && num_mensaje == 1)//englis   
             {
                 fondo_boxes.normal.background = cara_alcalde_normal;
                 nombre_persona = "Major : ";
@@ -77,7 +76,7 @@ public class AlcaldeAccion : MonoBehaviour
             for (int i = 0; i < Input.touchCount; i++)
             {
                 Touch currentTouch = Input.GetTouch(i);
-                if (currentTouch.phase == TouchPhase.Began && ScriptMovimiento.canaccion == x)
+                if (currentTouch.phase == TouchPhase.Began && ScriptMovimiento.canaccion == true)
                 {
                     num_mensaje += 1;
                 }
@@ -87,12 +86,11 @@ public class AlcaldeAccion : MonoBehaviour
 	
 	public virtual void OnGUI ()
 	{
-		bool x = true;
 		estilo_letras.normal.background = background_text;
 		estilo_letras.fontSize = (int)(Screen.width*0.1f/2.5f);
 		estilo_letras.padding.left = (int)(Screen.width*0.2f);	
 		estilo_letras.alignment = TextAnchor.MiddleRight;
-		if (ScriptMovimiento && ScriptMovimiento.canaccion == x && puede_hablar == x)
+		if (ScriptMovimiento && ScriptMovimiento.canaccion == true && puede_hablar == true)
 		{
 			Touches.touches_visibles = false;
 			direccionales.SetActive(false);

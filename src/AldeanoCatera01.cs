@@ -25,7 +25,6 @@ public class AldeanoCatera01 : MonoBehaviour
 	
 	public virtual void Update ()
 	{
-		bool x = true;
         if (num_mensaje == 1 && ScriptCargarJuego) //que solo cambie el mensaje si acaba de hablar
         {
         	if (ScriptCargarJuego.capitulo_finalizado <= 7)
@@ -37,7 +36,7 @@ public class AldeanoCatera01 : MonoBehaviour
 					mensaje_linea_2 = "Brock tiene unas botas que le permiten caminar en ";
 					mensaje_linea_3 = "zonas muy calientes. Él las llama \'Botas de Apolo\'.";
 	            }
-	            if (ScriptCargarJuego.ingles == x)//englis    
+	            if (ScriptCargarJuego.ingles == true)//englis    
 	            {
 					fondo_boxes.normal.background = null;
 					nombre_persona = "Quarryman : ";
@@ -55,7 +54,7 @@ public class AldeanoCatera01 : MonoBehaviour
 					mensaje_linea_2 = "¿Esas son las \'Botas de Apolo\'? ¡Están de lujo!...";
 					mensaje_linea_3 = "Cuando ya no las necesites, ¿me las regalarías?";
 	            }
-	            if (ScriptCargarJuego.ingles == x)//englis    
+	            if (ScriptCargarJuego.ingles == true)//englis    
 	            {
 					fondo_boxes.normal.background = null;
 					nombre_persona = "Quarryman : ";
@@ -83,7 +82,7 @@ public class AldeanoCatera01 : MonoBehaviour
             for (int i = 0; i < Input.touchCount; i++)
             {
                 Touch currentTouch = Input.GetTouch(i);
-                if (currentTouch.phase == TouchPhase.Began && ScriptMovimiento.canaccion == x)
+                if (currentTouch.phase == TouchPhase.Began && ScriptMovimiento.canaccion == true)
                 {
                     num_mensaje += 1;
                 }
@@ -93,12 +92,11 @@ public class AldeanoCatera01 : MonoBehaviour
 	
 	public virtual void OnGUI ()
 	{
-		bool x = true;
 		estilo_letras.normal.background = background_text;
 		estilo_letras.fontSize = (int)(Screen.width*0.1f/2.5f);
 		estilo_letras.padding.left = (int)(Screen.width*0.2f);	
 		estilo_letras.alignment = TextAnchor.MiddleRight;
-		if (ScriptMovimiento && ScriptMovimiento.canaccion == x && puede_hablar == x)
+		if (ScriptMovimiento && ScriptMovimiento.canaccion == true && puede_hablar == true)
 		{
 			Touches.touches_visibles = false;
 			direccionales.SetActive(false);

@@ -24,7 +24,6 @@ public class ArlizAccion01 : MonoBehaviour
 	
 	public virtual void Update ()
 	{
-		bool x = true;
 		if (ScriptCargarJuego) 
 		{
             if (ScriptCargarJuego.ingles == false)//español
@@ -42,7 +41,7 @@ public class ArlizAccion01 : MonoBehaviour
 					mensaje_linea_3 = "aquellos tiempos.";					
 				}
             }
-            if (ScriptCargarJuego.ingles == x)//englis   
+            if (ScriptCargarJuego.ingles == true)//englis   
             {
             	if (num_mensaje == 1)
             	{
@@ -77,7 +76,7 @@ public class ArlizAccion01 : MonoBehaviour
             for (int i = 0; i < Input.touchCount; i++)
             {
                 Touch currentTouch = Input.GetTouch(i);
-                if (currentTouch.phase == TouchPhase.Began && ScriptMovimiento.canaccion == x)
+                if (currentTouch.phase == TouchPhase.Began && ScriptMovimiento.canaccion == true)
                 {
                     num_mensaje += 1;
                 }
@@ -87,12 +86,11 @@ public class ArlizAccion01 : MonoBehaviour
 	
 	public virtual void OnGUI ()
 	{
-		bool x = true;
 		estilo_letras.fontSize = (int)(Screen.width*0.1f/2.5f);
 		estilo_letras.padding.left = (int)(Screen.width*0.2f);
 		estilo_letras.normal.background = background_text;
 		estilo_letras.alignment = TextAnchor.MiddleRight;
-		if (ScriptMovimiento && ScriptMovimiento.canaccion == x && puede_hablar == x)
+		if (ScriptMovimiento && ScriptMovimiento.canaccion == true && puede_hablar == true)
 		{
 			Touches.touches_visibles = false;
 			direccionales.SetActive(false);

@@ -45,7 +45,6 @@ public class AutomaticSaveGame : MonoBehaviour
     /// </summary>
     public void SalvarJuego()
     {
-        bool trueValue = true;
 
         // Try to find player if not assigned
         if (!player)
@@ -76,7 +75,7 @@ public class AutomaticSaveGame : MonoBehaviour
             TestBag = player.GetComponent<TestBag>();
 
             // Handle death in slot 1
-            if (ScriptCargarJuego.jugandoPartidaSlot1 == trueValue && Vidas.curHealth == 0)
+            if (ScriptCargarJuego.jugandoPartidaSlot1 == true && Vidas.curHealth == 0)
             {
                 if (Application.loadedLevelName == "Boss1" ||
                     Application.loadedLevelName == "CastilloArslan-C2" ||
@@ -101,7 +100,7 @@ public class AutomaticSaveGame : MonoBehaviour
             }
 
             // Handle death in slot 2
-            if (ScriptCargarJuego.jugandoPartidaSlot2 == trueValue && Vidas.curHealth == 0)
+            if (ScriptCargarJuego.jugandoPartidaSlot2 == true && Vidas.curHealth == 0)
             {
                 if (Application.loadedLevelName == "Boss1" ||
                     Application.loadedLevelName == "CastilloArslan-C2" ||
@@ -126,7 +125,7 @@ public class AutomaticSaveGame : MonoBehaviour
             }
 
             // Handle death in slot 3
-            if (ScriptCargarJuego.jugandoPartidaSlot3 == trueValue && Vidas.curHealth == 0)
+            if (ScriptCargarJuego.jugandoPartidaSlot3 == true && Vidas.curHealth == 0)
             {
                 if (Application.loadedLevelName == "Boss1" ||
                     Application.loadedLevelName == "CastilloArslan-C2" ||
@@ -151,7 +150,7 @@ public class AutomaticSaveGame : MonoBehaviour
             }
 
             // ========== SAVE SLOT 1 DATA ==========
-            if (ScriptCargarJuego.jugandoPartidaSlot1 == trueValue && Vidas.curHealth != 0)
+            if (ScriptCargarJuego.jugandoPartidaSlot1 == true && Vidas.curHealth != 0)
             {
                 // Basic player stats
                 PlayerPrefs.SetInt("NumPreguntasS1", ContadordePreguntas.preguntas_vistas);
@@ -234,7 +233,7 @@ public class AutomaticSaveGame : MonoBehaviour
             }
 
             // ========== SAVE SLOT 2 DATA ==========
-            if (ScriptCargarJuego.jugandoPartidaSlot2 == trueValue && Vidas.curHealth != 0)
+            if (ScriptCargarJuego.jugandoPartidaSlot2 == true && Vidas.curHealth != 0)
             {
                 // Player stats
                 PlayerPrefs.SetInt("NumPreguntasS2", ContadordePreguntas.preguntas_vistas);
@@ -317,7 +316,7 @@ public class AutomaticSaveGame : MonoBehaviour
             }
 
             // ========== SAVE SLOT 3 DATA ==========
-            if (ScriptCargarJuego.jugandoPartidaSlot3 == trueValue && Vidas.curHealth != 0)
+            if (ScriptCargarJuego.jugandoPartidaSlot3 == true && Vidas.curHealth != 0)
             {
                 // Player stats
                 PlayerPrefs.SetInt("NumPreguntasS3", ContadordePreguntas.preguntas_vistas);

@@ -79,10 +79,9 @@ public class Boss1Historia1 : MonoBehaviour
 	public virtual void Update ()
 	{
 		var lista_de_dedos = Input.touches;
-		bool y = true;
 		int ix;
 		
-		if (lista_de_dedos.Length > 0 && leerhistoria == y)
+		if (lista_de_dedos.Length > 0 && leerhistoria == true)
 		{
 			for (ix = 0; ix < Input.touchCount; ix++)
 			{
@@ -133,7 +132,7 @@ public class Boss1Historia1 : MonoBehaviour
 					mensaje_linea_3= String.Empty;
 				}
 			}
-			if (this.ScriptCargarJuego.ingles == y)
+			if (this.ScriptCargarJuego.ingles == true)
 			{
 				if (num_mensaje == 1)
 				{
@@ -187,12 +186,11 @@ public class Boss1Historia1 : MonoBehaviour
 	
 	public virtual void OnGUI ()
 	{
-		bool h = true;
 		estilo_letras.normal.background= background_text;
 		estilo_letras.fontSize= (int)(Screen.width*0.1f/2.5f);
 		estilo_letras.padding.left= (int)(Screen.width*0.2f);
 		estilo_letras.alignment= TextAnchor.MiddleLeft;
-		if (leerhistoria == h)
+		if (leerhistoria == true)
 		{
 			GUILayout.BeginArea(new Rect(0, 0, Screen.width, Screen.height*0.3f));
 			GUILayout.Label(nombre_persona+"\n"+mensaje_linea_2+"\n"+mensaje_linea_3, estilo_letras, GUILayout.Width(Screen.width), GUILayout.Height(Screen.height*0.3f));
@@ -206,8 +204,7 @@ public class Boss1Historia1 : MonoBehaviour
 	public virtual void OnCollisionEnter2D (Collision2D other)
 	{
 		EspadaDamage espadadamaging;//Para darle el script del damage de la espada al gameobject de la misma
-		bool g = true;
-		if (other.gameObject.tag == "Espada" && inicio_batalla == g)
+		if (other.gameObject.tag == "Espada" && inicio_batalla == true)
 		{
 			espadadamaging = (EspadaDamage)other.gameObject.GetComponent(typeof(EspadaDamage));
 			if(health_points>espadadamaging.damage)//Si los puntos de vida del boss son mayores que el damage de la espada

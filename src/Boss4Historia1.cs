@@ -43,7 +43,6 @@ public class Boss4Historia1 : MonoBehaviour {
 	}
 	
 	void Update () {
-		bool ingl = true;
 		
 		if(ScriptCargarJuego){
 			if (ScriptCargarJuego.ingles == false){ // Español
@@ -181,7 +180,7 @@ public class Boss4Historia1 : MonoBehaviour {
 				}
 			}		
 				
-			if ((ScriptCargarJuego.ingles == ingl)){ //Inglés
+			if ((ScriptCargarJuego.ingles == true)){ //Inglés
 				if (num_mensaje == 1){
 					fondo_boxes.normal.background = cara_hechizera_normal;
 					nombre_persona = "Water Sorcerer: ";
@@ -414,12 +413,11 @@ public class Boss4Historia1 : MonoBehaviour {
 	}
 
 	void OnGUI(){
-		bool tr = true;
 		estilo_letras.normal.background = background_text;
 		estilo_letras.fontSize = (int)(Screen.width * 0.1f/2.5f);
 		estilo_letras.padding.left = (int)(Screen.width * 0.2f);
 		estilo_letras.alignment = TextAnchor.MiddleLeft;
-		if (leerhistoria == tr){	
+		if (leerhistoria == true){	
 			GUILayout.BeginArea(new Rect(0, 0, Screen.width, Screen.height*0.3f));
 			GUILayout.Label(nombre_persona + "\n" + mensaje_linea_2+ "\n" + mensaje_linea_3, estilo_letras, GUILayout.Width(Screen.width),GUILayout.Height(Screen.height*0.3f));
 			GUILayout.EndArea();
@@ -442,8 +440,7 @@ public class Boss4Historia1 : MonoBehaviour {
 	}
 	
 	void OnCollisionEnter2D(Collision2D other) { 
-		bool tr = true;
-		if(other.gameObject.tag == "Enemy" && inicio_batalla == tr){
+		if(other.gameObject.tag == "Enemy" && inicio_batalla == true){
 		Bala = other.gameObject.GetComponent<Bala>();
 		health_points = health_points - Bala.damage;
 		}	

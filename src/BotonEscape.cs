@@ -23,8 +23,7 @@ public class BotonEscape : MonoBehaviour
 
 	void Update ()
 	{
-		bool vis = true;
-		if (Input.GetKey (KeyCode.Escape) && Time.timeScale == 1 && visible == vis) {
+		if (Input.GetKey (KeyCode.Escape) && Time.timeScale == 1 && visible == true) {
 			MenuJuego.menu_activado = true;
 			Time.timeScale = 0;
 		}
@@ -32,9 +31,8 @@ public class BotonEscape : MonoBehaviour
 
 	void OnGUI ()
 	{
-		bool vis = true;
 		GUI.skin = pausaSkin;
-		if (Time.timeScale == 1 && visible == vis) {
+		if (Time.timeScale == 1 && visible == true) {
 			// The button is drawn only while this object carries the Player tag.
 			if (gameObject.tag == "Player") {
 				if (GUI.Button (new Rect (Screen.width * 0.85f, Screen.height * 0.1f, Screen.width * 0.1f, Screen.width * 0.1f), "")) {

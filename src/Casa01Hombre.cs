@@ -24,7 +24,6 @@ public class Casa01Hombre : MonoBehaviour
 	
 	public virtual void Update ()
 	{
-		bool x = true;
         if (ScriptCargarJuego) 
         {
             if (ScriptCargarJuego.ingles == false && num_mensaje == 1)//español
@@ -33,7 +32,7 @@ public class Casa01Hombre : MonoBehaviour
 				mensaje_linea_2 = "Mi mujer hace unos postres deliciosos. Estoy ansioso";
 				mensaje_linea_3 = "por probar los dulces que está haciendo ahorita.";
             }
-            if (ScriptCargarJuego.ingles == x && num_mensaje == 1)//englis   
+            if (ScriptCargarJuego.ingles == true && num_mensaje == 1)//englis   
             {
 				nombre_persona = "";
 				mensaje_linea_2 = "My wife makes some delicious desserts. I'm eager to";
@@ -59,7 +58,7 @@ public class Casa01Hombre : MonoBehaviour
             for (int i = 0; i < Input.touchCount; i++)
             {
                 Touch currentTouch = Input.GetTouch(i);
-                if (currentTouch.phase == TouchPhase.Began && ScriptMovimiento.canaccion == x)
+                if (currentTouch.phase == TouchPhase.Began && ScriptMovimiento.canaccion == true)
                 {
                     num_mensaje += 1;
                 }
@@ -69,12 +68,11 @@ public class Casa01Hombre : MonoBehaviour
 	
 	public virtual void OnGUI ()
 	{
-		bool x = true;
 		estilo_letras.fontSize = (int)(Screen.width*0.1f/2.5f);
 		estilo_letras.padding.left = (int)(Screen.width*0.2f);
 		estilo_letras.normal.background = background_text;
 		estilo_letras.alignment = TextAnchor.MiddleRight;
-		if (ScriptMovimiento && ScriptMovimiento.canaccion == x && puede_hablar == x)
+		if (ScriptMovimiento && ScriptMovimiento.canaccion == true && puede_hablar == true)
 		{
 			Touches.touches_visibles = false;
 			direccionales.SetActive(false);

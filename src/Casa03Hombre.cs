@@ -26,7 +26,6 @@ public class Casa03Hombre : MonoBehaviour
 
 	public virtual void Update ()
 	{
-		bool x = true;
 		if ((bool)this.ScriptCargarJuego)
 		{
 			if (!this.ScriptCargarJuego.ingles && (num_mensaje == 1))
@@ -35,7 +34,7 @@ public class Casa03Hombre : MonoBehaviour
 				mensaje_linea_2 = "El primer rey de Tierra Media, fue el que unió a todas las";
 				mensaje_linea_3 = "aldeas del reino. Se dice que un joven valiente lo ayudó.";
 			}
-			if ((this.ScriptCargarJuego.ingles == x) && (num_mensaje == 1))
+			if ((this.ScriptCargarJuego.ingles == true) && (num_mensaje == 1))
 			{
 				nombre_persona = String.Empty;
 				mensaje_linea_2 = "The first king of Middle Land, was who joined all villages";
@@ -59,7 +58,7 @@ public class Casa03Hombre : MonoBehaviour
 		{
 			for (int j = 0; (j < Input.touchCount); j++)
 			{
-				if ((Input.GetTouch(j).phase == TouchPhase.Began) && (this.ScriptMovimiento.canaccion == x))
+				if ((Input.GetTouch(j).phase == TouchPhase.Began) && (this.ScriptMovimiento.canaccion == true))
 				{
 					num_mensaje++;
 				}
@@ -69,12 +68,11 @@ public class Casa03Hombre : MonoBehaviour
 
 	public virtual void OnGUI ()
 	{
-		bool b = true;
 		estilo_letras.fontSize = (int)((Screen.width * 0.1f) / 2.5f);
 		estilo_letras.padding.left = (int)(Screen.width * 0.2f);
 		estilo_letras.normal.background = background_text;
 		estilo_letras.alignment = TextAnchor.MiddleLeft;
-		if (((bool)this.ScriptMovimiento && (this.ScriptMovimiento.canaccion == b)) && (puede_hablar == b))
+		if (((bool)this.ScriptMovimiento && (this.ScriptMovimiento.canaccion == true)) && (puede_hablar == true))
 		{
 			this.Touches.touches_visibles = false;
 			direccionales.SetActive(false);

@@ -24,7 +24,6 @@ public class Casa05Abuela : MonoBehaviour {
 	}
 	
 	public virtual void Update() {
-		var espanol = true;
 		if(ScriptCargarJuego != null) {
 			if(!ScriptCargarJuego.ingles && num_mensaje == 1) {
 				nombre_persona = string.Empty;
@@ -32,7 +31,7 @@ public class Casa05Abuela : MonoBehaviour {
 				mensaje_linea_3 = "quedar en su casa, pero extraño la mía.";
 			}
 		
-			if(ScriptCargarJuego.ingles == espanol && num_mensaje == 1) {
+			if(ScriptCargarJuego.ingles == true && num_mensaje == 1) {
 				nombre_persona = string.Empty;
 				mensaje_linea_2 = "My daughter and her husband are very generous to";
 				mensaje_linea_3 = "let us stay in they home, but I miss mine.";
@@ -53,7 +52,7 @@ public class Casa05Abuela : MonoBehaviour {
 		
 		if(ScriptMovimiento != null) {
 			for(var i = 0; i < Input.touchCount; i++) {
-				if(Input.GetTouch(i).phase == TouchPhase.Began && ScriptMovimiento.canaccion == espanol) {
+				if(Input.GetTouch(i).phase == TouchPhase.Began && ScriptMovimiento.canaccion == true) {
 					num_mensaje++;
 				}
 			}
@@ -66,8 +65,7 @@ public class Casa05Abuela : MonoBehaviour {
 		estilo_letras.normal.background = background_text;
 		estilo_letras.alignment = TextAnchor.MiddleLeft;
 		
-		var espanol = true;
-		if(ScriptMovimiento != null && ScriptMovimiento.canaccion == espanol && puede_hablar == espanol) {
+		if(ScriptMovimiento != null && ScriptMovimiento.canaccion == true && puede_hablar == true) {
 			Touches.touches_visibles = false;
 			direccionales.SetActive(false);
 			Vidas.visible = false;

@@ -24,7 +24,6 @@ public class Casa05Hombre : MonoBehaviour {
 	}
 	
 	public virtual void Update() {
-		var espanol = true;
 		if(ScriptCargarJuego != null) {
 			if(!ScriptCargarJuego.ingles && num_mensaje == 1) {
 				nombre_persona = string.Empty;
@@ -32,7 +31,7 @@ public class Casa05Hombre : MonoBehaviour {
 				mensaje_linea_3 = "estarán con nosotros hasta que reabran en puerto.";
 			}
 		
-			if(ScriptCargarJuego.ingles == espanol && num_mensaje == 1) {
+			if(ScriptCargarJuego.ingles == true && num_mensaje == 1) {
 				nombre_persona = string.Empty;
 				mensaje_linea_2 = "My in-laws are stranded in Capital Village and will";
 				mensaje_linea_3 = "be with us until the king reopen the port.";
@@ -53,7 +52,7 @@ public class Casa05Hombre : MonoBehaviour {
 		
 		if(ScriptMovimiento != null) {
 			for(var i = 0; i < Input.touchCount; i++) {
-				if(Input.GetTouch(i).phase == TouchPhase.Began && ScriptMovimiento.canaccion == espanol) {
+				if(Input.GetTouch(i).phase == TouchPhase.Began && ScriptMovimiento.canaccion == true) {
 					num_mensaje++;
 				}
 			}
@@ -66,8 +65,7 @@ public class Casa05Hombre : MonoBehaviour {
 		estilo_letras.normal.background = background_text;
 		estilo_letras.alignment = TextAnchor.MiddleLeft;
 		
-		var espanol = true;
-		if(ScriptMovimiento != null && ScriptMovimiento.canaccion == espanol && puede_hablar == espanol) {
+		if(ScriptMovimiento != null && ScriptMovimiento.canaccion == true && puede_hablar == true) {
 			Touches.touches_visibles = false;
 			direccionales.SetActive(false);
 			Vidas.visible = false;

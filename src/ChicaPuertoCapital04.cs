@@ -23,7 +23,6 @@ public class ChicaPuertoCapital04 : MonoBehaviour
 
 	public virtual void  Update ()
 	{
-		bool x = true;
 		if (ScriptCargarJuego)
 		{
 			if (!ScriptCargarJuego.ingles && num_mensaje == 1)
@@ -43,7 +42,7 @@ public class ChicaPuertoCapital04 : MonoBehaviour
 					mensaje_linea_3 = "a tu disposición, buen viaje.";
 				}
 			}
-			if (ScriptCargarJuego.ingles == x && num_mensaje == 1)
+			if (ScriptCargarJuego.ingles == true && num_mensaje == 1)
 			{
                 if (ScriptCargarJuego.capitulo_finalizado < 15)
 		        {
@@ -82,7 +81,7 @@ public class ChicaPuertoCapital04 : MonoBehaviour
 			{
 				if (Input.GetTouch(i).phase == TouchPhase.Began)
 				{
-					if (ScriptMovimiento.canaccion == x)
+					if (ScriptMovimiento.canaccion == true)
 						num_mensaje++;
 				}
 			}
@@ -91,14 +90,13 @@ public class ChicaPuertoCapital04 : MonoBehaviour
 
 	public virtual void  OnGUI ()
 	{
-		bool x = true;
 		estilo_letras.fontSize = (int) (Screen.width * 0.1f / 2.5f);
 		estilo_letras.padding.left = (int) (Screen.width * 0.19f);
 		estilo_letras.normal.background = background_text;
 		estilo_letras.alignment = TextAnchor.MiddleLeft;
 		if (ScriptMovimiento)
 		{
-			if (ScriptMovimiento.canaccion == x && puede_hablar == x)
+			if (ScriptMovimiento.canaccion == true && puede_hablar == true)
 			{
 				Touches.touches_visibles = false;
 				direccionales.SetActive(false);

@@ -19,22 +19,21 @@ public class CofreSprite02 : UnityEngine.MonoBehaviour
 
 	public virtual void Start()
 	{
-		bool boolean = true;
 		if (!this.ScriptCargarJuego)
 		{
 			this.ScriptCargarJuego = (ScriptCargarJuego) UnityEngine.GameObject.FindGameObjectWithTag("SaveLoadGame").GetComponent("ScriptCargarJuego");
 		}
-		if (this.ScriptCargarJuego.jugandoPartidaSlot1 == boolean && UnityEngine.PlayerPrefs.HasKey("Cofre02_LootedS1"))
+		if (this.ScriptCargarJuego.jugandoPartidaSlot1 == true && UnityEngine.PlayerPrefs.HasKey("Cofre02_LootedS1"))
 		{
 			this.sprite.sprite = this.sprite_final;
 			this.CofreIA.cofre_cogido = true;
 		}
-		if (this.ScriptCargarJuego.jugandoPartidaSlot2 == boolean && UnityEngine.PlayerPrefs.HasKey("Cofre02_LootedS2"))
+		if (this.ScriptCargarJuego.jugandoPartidaSlot2 == true && UnityEngine.PlayerPrefs.HasKey("Cofre02_LootedS2"))
 		{
 			this.sprite.sprite = this.sprite_final;
 			this.CofreIA.cofre_cogido = true;
 		}
-		if (this.ScriptCargarJuego.jugandoPartidaSlot3 == boolean && UnityEngine.PlayerPrefs.HasKey("Cofre02_LootedS3"))
+		if (this.ScriptCargarJuego.jugandoPartidaSlot3 == true && UnityEngine.PlayerPrefs.HasKey("Cofre02_LootedS3"))
 		{
 			this.sprite.sprite = this.sprite_final;
 			this.CofreIA.cofre_cogido = true;
@@ -43,20 +42,19 @@ public class CofreSprite02 : UnityEngine.MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool boolean = true;
-		if (this.CofreIA.cofre_cogido == boolean)
+		if (this.CofreIA.cofre_cogido == true)
 		{
-			if (this.ScriptCargarJuego.jugandoPartidaSlot1 == boolean)
+			if (this.ScriptCargarJuego.jugandoPartidaSlot1 == true)
 			{
 				UnityEngine.PlayerPrefs.SetInt("Cofre02_LootedS1", 1);
 				this.cofre_cogido = true;
 			}
-			if (this.ScriptCargarJuego.jugandoPartidaSlot2 == boolean)
+			if (this.ScriptCargarJuego.jugandoPartidaSlot2 == true)
 			{
 				UnityEngine.PlayerPrefs.SetInt("Cofre02_LootedS2", 1);
 				this.cofre_cogido = true;
 			}
-			if (this.ScriptCargarJuego.jugandoPartidaSlot3 == boolean)
+			if (this.ScriptCargarJuego.jugandoPartidaSlot3 == true)
 			{
 				UnityEngine.PlayerPrefs.SetInt("Cofre02_LootedS3", 1);
 				this.cofre_cogido = true;

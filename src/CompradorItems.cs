@@ -67,8 +67,6 @@ public class CompradorItems : MonoBehaviour
 
     public virtual void Update()
     {
-        Boolean hola;
-        hola = true;
         if (ScriptCargarJuego != null)
         {
             if (ScriptCargarJuego.ingles == false)
@@ -208,7 +206,7 @@ public class CompradorItems : MonoBehaviour
                 }
             }
 
-            if (ScriptCargarJuego.ingles == hola)
+            if (ScriptCargarJuego.ingles == true)
             {
                 if (item_touch_id == 0)
                 {
@@ -349,8 +347,6 @@ public class CompradorItems : MonoBehaviour
 
     public virtual void OnGUI()
     {
-        Boolean hola;
-        hola = true;
         estilo_fondo.normal.background = fondo_cuadro;
         estilo_fondo.alignment = TextAnchor.UpperCenter;
         estilo_fondo.padding.top = ((int)((Screen.height * 0.1f) / 3));
@@ -369,13 +365,13 @@ public class CompradorItems : MonoBehaviour
         estilo_dialogo_comprador.wordWrap = true;
         estilo_nombre_vendedor.alignment = TextAnchor.MiddleLeft;
         estilo_nombre_vendedor.fontSize = ((int)((Screen.height * 0.1f) / 1.2f));
-        if (ScriptMovimiento != null && ScriptMovimiento.canaccion == hola && puede_hablar == hola)
+        if (ScriptMovimiento != null && ScriptMovimiento.canaccion == true && puede_hablar == true)
         {
             Touches.touches_visibles = false;
             direccionales.SetActive(false);
             Vidas.visible = false;
             BotonEscape.visible = false;
-            if (iniciar_conversacion == hola)
+            if (iniciar_conversacion == true)
             {
                 GUILayout.BeginArea(new Rect(((float)((Screen.width * 0))), Screen.height * 0.01f, ((float)Screen.width), ((float)Screen.height)));
                 GUILayout.Box(String.Empty, estilo_fondo, GUILayout.Height(Screen.height * 0.95f));
@@ -386,7 +382,7 @@ public class CompradorItems : MonoBehaviour
                 GUILayout.BeginArea(new Rect(Screen.width * 0.33f, Screen.height * 0.1f, ((float)Screen.width), ((float)Screen.height)));
                 if (ScriptCargarJuego.ingles == false)
                     GUILayout.Label("Hola Yusuke:\n\nMi nombre es Dick y soy dueño de esta posada. Me gusta mi trabajo pero también soy coleccionista de objetos raros. Si tienes algún objeto que no estés usando, pueda ser que te lo compre. ¿Qué dices, tienes algo para vender?", estilo_dialogo_comprador, GUILayout.Width(Screen.width * 0.56f), GUILayout.Height(Screen.height * 0.6f));
-                if (ScriptCargarJuego.ingles == hola)
+                if (ScriptCargarJuego.ingles == true)
                     GUILayout.Label("Hi Yusuke:\n\nMy name is Dick and I am owner of this Inn. I like my job, but I am also a collector of rare items. If you have anything that you're not using, maybe I could buy it. What you say, you have something to sell?", estilo_dialogo_comprador, GUILayout.Width(Screen.width * 0.56f), GUILayout.Height(Screen.height * 0.6f));
                 GUILayout.BeginHorizontal();
                 if (ScriptCargarJuego.ingles == false)
@@ -407,7 +403,7 @@ public class CompradorItems : MonoBehaviour
                     GUILayout.EndHorizontal();
                 }
 
-                if (ScriptCargarJuego.ingles == hola)
+                if (ScriptCargarJuego.ingles == true)
                 {
                     if (GUILayout.Button("Yes", estilo_botones, GUILayout.Width(Screen.width * 0.2f), GUILayout.Height(Screen.height * 0.1f)))
                     {
@@ -431,7 +427,7 @@ public class CompradorItems : MonoBehaviour
                 GUILayout.EndArea();
             }
 
-            if (mostrar_inventario == hola)
+            if (mostrar_inventario == true)
             {
                 GUILayout.BeginArea(new Rect(((float)((Screen.width * 0))), Screen.height * 0.01f, ((float)Screen.width), ((float)Screen.height)));
                 GUILayout.Box("Inventory", estilo_fondo, GUILayout.Height(Screen.height * 0.95f));
@@ -445,10 +441,10 @@ public class CompradorItems : MonoBehaviour
                 GUILayout.BeginArea(new Rect(Screen.width * 0.4f, Screen.height * 0.12f, ((float)Screen.width), ((float)Screen.height)));
                 GUILayout.Label(descripcion_tooltip, estilo_descripcion, GUILayout.Width(Screen.width * 0.56f), GUILayout.Height(Screen.height * 0.2f));
                 GUILayout.BeginHorizontal();
-                if (item_touch_stackeable == hola)
+                if (item_touch_stackeable == true)
                 {
                     if (ScriptCargarJuego.ingles == false) GUILayout.Label("No puedes vender este ítem.", estilo_alerta, GUILayout.Width(Screen.width * 0.4f), GUILayout.Height(Screen.height * 0.1f));
-                    if (ScriptCargarJuego.ingles == hola) GUILayout.Label("You can't sell this item.", estilo_alerta, GUILayout.Width(Screen.width * 0.4f), GUILayout.Height(Screen.height * 0.1f));
+                    if (ScriptCargarJuego.ingles == true) GUILayout.Label("You can't sell this item.", estilo_alerta, GUILayout.Width(Screen.width * 0.4f), GUILayout.Height(Screen.height * 0.1f));
                 }
 
                 if (item_touch_id > 5 && !item_touch_stackeable)
@@ -464,7 +460,7 @@ public class CompradorItems : MonoBehaviour
                         }
                     }
 
-                    if (ScriptCargarJuego.ingles == hola)
+                    if (ScriptCargarJuego.ingles == true)
                     {
                         GUILayout.Label(("I can pay you " + precio_venta + " liras."), estilo_alerta, GUILayout.Width(Screen.width * 0.3f), GUILayout.Height(Screen.height * 0.1f));
                         if (GUILayout.Button("Sell", estilo_botones, GUILayout.Width(Screen.width * 0.1f), GUILayout.Height(Screen.height * 0.1f)))

@@ -28,14 +28,13 @@ public class DaliaAccion01 : MonoBehaviour
 	
 	public virtual void  Update()
 	{
-		bool x = true;
 		if (ScriptCargarJuego) {
 			if (!ScriptCargarJuego.ingles && num_mensaje == 1) {
 				nombre_persona = "Dalia : ";
 				mensaje_linea_2 = "Bienvenido a mi posada. Generalmente hay más gente,";
 				mensaje_linea_3 = "pero con el cierre del puerto, casi nadie viene.";
 			}
-			if (ScriptCargarJuego.ingles == x && num_mensaje == 1) {
+			if (ScriptCargarJuego.ingles == true && num_mensaje == 1) {
 				nombre_persona = "Dalia : ";
 				mensaje_linea_2 = "Welcome to my Inn. There are usually more people, but";
 				mensaje_linea_3 = "with the closing of the port, almost nobody comes.";
@@ -54,7 +53,7 @@ public class DaliaAccion01 : MonoBehaviour
 		}
 		if (ScriptMovimiento) {
 			for (int i = 0; i < Input.touchCount; ++i) {
-				if (Input.GetTouch(i).phase == TouchPhase.Began && ScriptMovimiento.canaccion == x) {
+				if (Input.GetTouch(i).phase == TouchPhase.Began && ScriptMovimiento.canaccion == true) {
 					num_mensaje++;
 				}
 			}
@@ -63,12 +62,11 @@ public class DaliaAccion01 : MonoBehaviour
 	
 	public virtual void  OnGUI()
 	{
-		bool b = true;
 		estilo_letras.fontSize = (int)(Screen.width * 0.1f / 2.5f);
 		estilo_letras.padding.left = (int)(Screen.width * 0.2f);
 		estilo_letras.normal.background = background_text;
 		estilo_letras.alignment = TextAnchor.MiddleLeft;
-		if (ScriptMovimiento && ScriptMovimiento.canaccion == b && puede_hablar == b) {
+		if (ScriptMovimiento && ScriptMovimiento.canaccion == true && puede_hablar == true) {
 			Touches.touches_visibles = false;
 			direccionales.SetActive(false);
 			Vidas.visible = false;

@@ -20,7 +20,6 @@ public class DialogoLibreria2 : MonoBehaviour {
 	
 	public void Update (){
 		//variable true
-		var trueBool = true;
 		
 		
 		if(ScriptCargarJuego){
@@ -160,7 +159,7 @@ public class DialogoLibreria2 : MonoBehaviour {
 				
 			}//fin idioma castellano
 			
-			if(ScriptCargarJuego.ingles == trueBool){
+			if(ScriptCargarJuego.ingles == true){
 				//mensaje 1
 				if(num_mensaje == 1){
 					fondo_boxes.normal.background = cara_abel_normal;
@@ -309,15 +308,15 @@ public class DialogoLibreria2 : MonoBehaviour {
 			ScriptCargarJuego.saliendoLibreriaPortuaria = true;
 			//avisa a ScriptCargarJuego en qué slot se encuentra el save game, para guardar datos relevantes.
 			//Tambien carga la nueva escena
-			if(ScriptCargarJuego.jugandoPartidaSlot1 == trueBool){
+			if(ScriptCargarJuego.jugandoPartidaSlot1 == true){
 				PlayerPrefs.SetInt("CapituloFinalizadoS1", 10);
 				Application.LoadLevel("LoadingRoom");
 			}
-			if(ScriptCargarJuego.jugandoPartidaSlot2 == trueBool){
+			if(ScriptCargarJuego.jugandoPartidaSlot2 == true){
 				PlayerPrefs.SetInt("CapituloFinalizadoS2", 10);
 				Application.LoadLevel("LoadingRoom");
 			}
-			if(ScriptCargarJuego.jugandoPartidaSlot3 == trueBool){
+			if(ScriptCargarJuego.jugandoPartidaSlot3 == true){
 				PlayerPrefs.SetInt("CapituloFinalizadoS3", 10);
 				Application.LoadLevel("LoadingRoom");
 			}
@@ -345,13 +344,12 @@ public class DialogoLibreria2 : MonoBehaviour {
 	
 	public void  OnGUI (){
 		//variable true
-		var trueBool = true;
 		
 		estilo_letras.normal.background = background_text;
 		estilo_letras.fontSize = (int)(Screen.width * 0.1f / 2.5f);
 		estilo_letras.padding.left = (int)(Screen.width * 0.2f);
 		estilo_letras.alignment = TextAnchor.MiddleLeft;
-		if(puede_leer == trueBool){
+		if(puede_leer == true){
 			GUILayout.BeginArea (new Rect (0,0,Screen.width, Screen.height * 0.3f));
 			GUILayout.Label (nombre_persona + "\n" + mensaje_linea_2 + "\n" + mensaje_linea_3, estilo_letras, GUILayout.Width(Screen.width), GUILayout.Height(Screen.height * 0.3f));
 			GUILayout.EndArea();

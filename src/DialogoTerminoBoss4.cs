@@ -31,7 +31,6 @@ public class DialogoTerminoBoss4 : MonoBehaviour {
 	// Update is called once per frame
 	public void Update () {
 		
-		bool	verdadero=true;
 		
 		if(Time.timeSinceLevelLoad>1){
 			if(conversacion_terminada!=true){
@@ -75,7 +74,7 @@ public class DialogoTerminoBoss4 : MonoBehaviour {
 
 			}
 			
-			if(ScriptCargarJuego.ingles==verdadero){
+			if(ScriptCargarJuego.ingles==true){
 				if(num_mensaje==1){
 					fondo_boxes.normal.background=cara_yusuke_normal;
 					nombre_persona="Yusuke : ";
@@ -123,7 +122,7 @@ public class DialogoTerminoBoss4 : MonoBehaviour {
 		{
 			
 		} else{
-			if(puede_leer==verdadero){
+			if(puede_leer==true){
 				for(var i =0;i<Input.touchCount;i++)
 				{
 					if(Input.GetTouch(i).phase == TouchPhase.Began)
@@ -136,15 +135,15 @@ public class DialogoTerminoBoss4 : MonoBehaviour {
 		if(waypointTerminoBoss4.currentWaypoint==3){
 			ScriptCargarJuego.historiaCapitulo9=true;
 			ScriptCargarJuego.terminandoBoss4=false;
-			if(ScriptCargarJuego.jugandoPartidaSlot1==verdadero){
+			if(ScriptCargarJuego.jugandoPartidaSlot1==true){
 				PlayerPrefs.SetInt("CapituloFinalizadoS1",12);//12=capitulo9
 				Application.LoadLevel("LoadingRoom");
 			}
-			if(ScriptCargarJuego.jugandoPartidaSlot2==verdadero){
+			if(ScriptCargarJuego.jugandoPartidaSlot2==true){
 				PlayerPrefs.SetInt("CapituloFinalizadoS2",12);//12=capitulo9
 				Application.LoadLevel("LoadingRoom");
 			}
-			if(ScriptCargarJuego.jugandoPartidaSlot3==verdadero){
+			if(ScriptCargarJuego.jugandoPartidaSlot3==true){
 				PlayerPrefs.SetInt("CapituloFinalizadoS3",12);//12=capitulo9
 				Application.LoadLevel("LoadingRoom");
 			}
@@ -153,14 +152,13 @@ public class DialogoTerminoBoss4 : MonoBehaviour {
 	}
 	
 	public void OnGUI () {
-		bool 	verdadero=true;
 		
 		estilo_letras.normal.background=background_text;
 		estilo_letras.fontSize=(int)(Screen.width*0.1f/2.5f);
 		estilo_letras.padding.left=(int)(Screen.width*0.2f);
 		estilo_letras.alignment=TextAnchor.MiddleLeft;
 		
-		if(puede_leer==verdadero){
+		if(puede_leer==true){
 			GUILayout.BeginArea (new Rect (0,0,Screen.width,Screen.height*0.3f));
 			GUILayout.Label(nombre_persona+"\n"+mensaje_linea_2+"\n"+mensaje_linea_3,estilo_letras,GUILayout.Width(Screen.width),GUILayout.Height(Screen.height*0.3f));
 			

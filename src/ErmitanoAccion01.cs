@@ -30,7 +30,6 @@ public class ErmitanoAccion01 : MonoBehaviour
 	
 	public virtual void  Update()
 	{
-		bool x = true;
 		if (ScriptCargarJuego) {
 			if (!ScriptCargarJuego.ingles) {
 				if (num_mensaje == 1) {
@@ -51,7 +50,7 @@ public class ErmitanoAccion01 : MonoBehaviour
 					}
 				}
 			}
-			if (ScriptCargarJuego.ingles == x) {
+			if (ScriptCargarJuego.ingles == true) {
 				if (num_mensaje == 1) {
 					fondo_boxes.normal.background = cara_abel_normal;
 					nombre_persona = "Abel : ";
@@ -73,7 +72,7 @@ public class ErmitanoAccion01 : MonoBehaviour
 		}
 		if (ScriptMovimiento) {
 			for (var i = 0; i < Input.touchCount; ++i) {
-				if (Input.GetTouch(i).phase == TouchPhase.Began && ScriptMovimiento.canaccion == x) {
+				if (Input.GetTouch(i).phase == TouchPhase.Began && ScriptMovimiento.canaccion == true) {
 					num_mensaje++;
 				}
 			}
@@ -82,11 +81,10 @@ public class ErmitanoAccion01 : MonoBehaviour
 	
 	public virtual void  OnGUI()
 	{
-		bool b = true;
 		estilo_letras.normal.background = background_text;
 		estilo_letras.fontSize = (int)(Screen.width * 0.1f / 2.5f);
 		estilo_letras.padding.left = (int)(Screen.width * 0.2f);
-		if (ScriptMovimiento && ScriptMovimiento.canaccion == b && puede_hablar == b) {
+		if (ScriptMovimiento && ScriptMovimiento.canaccion == true && puede_hablar == true) {
 			Touches.touches_visibles = false;
 			direccionales.SetActive(false);
 			Vidas.visible = false;

@@ -30,7 +30,6 @@ public class ErmitanoAccion03 : MonoBehaviour
 	
 	public virtual void  Update()
 	{
-		bool x = true;
 		if (ScriptCargarJuego) {
 			if (!ScriptCargarJuego.ingles && num_mensaje == 1) {
 				fondo_boxes.normal.background = cara_abel_normal;
@@ -38,7 +37,7 @@ public class ErmitanoAccion03 : MonoBehaviour
 				mensaje_linea_2 = "Deberías ir a las Canteras del Reino, para averiguar si";
 				mensaje_linea_3 = "el antiguo aldeano, encontró algo en su búsqueda.";
 			}
-			if (ScriptCargarJuego.ingles == x && num_mensaje == 1) {
+			if (ScriptCargarJuego.ingles == true && num_mensaje == 1) {
 				fondo_boxes.normal.background = cara_abel_normal;
 				nombre_persona = "Abel : ";
 				mensaje_linea_2 = "You should go to the Quarries of the Kingdom, to find";
@@ -58,7 +57,7 @@ public class ErmitanoAccion03 : MonoBehaviour
 		}
 		if (ScriptMovimiento) {
 			for (var i = 0; i < Input.touchCount; ++i) {
-				if (Input.GetTouch(i).phase == TouchPhase.Began && ScriptMovimiento.canaccion == x) {
+				if (Input.GetTouch(i).phase == TouchPhase.Began && ScriptMovimiento.canaccion == true) {
 					num_mensaje++;
 				}
 			}
@@ -67,11 +66,10 @@ public class ErmitanoAccion03 : MonoBehaviour
 	
 	public virtual void  OnGUI()
 	{
-		bool b = true;
 		estilo_letras.normal.background = background_text;
 		estilo_letras.fontSize = (int)(Screen.width * 0.1f / 2.5f);
 		estilo_letras.padding.left = (int)(Screen.width * 0.2f);
-		if (ScriptMovimiento && ScriptMovimiento.canaccion == b && puede_hablar == b) {
+		if (ScriptMovimiento && ScriptMovimiento.canaccion == true && puede_hablar == true) {
 			Touches.touches_visibles = false;
 			direccionales.SetActive(false);
 			Vidas.visible = false;

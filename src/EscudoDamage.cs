@@ -52,11 +52,10 @@ public class EscudoDamage : MonoBehaviour
 
     public virtual void OnGUI()
     {
-        bool b = true;
         estilo_letras.fontSize = (int) ((float) Screen.width * 0.1f / 2.2f);
         estilo_letras.padding.left = 0;
         estilo_letras.alignment = TextAnchor.MiddleRight;
-        if (gui_activo == b)
+        if (gui_activo == true)
         {
             GUILayout.BeginArea(new Rect(Screen.width * 0.5f, Screen.height * 0.02f, Screen.width * 0.3f, Screen.height * 0.2f));
             GUILayout.Label(EnemyAi.enemy_name, estilo_letras, GUILayout.Width(Screen.width * 0.3f), GUILayout.Height(Screen.height * 0.1f));

@@ -50,7 +50,6 @@ public class EspadaDamage : MonoBehaviour
 
     public virtual void OnGUI()
     {
-        bool b = true;
         // Font size follows screen width: 1000 pixels gives 1000 × 0.1 / 2.2 ≈ 45.45, truncated to
         // 45.
         estilo_letras.fontSize = (int) ((float) Screen.width * 0.1f / 2.2f);
@@ -58,7 +57,7 @@ public class EspadaDamage : MonoBehaviour
         estilo_letras.alignment = TextAnchor.MiddleRight;
         // gui_activo is only set to true in the collision handler, right after EnemyAi is
         // assigned, so EnemyAi is set before this block first reads it.
-        if (gui_activo == b)
+        if (gui_activo == true)
         {
             GUILayout.BeginArea(new Rect(Screen.width * 0.5f, Screen.height * 0.02f, Screen.width * 0.3f, Screen.height * 0.2f));
             GUILayout.Label(EnemyAi.enemy_name, estilo_letras, GUILayout.Width(Screen.width * 0.3f), GUILayout.Height(Screen.height * 0.1f));

@@ -29,7 +29,6 @@ public class EsposaAlcaldeAccion : MonoBehaviour
 	
 	public virtual void  Update()
 	{
-		bool x = true;
 		if (ScriptCargarJuego) {
 			if (!ScriptCargarJuego.ingles && num_mensaje == 1) {
 				fondo_boxes.normal.background = null;
@@ -37,7 +36,7 @@ public class EsposaAlcaldeAccion : MonoBehaviour
 				mensaje_linea_2 = "Creí que no volvería a ver mi casa ni a la aldea.";
 				mensaje_linea_3 = "Que Dios te bendiga muchacho.";
 			}
-			if (ScriptCargarJuego.ingles == x && num_mensaje == 1) {
+			if (ScriptCargarJuego.ingles == true && num_mensaje == 1) {
 				fondo_boxes.normal.background = null;
 				nombre_persona = "Woman : ";
 				mensaje_linea_2 = "I thought that i would not see my house or the village.";
@@ -57,7 +56,7 @@ public class EsposaAlcaldeAccion : MonoBehaviour
 		}
 		if (ScriptMovimiento) {
 			for (var i = 0; i < Input.touchCount; ++i) {
-				if (Input.GetTouch(i).phase == TouchPhase.Began && ScriptMovimiento.canaccion == x) {
+				if (Input.GetTouch(i).phase == TouchPhase.Began && ScriptMovimiento.canaccion == true) {
 					num_mensaje++;
 				}
 			}
@@ -66,12 +65,11 @@ public class EsposaAlcaldeAccion : MonoBehaviour
 	
 	public virtual void  OnGUI()
 	{
-		bool b = true;
 		estilo_letras.normal.background = background_text;
 		estilo_letras.fontSize = (int)(Screen.width * 0.1f / 2.5f);
 		estilo_letras.padding.left = (int)(Screen.width * 0.2f);
 		estilo_letras.alignment = TextAnchor.MiddleLeft;
-		if (ScriptMovimiento && ScriptMovimiento.canaccion == b && puede_hablar == b) {
+		if (ScriptMovimiento && ScriptMovimiento.canaccion == true && puede_hablar == true) {
 			Touches.touches_visibles = false;
 			direccionales.SetActive(false);
 			Vidas.visible = false;

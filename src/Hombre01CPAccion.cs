@@ -25,7 +25,6 @@ public class Hombre01CPAccion : MonoBehaviour {
 
 	void Update () {
 		
-		bool SI_MUY = true;
 		
 		if (num_mensaje == 1)
 		{
@@ -55,7 +54,7 @@ public class Hombre01CPAccion : MonoBehaviour {
 			{
 				if (Input.GetTouch(i).phase == TouchPhase.Began)
 				{
-					if (ScriptMovimiento.canaccion == SI_MUY)
+					if (ScriptMovimiento.canaccion == true)
 					{
 						num_mensaje++;
 					}
@@ -66,14 +65,13 @@ public class Hombre01CPAccion : MonoBehaviour {
 	
 	void OnGUI () {
 		
-		bool SI_MUY = true;
 		
 		estilo_letras.fontSize = (int)(Screen.width*.1f/2.5f);
 		estilo_letras.padding.left = (int)(Screen.width*.2f);
 		estilo_letras.normal.background = background_text;
 		estilo_letras.alignment = TextAnchor.MiddleLeft;
 		
-		if (ScriptMovimiento && ScriptMovimiento.canaccion == SI_MUY && puede_hablar == SI_MUY)
+		if (ScriptMovimiento && ScriptMovimiento.canaccion == true && puede_hablar == true)
 		{
 			touches.SetActive(false);
 			Vidas.visible = false;

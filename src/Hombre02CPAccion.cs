@@ -30,7 +30,6 @@ public class Hombre02CPAccion : MonoBehaviour {
 
 	void Update () {
 		
-		bool SI_MUY = true;
 		
 		if (ScriptCargarJuego)
 		{				
@@ -43,7 +42,7 @@ public class Hombre02CPAccion : MonoBehaviour {
 				mensaje_linea_3 = "en la vida, por eso se la pasa en la biblioteca.";
 			}
 			
-			if (ScriptCargarJuego.ingles == SI_MUY)
+			if (ScriptCargarJuego.ingles == true)
 			
 			if (num_mensaje == 1)
 			{
@@ -76,7 +75,7 @@ public class Hombre02CPAccion : MonoBehaviour {
 			{
 				if (Input.GetTouch(i).phase == TouchPhase.Began)
 				{
-					if (ScriptMovimiento.canaccion == SI_MUY)
+					if (ScriptMovimiento.canaccion == true)
 					{
 						num_mensaje++;
 					}
@@ -87,14 +86,13 @@ public class Hombre02CPAccion : MonoBehaviour {
 	
 	void OnGUI () {
 		
-		bool SI_MUY = true;
 		
 		estilo_letras.fontSize = (int)(Screen.width*.1f/2.5f);
 		estilo_letras.padding.left = (int)(Screen.width*.2f);
 		estilo_letras.normal.background = background_text;
 		estilo_letras.alignment = TextAnchor.MiddleLeft;
 		
-		if (ScriptMovimiento && ScriptMovimiento.canaccion == SI_MUY && puede_hablar == SI_MUY)
+		if (ScriptMovimiento && ScriptMovimiento.canaccion == true && puede_hablar == true)
 		{
 			Touches.touches_visibles = false;
 			

@@ -39,10 +39,9 @@ public class Inventario : MonoBehaviour
 
     public virtual void Start()
     {
-        bool b = true;
         // The tag lookup runs only when the Inspector left the field empty.
         if (!(bool) ScriptCargarJuego) ScriptCargarJuego = (ScriptCargarJuego) GameObject.FindGameObjectWithTag("SaveLoadGame").GetComponent("ScriptCargarJuego");
-        if (ScriptCargarJuego.jugandoPartidaSlot1 == b)
+        if (ScriptCargarJuego.jugandoPartidaSlot1 == true)
         {
             // Teleports and both levels load only when all three keys exist. If any one is
             // missing, all three reset to 0, so a partly written slot starts from zero. Potions
@@ -66,7 +65,7 @@ public class Inventario : MonoBehaviour
 
         // Slots are checked in the order 1, 2, 3 with no else, so if several flags were true, the
         // last slot's values would win.
-        if (ScriptCargarJuego.jugandoPartidaSlot2 == b)
+        if (ScriptCargarJuego.jugandoPartidaSlot2 == true)
         {
             if (PlayerPrefs.HasKey("NumeroTeleportsS2") && PlayerPrefs.HasKey("EspadaNivelS2") && PlayerPrefs.HasKey("EscudoNivelS2"))
             {
@@ -85,7 +84,7 @@ public class Inventario : MonoBehaviour
             else num_actual_pociones = 0;
         }
 
-        if (ScriptCargarJuego.jugandoPartidaSlot3 != b) return;
+        if (ScriptCargarJuego.jugandoPartidaSlot3 != true) return;
         if (PlayerPrefs.HasKey("NumeroTeleportsS3") && PlayerPrefs.HasKey("EspadaNivelS3") && PlayerPrefs.HasKey("EscudoNivelS3"))
         {
             num_actual_teleport = PlayerPrefs.GetInt("NumeroTeleportsS3");
@@ -130,23 +129,22 @@ public class Inventario : MonoBehaviour
 
     public virtual void OnTriggerExit2D(Collider2D other)
     {
-        bool b = true;
         // Only leaving an object tagged Cofre writes to PlayerPrefs, using the key suffix of the
         // slot being played.
         if (((UnityEngine.Component) other).gameObject.tag != "Cofre") return;
-        if (ScriptCargarJuego.jugandoPartidaSlot1 == b)
+        if (ScriptCargarJuego.jugandoPartidaSlot1 == true)
         {
             PlayerPrefs.SetInt("NumeroTeleportsS1", num_actual_teleport);
             PlayerPrefs.SetInt("NumeroPocionesS1", num_actual_pociones);
         }
 
-        if (ScriptCargarJuego.jugandoPartidaSlot2 == b)
+        if (ScriptCargarJuego.jugandoPartidaSlot2 == true)
         {
             PlayerPrefs.SetInt("NumeroTeleportsS2", num_actual_teleport);
             PlayerPrefs.SetInt("NumeroPocionesS2", num_actual_pociones);
         }
 
-        if (ScriptCargarJuego.jugandoPartidaSlot3 != b) return;
+        if (ScriptCargarJuego.jugandoPartidaSlot3 != true) return;
         PlayerPrefs.SetInt("NumeroTeleportsS3", num_actual_teleport);
         PlayerPrefs.SetInt("NumeroPocionesS3", num_actual_pociones);
     }

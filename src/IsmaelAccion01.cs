@@ -32,7 +32,6 @@ public class IsmaelAccion01 : MonoBehaviour {
 
 	void Update () {
 		
-		bool SI_MUY = true;
 		
 		if (ScriptCargarJuego)
 		{
@@ -137,7 +136,7 @@ public class IsmaelAccion01 : MonoBehaviour {
 				}
 			}
 			
-			if (ScriptCargarJuego.ingles == SI_MUY)
+			if (ScriptCargarJuego.ingles == true)
 			{
 				if (ScriptCargarJuego.capitulo_finalizado < 4)
 				{
@@ -245,7 +244,7 @@ public class IsmaelAccion01 : MonoBehaviour {
 			{
 				if (Input.GetTouch(i).phase == TouchPhase.Began)
 				{
-					if (ScriptMovimiento.canaccion == SI_MUY)
+					if (ScriptMovimiento.canaccion == true)
 					{
 						num_mensaje++;
 					}
@@ -256,14 +255,13 @@ public class IsmaelAccion01 : MonoBehaviour {
 	
 	void OnGUI () {
 		
-		bool SI_MUY = true;
 		
 		estilo_letras.normal.background = background_text;
 		estilo_letras.fontSize = (int)(Screen.width*.1f/2.5f);
 		estilo_letras.padding.left = (int)(Screen.width*.2f);
 		estilo_letras.alignment = TextAnchor.MiddleLeft;
 		
-		if (ScriptMovimiento && ScriptMovimiento.canaccion == SI_MUY && puede_hablar == SI_MUY)
+		if (ScriptMovimiento && ScriptMovimiento.canaccion == true && puede_hablar == true)
 		{
 			Touches.touches_visibles = false;
 			

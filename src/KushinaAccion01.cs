@@ -32,7 +32,6 @@ public class KushinaAccion01 : MonoBehaviour {
 
 	void Update () {
 		
-		bool SI_MUY = true;
 		
 		if (ScriptCargarJuego)
 		{				
@@ -45,7 +44,7 @@ public class KushinaAccion01 : MonoBehaviour {
 				mensaje_linea_3 = "maestro que sea padrino de nuestro hijo.";
 			}
 			
-			if (ScriptCargarJuego.ingles == SI_MUY)
+			if (ScriptCargarJuego.ingles == true)
 			
 			if (num_mensaje == 1)
 			{
@@ -78,7 +77,7 @@ public class KushinaAccion01 : MonoBehaviour {
 			{
 				if (Input.GetTouch(i).phase == TouchPhase.Began)
 				{
-					if (ScriptMovimiento.canaccion == SI_MUY)
+					if (ScriptMovimiento.canaccion == true)
 					{
 						num_mensaje++;
 					}
@@ -89,14 +88,13 @@ public class KushinaAccion01 : MonoBehaviour {
 	
 	void OnGUI () {
 		
-		bool SI_MUY = true;
 		
 		estilo_letras.fontSize = (int)(Screen.width*.1f/2.5f);
 		estilo_letras.padding.left = (int)(Screen.width*.2f);
 		estilo_letras.normal.background = background_text;
 		estilo_letras.alignment = TextAnchor.MiddleLeft;
 		
-		if (ScriptMovimiento && ScriptMovimiento.canaccion == SI_MUY && puede_hablar == SI_MUY)
+		if (ScriptMovimiento && ScriptMovimiento.canaccion == true && puede_hablar == true)
 		{
 			Touches.touches_visibles = false;
 			

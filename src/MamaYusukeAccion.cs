@@ -46,17 +46,16 @@ public class MamaYusukeAccion : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool disparado = true;
 		if ((UnityEngine.Object)(object)ScriptCargarJuego != (UnityEngine.Object)null)
 		{
-			if (disparado != ScriptCargarJuego.ingles && num_mensaje == 1)
+			if (true != ScriptCargarJuego.ingles && num_mensaje == 1)
 			{
 				fondo_boxes.normal.background = cara_mama_yusuke;
 				nombre_persona = "Mamá : ";
 				mensaje_linea_2 = "Tu papá estaría muy orgulloso de ti y de todo lo que has";
 				mensaje_linea_3 = "logrado.";
 			}
-			if (ScriptCargarJuego.ingles == disparado && num_mensaje == 1)
+			if (ScriptCargarJuego.ingles == true && num_mensaje == 1)
 			{
 				fondo_boxes.normal.background = cara_mama_yusuke;
 				nombre_persona = "Mom : ";
@@ -81,7 +80,7 @@ public class MamaYusukeAccion : MonoBehaviour
 		{
 			for (int i = 0; i < Input.touchCount; i++)
 			{
-				if (Input.GetTouch(i).phase == TouchPhase.Began && ScriptMovimiento.canaccion == disparado)
+				if (Input.GetTouch(i).phase == TouchPhase.Began && ScriptMovimiento.canaccion == true)
 				{
 					num_mensaje++;
 				}
@@ -91,14 +90,13 @@ public class MamaYusukeAccion : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		bool disparado = true;
 		estilo_letras.normal.background = background_text;
 		estilo_letras.fontSize = (int)((float)Screen.width * 0.1f / 2.5f);
 		estilo_letras.padding.left = (int)((float)Screen.width * 0.2f);
 		estilo_letras.alignment = TextAnchor.MiddleLeft;
-		if ((UnityEngine.Object)(object)ScriptMovimiento != (UnityEngine.Object)null && ScriptMovimiento.canaccion == disparado)
+		if ((UnityEngine.Object)(object)ScriptMovimiento != (UnityEngine.Object)null && ScriptMovimiento.canaccion == true)
 		{
-			if (puede_hablar == disparado)
+			if (puede_hablar == true)
 			{
 				Touches.touches_visibles = false;
 				direccionales.SetActive(false);

@@ -52,7 +52,6 @@ public class Mensaje : MonoBehaviour
 
     public virtual void Update()
     {
-        bool b = true;
         // For the first 2 seconds after a level loads, the item and level-up flags are forced off,
         // so setting them then shows nothing. puerta_block is not suppressed.
         if (!(Time.timeSinceLevelLoad >= 2))
@@ -63,46 +62,45 @@ public class Mensaje : MonoBehaviour
 
         // When a flag goes on and no DesaparecerMSG coroutine is running, one starts. It
         // finishes two seconds after the flag went on and clears all flags.
-        if ((mensaje_on == b || puerta_block == b || level_up == b) && !desapareciendo)
+        if ((mensaje_on == true || puerta_block == true || level_up == true) && !desapareciendo)
         {
             desapareciendo = true;
             StartCoroutine_Auto(DesaparecerMSG(2));
         }
-        if (level_up != b) return;
+        if (level_up != true) return;
         particula_levelup.SetActive(true);
     }
 
     public virtual void OnGUI()
     {
-        bool b = true;
         // Text scales with screen width: at 1000 pixels the message font is 1000 × 0.1 / 3 ≈ 33,
         // and the level-up font is 50.
         mensaje_background.fontSize = (int) ((float) Screen.width * 0.1f / 3);
         mensaje_background.wordWrap = true;
         levelup_background.fontSize = (int) ((float) Screen.width * 0.1f / 2);
         if (!(bool) ScriptCargarJuego) return;
-        if (mensaje_on == b)
+        if (mensaje_on == true)
         {
             GUILayout.BeginArea(new Rect(Screen.width * 0.3f, Screen.height * 0.22f, Screen.width * 0.5f, Screen.height * 0.3f));
             // ingles false shows Spanish and true shows English. Both checks test the same bool,
             // so exactly one box is drawn.
             if (!ScriptCargarJuego.ingles)
                 GUILayout.Box(RuntimeServices.op_Addition("Has obtenido ", nombre_objeto), mensaje_background, GUILayout.Width(Screen.width * 0.5f), GUILayout.Height(Screen.height * 0.18f));
-            if (ScriptCargarJuego.ingles == b)
+            if (ScriptCargarJuego.ingles == true)
                 GUILayout.Box(RuntimeServices.op_Addition("You have obtained\n", nombre_objeto), mensaje_background, GUILayout.Width(Screen.width * 0.5f), GUILayout.Height(Screen.height * 0.18f));
             GUILayout.EndArea();
         }
 
-        if (puerta_block == b)
+        if (puerta_block == true)
         {
             GUILayout.BeginArea(new Rect(Screen.width * 0.3f, Screen.height * 0.22f, Screen.width * 0.5f, Screen.height * 0.3f));
             if (!ScriptCargarJuego.ingles)
                 GUILayout.Box("No puedes entrar", mensaje_background, GUILayout.Width(Screen.width * 0.5f), GUILayout.Height(Screen.height * 0.18f));
-            if (ScriptCargarJuego.ingles == b) GUILayout.Box("You can't enter", mensaje_background, GUILayout.Width(Screen.width * 0.5f), GUILayout.Height(Screen.height * 0.18f));
+            if (ScriptCargarJuego.ingles == true) GUILayout.Box("You can't enter", mensaje_background, GUILayout.Width(Screen.width * 0.5f), GUILayout.Height(Screen.height * 0.18f));
             GUILayout.EndArea();
         }
 
-        if (level_up != b) return;
+        if (level_up != true) return;
         GUILayout.BeginArea(new Rect(Screen.width * 0.3f, Screen.height * 0.22f, Screen.width * 0.5f, Screen.height * 0.3f));
         GUILayout.Box("Level Up!", levelup_background, GUILayout.Width(Screen.width * 0.5f), GUILayout.Height(Screen.height * 0.18f));
         GUILayout.EndArea();

@@ -53,12 +53,11 @@ public class MenuJuego : MonoBehaviour
 
     public virtual void OnGUI()
     {
-        bool b = true;
         GUI.skin = estilo_botones;
         // Button font is screen width / 20, so 1000 pixels gives 50.
         estilo_botones.button.fontSize = (int) ((float) Screen.width * 0.1f / 2);
         estilo_botones.button.alignment = TextAnchor.MiddleCenter;
-        if (menu_activado != b) return;
+        if (menu_activado != true) return;
         // While the menu is open, these two are hidden again on every GUI pass, so they only come
         // back through the resume button.
         direccionales.SetActive(false);
@@ -116,7 +115,7 @@ public class MenuJuego : MonoBehaviour
         }
 
         // The English block repeats the Spanish one with translated labels and identical actions.
-        if (ScriptCargarJuego.ingles == b)
+        if (ScriptCargarJuego.ingles == true)
         {
             if (GUILayout.Button("Back to game", GUILayout.Width(Screen.width * 0.45f), GUILayout.Height(Screen.height * 0.15f)))
             {

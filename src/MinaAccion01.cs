@@ -42,10 +42,9 @@ public class MinaAccion01 : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool disparado = true;
 		if ((UnityEngine.Object)(object)ScriptCargarJuego != (UnityEngine.Object)null)
 		{
-			if (disparado != ScriptCargarJuego.ingles)
+			if (true != ScriptCargarJuego.ingles)
 			{
 				if (num_mensaje == 1)
 				{
@@ -60,7 +59,7 @@ public class MinaAccion01 : MonoBehaviour
 					mensaje_linea_3 = string.Empty;
 				}
 			}
-			if (ScriptCargarJuego.ingles == disparado)
+			if (ScriptCargarJuego.ingles == true)
 			{
 				if (num_mensaje == 1)
 				{
@@ -93,7 +92,7 @@ public class MinaAccion01 : MonoBehaviour
 		{
 			for (int i = 0; i < Input.touchCount; i++)
 			{
-				if (Input.GetTouch(i).phase == TouchPhase.Began && ScriptMovimiento.canaccion == disparado)
+				if (Input.GetTouch(i).phase == TouchPhase.Began && ScriptMovimiento.canaccion == true)
 				{
 					num_mensaje++;
 				}
@@ -103,14 +102,13 @@ public class MinaAccion01 : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		bool disparado = true;
 		estilo_letras.fontSize = (int)((float)Screen.width * 0.1f / 2.5f);
 		estilo_letras.padding.left = (int)((float)Screen.width * 0.2f);
 		estilo_letras.normal.background = background_text;
 		estilo_letras.alignment = TextAnchor.MiddleLeft;
-		if ((UnityEngine.Object)(object)ScriptMovimiento != (UnityEngine.Object)null && ScriptMovimiento.canaccion == disparado)
+		if ((UnityEngine.Object)(object)ScriptMovimiento != (UnityEngine.Object)null && ScriptMovimiento.canaccion == true)
 		{
-			if (puede_hablar == disparado)
+			if (puede_hablar == true)
 			{
 				Touches.touches_visibles = false;
 				direccionales.SetActive(false);

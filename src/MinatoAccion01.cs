@@ -44,16 +44,15 @@ public class MinatoAccion01 : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool disparado = true;
 		if ((UnityEngine.Object)(object)ScriptCargarJuego != (UnityEngine.Object)null)
 		{
-			if (disparado != ScriptCargarJuego.ingles && num_mensaje == 1)
+			if (true != ScriptCargarJuego.ingles && num_mensaje == 1)
 			{
 				nombre_persona = string.Empty;
 				mensaje_linea_2 = "Mi esposa y yo pronto seremos padres, aun no sé que";
 				mensaje_linea_3 = "nombre voy a ponerle a mi hijo.";
 			}
-			if (ScriptCargarJuego.ingles == disparado && num_mensaje == 1)
+			if (ScriptCargarJuego.ingles == true && num_mensaje == 1)
 			{
 				nombre_persona = string.Empty;
 				mensaje_linea_2 = "My wife and I soon we will be parents, still don't know";
@@ -77,7 +76,7 @@ public class MinatoAccion01 : MonoBehaviour
 		{
 			for (int i = 0; i < Input.touchCount; i++)
 			{
-				if (Input.GetTouch(i).phase == TouchPhase.Began && ScriptMovimiento.canaccion == disparado)
+				if (Input.GetTouch(i).phase == TouchPhase.Began && ScriptMovimiento.canaccion == true)
 				{
 					num_mensaje++;
 				}
@@ -87,14 +86,13 @@ public class MinatoAccion01 : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		bool disparado = true;
 		estilo_letras.fontSize = (int)((float)Screen.width * 0.1f / 2.5f);
 		estilo_letras.padding.left = (int)((float)Screen.width * 0.2f);
 		estilo_letras.normal.background = background_text;
 		estilo_letras.alignment = TextAnchor.MiddleLeft;
-		if ((UnityEngine.Object)(object)ScriptMovimiento != (UnityEngine.Object)null && ScriptMovimiento.canaccion == disparado)
+		if ((UnityEngine.Object)(object)ScriptMovimiento != (UnityEngine.Object)null && ScriptMovimiento.canaccion == true)
 		{
-			if (puede_hablar == disparado)
+			if (puede_hablar == true)
 			{
 				Touches.touches_visibles = false;
 				direccionales.SetActive(false);

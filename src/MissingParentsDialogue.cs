@@ -59,7 +59,6 @@ public class MissingParentsDialogue : MonoBehaviour {
 	public void Update () 
 	{
 		
-		bool s =true;
 		
 		//**** PARA ESPAÑOL ****
 		if (ScriptCargarJuego) // Atencion Recibir
@@ -74,7 +73,7 @@ public class MissingParentsDialogue : MonoBehaviour {
 					mensaje_linea_2 = "Los extraño mucho ...";
 					mensaje_linea_3 = ""; 
 			}	
-			if (ScriptCargarJuego.ingles == s && ScriptCargarJuego.capitulo_finalizado < 17 && num_mensaje == 1) 
+			if (ScriptCargarJuego.ingles == true && ScriptCargarJuego.capitulo_finalizado < 17 && num_mensaje == 1) 
 			{
 				
 				// textura para cara
@@ -98,7 +97,7 @@ public class MissingParentsDialogue : MonoBehaviour {
 					mensaje_linea_2 = "Papá...";
 					mensaje_linea_3 = ""; 
 			}	
-			if (ScriptCargarJuego.ingles == s && ScriptCargarJuego.capitulo_finalizado == 17 && num_mensaje == 1) 
+			if (ScriptCargarJuego.ingles == true && ScriptCargarJuego.capitulo_finalizado == 17 && num_mensaje == 1) 
 			{
 				
 				// textura para cara
@@ -141,7 +140,7 @@ public class MissingParentsDialogue : MonoBehaviour {
 		{
 			for (var t = 0; t < Input.touchCount; t ++) 
 			{
-				if (Input.GetTouch (t).phase == TouchPhase.Began && ScriptMovimiento.canaccion == s) {num_mensaje ++;}
+				if (Input.GetTouch (t).phase == TouchPhase.Began && ScriptMovimiento.canaccion == true) {num_mensaje ++;}
 			}
 		}	
 	}
@@ -149,7 +148,6 @@ public class MissingParentsDialogue : MonoBehaviour {
 	public void OnGUI ()
 	{
 		
-		bool SI = true;
 		
 		
 		// Estilos para texto
@@ -158,7 +156,7 @@ public class MissingParentsDialogue : MonoBehaviour {
 		estilo_letras.padding.left = Screen.width * 20/100;
 		
 		
-		if (ScriptMovimiento && ScriptMovimiento.canaccion == SI && puede_hablar == SI)
+		if (ScriptMovimiento && ScriptMovimiento.canaccion == true && puede_hablar == true)
 		{
 			
 			Touches.touches_visibles = false;

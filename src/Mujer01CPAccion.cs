@@ -33,7 +33,6 @@ public class Mujer01CPAccion : MonoBehaviour
 
     public virtual void  Update()
     {
-        bool x = true;
         if (ScriptCargarJuego)
         {
             if (ScriptCargarJuego.ingles == false)
@@ -45,7 +44,7 @@ public class Mujer01CPAccion : MonoBehaviour
                     this.mensaje_linea_3 = "ahora no podemos encontrarlo, espero que esté bien.";
                 }
             }
-            if (ScriptCargarJuego.ingles == x)
+            if (ScriptCargarJuego.ingles == true)
             {
                 if (this.num_mensaje == 1)
                 {
@@ -72,7 +71,7 @@ public class Mujer01CPAccion : MonoBehaviour
         {
             for (int i = 0; i < Input.touchCount; i++)
             {
-                if (Input.GetTouch(i).phase == TouchPhase.Began && this.ScriptMovimiento.canaccion == x)
+                if (Input.GetTouch(i).phase == TouchPhase.Began && this.ScriptMovimiento.canaccion == true)
                 {
                     this.num_mensaje++;
                 }
@@ -82,7 +81,6 @@ public class Mujer01CPAccion : MonoBehaviour
 
     public virtual void  OnGUI()
     {
-        bool b = true;
         this.estilo_letras.fontSize =(int)( Screen.width * 0.10f / 2.5f);
         this.estilo_letras.padding.left = (int)(Screen.width * 0.2f);
         this.estilo_letras.normal.background = background_text;
@@ -90,9 +88,9 @@ public class Mujer01CPAccion : MonoBehaviour
 
         if (this.ScriptMovimiento != null)
         {
-            if (this.ScriptMovimiento.canaccion == b)
+            if (this.ScriptMovimiento.canaccion == true)
             {
-                if (this.puede_hablar == b)
+                if (this.puede_hablar == true)
                 {
                     this.Touches.touches_visibles = false;
                     this.direccionales.SetActive(false);

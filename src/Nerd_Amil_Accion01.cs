@@ -34,7 +34,6 @@ public class Nerd_Amil_Accion01 : MonoBehaviour
 
     public virtual void  Update()
     {
-        bool x = true;
         if (this.num_mensaje == 1)
         {
             if (ScriptCargarJuego)
@@ -46,7 +45,7 @@ public class Nerd_Amil_Accion01 : MonoBehaviour
                     this.mensaje_linea_2 = "He leído mucho acerca de los agujeros de gusano. Se dice";
                     this.mensaje_linea_3 = "que pueden llevarte en el tiempo. Creo que ví uno cerca.";
                 }
-                if (ScriptCargarJuego.ingles == x)
+                if (ScriptCargarJuego.ingles == true)
                 {
                     this.fondo_boxes.normal.background = null;
                     this.nombre_persona = "Nerd Guy : ";
@@ -72,7 +71,7 @@ public class Nerd_Amil_Accion01 : MonoBehaviour
         {
             for (int i = 0; i < Input.touchCount; i++)
             {
-                if (Input.GetTouch(i).phase == TouchPhase.Began && this.ScriptMovimiento.canaccion == x)
+                if (Input.GetTouch(i).phase == TouchPhase.Began && this.ScriptMovimiento.canaccion == true)
                 {
                     this.num_mensaje++;
                 }
@@ -82,15 +81,14 @@ public class Nerd_Amil_Accion01 : MonoBehaviour
 
     public virtual void  OnGUI()
     {
-        bool b = true;
         this.estilo_letras.normal.background = background_text;
         this.estilo_letras.fontSize =(int)( Screen.width * 0.10f / 2.5f);
         this.estilo_letras.padding.left = (int)(Screen.width * 0.2f);
         if (this.ScriptMovimiento != null)
         {
-            if (this.ScriptMovimiento.canaccion == b)
+            if (this.ScriptMovimiento.canaccion == true)
             {
-                if (this.puede_hablar == b)
+                if (this.puede_hablar == true)
                 {
                     this.Touches.touches_visibles = false;
                     this.direccionales.SetActive(false);

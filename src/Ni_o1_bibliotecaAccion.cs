@@ -26,7 +26,6 @@ public class Niño1_bibliotecaAccion : MonoBehaviour {
 
 	void Update () {
 
-		bool ingles = true;
 		
 		if (ScriptCargarJuego) {
 			if (!ScriptCargarJuego.ingles && num_mensaje == 1) {
@@ -37,7 +36,7 @@ public class Niño1_bibliotecaAccion : MonoBehaviour {
 				mensaje_linea_3 = "lo complicado es tener que calcular lo que hay dentro.";
 			}
 			
-			if (ScriptCargarJuego.ingles == ingles && num_mensaje == 1) {
+			if (ScriptCargarJuego.ingles == true && num_mensaje == 1) {
 
 				nombre_persona = "";			
 				
@@ -67,7 +66,7 @@ public class Niño1_bibliotecaAccion : MonoBehaviour {
 		if (ScriptMovimiento) {
 			
 			for (int i = 0; i < Input.touchCount; i++) {
-                if (Input.GetTouch(i).phase == TouchPhase.Began && ScriptMovimiento.canaccion == ingles ) {
+                if (Input.GetTouch(i).phase == TouchPhase.Began && ScriptMovimiento.canaccion == true ) {
 					
 					num_mensaje++;
 				}
@@ -76,14 +75,13 @@ public class Niño1_bibliotecaAccion : MonoBehaviour {
 	}
 
 	void OnGUI () {
-		bool ingles = true;
 		
 		estilo_letras.fontSize = (int)(Screen.width * 0.1f/2.5f);
 		estilo_letras.padding.left = (int)(Screen.width * 0.2f);
 		estilo_letras.normal.background = background_text;
 		estilo_letras.alignment = TextAnchor.MiddleLeft;
 
-		if (ScriptMovimiento && ScriptMovimiento.canaccion == ingles && puede_hablar == ingles) {
+		if (ScriptMovimiento && ScriptMovimiento.canaccion == true && puede_hablar == true) {
 			
 			Touches.touches_visibles = false;
 			

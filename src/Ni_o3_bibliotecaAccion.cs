@@ -26,7 +26,6 @@ public class Niño3_bibliotecaAccion : MonoBehaviour {
 	
 	void Update () {
 
-		bool ingles = true;
 		
 		if (ScriptCargarJuego) {
 			if (!ScriptCargarJuego.ingles && num_mensaje == 1) {
@@ -36,7 +35,7 @@ public class Niño3_bibliotecaAccion : MonoBehaviour {
 				mensaje_linea_2 = "No le digas a nadie que me viste aquí, me estoy";
 				mensaje_linea_3 = "escondiendo para que mi papá no me castigue... shhh";
 			}
-			if (ScriptCargarJuego.ingles == ingles && num_mensaje == 1) {
+			if (ScriptCargarJuego.ingles == true && num_mensaje == 1) {
 
 				nombre_persona = "";			
 				
@@ -66,7 +65,7 @@ public class Niño3_bibliotecaAccion : MonoBehaviour {
 		if (ScriptMovimiento) {
 			
 			for (int i = 0; i < Input.touchCount; i++) {
-                if (Input.GetTouch(i).phase == TouchPhase.Began && ScriptMovimiento.canaccion == ingles) {
+                if (Input.GetTouch(i).phase == TouchPhase.Began && ScriptMovimiento.canaccion == true) {
 					
 					num_mensaje++;
 				}
@@ -75,14 +74,13 @@ public class Niño3_bibliotecaAccion : MonoBehaviour {
 	}
 
 	void OnGUI () {
-		bool ingles = true;
 		
 		estilo_letras.fontSize = (int)(Screen.width * 0.1f/2.5f);
 		estilo_letras.padding.left = (int)(Screen.width * 0.2f);
 		estilo_letras.normal.background = background_text;
 		estilo_letras.alignment = TextAnchor.MiddleLeft;
 		
-		if (ScriptMovimiento && ScriptMovimiento.canaccion == ingles && puede_hablar == ingles) {
+		if (ScriptMovimiento && ScriptMovimiento.canaccion == true && puede_hablar == true) {
 			
 			Touches.touches_visibles = false;
 			

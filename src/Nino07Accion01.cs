@@ -34,7 +34,6 @@ public class Nino07Accion01 : MonoBehaviour
 
     public virtual void  Update()
     {
-        bool x = true;
         if (ScriptCargarJuego)
         {
             if (ScriptCargarJuego.ingles == false)
@@ -46,7 +45,7 @@ public class Nino07Accion01 : MonoBehaviour
                     this.mensaje_linea_3 = "también quiero luchar y salvar a mi mamá.";
                 }
             }
-            if (ScriptCargarJuego.ingles == x)
+            if (ScriptCargarJuego.ingles == true)
             {
                 if (this.num_mensaje == 1)
                 {
@@ -73,7 +72,7 @@ public class Nino07Accion01 : MonoBehaviour
         {
             for (int i = 0; i < Input.touchCount; i++)
             {
-                if (Input.GetTouch(i).phase == TouchPhase.Began && this.ScriptMovimiento.canaccion == x)
+                if (Input.GetTouch(i).phase == TouchPhase.Began && this.ScriptMovimiento.canaccion == true)
                 {
                     this.num_mensaje++;
                 }
@@ -83,16 +82,15 @@ public class Nino07Accion01 : MonoBehaviour
 
     public virtual void  OnGUI()
     {
-        bool b = true;
         this.estilo_letras.fontSize =(int)( Screen.width * 0.10f / 2.5f);
         this.estilo_letras.padding.left = (int)(Screen.width * 0.2f);
         this.estilo_letras.normal.background = background_text;
 
         if (this.ScriptMovimiento != null)
         {
-            if (this.ScriptMovimiento.canaccion == b)
+            if (this.ScriptMovimiento.canaccion == true)
             {
-                if (this.puede_hablar == b)
+                if (this.puede_hablar == true)
                 {
                     this.Touches.touches_visibles = false;
                     this.direccionales.SetActive(false);

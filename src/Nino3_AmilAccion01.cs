@@ -27,7 +27,6 @@ public class Nino3_AmilAccion01 : MonoBehaviour {
 	
 	public void Update ()
 	{		
-		bool verdadero = true;		
 		////////////////////////////////////////////////////////////////////////////////////
 		///////////////////////////////// mensajes /////////////////////////////////////////
 		if(num_mensaje == 1)
@@ -40,7 +39,7 @@ public class Nino3_AmilAccion01 : MonoBehaviour {
 			mensaje_linea_2 = "Desde ahora yo me ocuparé de los sembríos. Mi papá debe";
 			mensaje_linea_3 = "recuperarse y descansar.";
 		}
-		if(ScriptCargarJuego.ingles == verdadero)
+		if(ScriptCargarJuego.ingles == true)
 		{
 			fondo_boxes.normal.background = null;		
 			nombre_persona = "Boy : ";
@@ -66,20 +65,19 @@ public class Nino3_AmilAccion01 : MonoBehaviour {
 		if(ScriptMovimiento)
 		for(int i = 0; i < Input.touchCount; i++)//contara el numero de toques
 		    if (Input.GetTouch(i).phase == TouchPhase.Began)
-		    if(ScriptMovimiento.canaccion == verdadero)
+		    if(ScriptMovimiento.canaccion == true)
 				num_mensaje = num_mensaje + 1;
 	}//fin del update
 	
 	public void OnGUI ()
 	{
-		bool verdadero = true;
 		////////////////background para letras ////		
 		estilo_letras.normal.background = background_text;
 		estilo_letras.fontSize = (int)(Screen.width*0.1f/2.5f);
 		estilo_letras.padding.left = (int)(Screen.width*0.2f);
 		/////////mostrar cuando the acerques a preguntar//////
 		if(ScriptMovimiento)// si existe el script
-		if(ScriptMovimiento.canaccion == verdadero && puede_hablar == verdadero)
+		if(ScriptMovimiento.canaccion == true && puede_hablar == true)
 		{
 			Touches.touches_visibles = false;
 			direccionales.SetActive(false);//para que no veas las direccionales

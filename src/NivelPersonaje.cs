@@ -16,12 +16,11 @@ public class NivelPersonaje : MonoBehaviour
 	
 	public virtual void  Start ()
 {		
-		bool b = true;
 		
 		if (!ScriptCargarJuego)
 		ScriptCargarJuego = (ScriptCargarJuego) GameObject.FindGameObjectWithTag("SaveLoadGame").GetComponent("ScriptCargarJuego");
 		
-		if (ScriptCargarJuego.jugandoPartidaSlot1 == b){
+		if (ScriptCargarJuego.jugandoPartidaSlot1 == true){
 			if (PlayerPrefs.HasKey("NivelPersonajeS1") && PlayerPrefs.HasKey("ExpTotalS1")){
 				nivel_personaje = PlayerPrefs.GetInt("NivelPersonajeS1");
 				exp_total = PlayerPrefs.GetInt("ExpTotalS1");
@@ -32,7 +31,7 @@ public class NivelPersonaje : MonoBehaviour
 			if (PlayerPrefs.HasKey("DefS1"))
 				defensa = PlayerPrefs.GetInt("DefS1");	
 		}
-		if (ScriptCargarJuego.jugandoPartidaSlot2 == b){
+		if (ScriptCargarJuego.jugandoPartidaSlot2 == true){
 			if (PlayerPrefs.HasKey("NivelPersonajeS2") && PlayerPrefs.HasKey("ExpTotalS2")){
 				nivel_personaje = PlayerPrefs.GetInt("NivelPersonajeS2");
 				exp_total = PlayerPrefs.GetInt("ExpTotalS2");
@@ -43,7 +42,7 @@ public class NivelPersonaje : MonoBehaviour
 			if (PlayerPrefs.HasKey("DefS2"))
 				defensa = PlayerPrefs.GetInt("DefS2");	
 		}	
-		if (ScriptCargarJuego.jugandoPartidaSlot3 == b){
+		if (ScriptCargarJuego.jugandoPartidaSlot3 == true){
 			if (PlayerPrefs.HasKey("NivelPersonajeS3") && PlayerPrefs.HasKey("ExpTotalS3")){
 				nivel_personaje = PlayerPrefs.GetInt("NivelPersonajeS3");
 				exp_total = PlayerPrefs.GetInt("ExpTotalS3");

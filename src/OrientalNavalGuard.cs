@@ -18,7 +18,6 @@ public class OrientalNavalGuard : MonoBehaviour
 	
 	public virtual void Update ()
 	{
-		bool x = true;
 		if (ScriptCargarJuego)
 		{
             if (ScriptCargarJuego.ingles == false)//español
@@ -27,7 +26,7 @@ public class OrientalNavalGuard : MonoBehaviour
 				mensaje_linea_2 = "Queda prohibido el paso de cualquier embarcación a Tierra";
 				mensaje_linea_3 = "Oriental por ordenes del Rey. ¡No puedes pasar!.";
             }
-            if (ScriptCargarJuego.ingles == x)//englis   
+            if (ScriptCargarJuego.ingles == true)//englis   
             {
 				nombre_persona = "Oriental Naval Army: ";
 				mensaje_linea_2 = "It is prohibited the passage of any craft to 'Oriental Land'";
@@ -38,12 +37,11 @@ public class OrientalNavalGuard : MonoBehaviour
 	
 	public virtual void OnGUI ()
 	{
-		bool x = true;
 		estilo_letras.fontSize = (int)(Screen.width*0.1f/2.5f);
 		estilo_letras.padding.left = (int)(Screen.width*0.1f);
 		estilo_letras.normal.background = background_text;
 		estilo_letras.alignment = TextAnchor.MiddleRight;
-		if (puede_hablar == x)
+		if (puede_hablar == true)
 		{
 			GUILayout.BeginArea(new Rect(0,Screen.height*0.2f,Screen.width,Screen.height*0.3f));
 			GUILayout.Label(nombre_persona + "\n" + mensaje_linea_2 + "\n" + mensaje_linea_3, estilo_letras, GUILayout.Width(Screen.width), GUILayout.Height(Screen.height*0.3f));

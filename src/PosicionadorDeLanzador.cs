@@ -11,29 +11,28 @@ public class PosicionadorDeLanzador : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		bool test = true;
 		
 		
-		if(animador_barco.GetBool("VaArriba") ==test){
+		if(animador_barco.GetBool("VaArriba") ==true){
 		animador_lanzador.SetBool("MiraArriba",true);
 		animador_lanzador.SetBool("MiraAbajo",false);
 		animador_lanzador.SetBool("MiraDerecha",false);
 		animador_lanzador.SetBool("MiraIzquierda",false);}
 		
 		
-		if(animador_barco.GetBool("VaAbajo") ==test){
+		if(animador_barco.GetBool("VaAbajo") ==true){
 		animador_lanzador.SetBool("MiraArriba",false);
 		animador_lanzador.SetBool("MiraAbajo",true);
 		animador_lanzador.SetBool("MiraDerecha",false);
 		animador_lanzador.SetBool("MiraIzquierda",false);}
 		
-		if(animador_barco.GetBool("VaDerecha") ==test){
+		if(animador_barco.GetBool("VaDerecha") ==true){
 		animador_lanzador.SetBool("MiraArriba",false);
 		animador_lanzador.SetBool("MiraAbajo",false);
 		animador_lanzador.SetBool("MiraDerecha",true);
 		animador_lanzador.SetBool("MiraIzquierda",false);}
 		
-		if(animador_barco.GetBool("VaIzquierda") ==test){
+		if(animador_barco.GetBool("VaIzquierda") ==true){
 		animador_lanzador.SetBool("MiraArriba",false);
 		animador_lanzador.SetBool("MiraAbajo",false);
 		animador_lanzador.SetBool("MiraDerecha",false);

@@ -16,14 +16,12 @@ public class RegalarEspada : MonoBehaviour {
 		InvokeRepeating("BuscarScripts",0,0);
 	}
 	void Update () {
-		var si = true;
-		var no = false;
 		if(ScriptCargarJuego){
-			if(ScriptCargarJuego.ingles == no){
+			if(ScriptCargarJuego.ingles == false){
 				mensaje_no_dar_espada = "Hola, mi nombre es Ed.\nVeo que tienes una excelente espada. Yo soy aficionado a las espadas y aunque solo tengo espadas de madera podría regalarte una si lo necesitas.\nVen a buscarme cuando necesites ayuda.";
 				mensaje_dar_espada = "Hola, mi nombre es Ed.\nParece que necesitas una espada. Para tu suerte yo colecciono espadas de madera, si deseas te puedo regalar una espada. ¿Quieres que te regale una?";
 				mensaje_tiene_espada_madera = "Hola Yusuke.\n¿Qué te parece mi espada?. No tiene mucho filo como una espada de hierro pero seguro que te será muy útil.";
-			}if(ScriptCargarJuego.ingles == si){
+			}if(ScriptCargarJuego.ingles == true){
 				mensaje_no_dar_espada = "Hi, my name is Ed.\n I see that you have an excellent sword. I'm fond of swords and although only have wooden swords, I might give you one if you need it.\nCome and find me when you need help.";
 				mensaje_dar_espada = "Hi, my name is Ed.\nSeem that you need a sword. For your luck I collect wooden swords, if you want I can give you a wooden sword. Do you want a sword, dude?";
 				mensaje_tiene_espada_madera = "Hi Yusuke.\nWhat do you think of my sword?. It Doesn't have very sharp as an iron sword but I'm sure that it will be very useful.";
@@ -31,9 +29,7 @@ public class RegalarEspada : MonoBehaviour {
 		}
 	}
 	void OnGUI () {
-		var si = true;
-		var no = false;
-		estilo_descripcion.wordWrap = si;
+		estilo_descripcion.wordWrap = true;
 		estilo_descripcion.alignment = TextAnchor.MiddleLeft;
 		estilo_descripcion.fontSize = (int)(Screen.width*0.1f/3);
 		estilo_boton.fontSize = (int)(Screen.width*0.1f/2.5f);
@@ -59,7 +55,7 @@ public class RegalarEspada : MonoBehaviour {
 					GUILayout.Box(string.Empty,estilo_nombre_npc,GUILayout.Width(Screen.width*0.26f),GUILayout.Height(Screen.width*0.26f));
 					GUILayout.EndArea();
 					if(ScriptCargarJuego){
-						if(ScriptCargarJuego.ingles == no){
+						if(ScriptCargarJuego.ingles == false){
 							if(ScriptMovimiento.estado_Yusuke == 4 || ScriptMovimiento.estado_Yusuke == 2){
 								GUILayout.BeginArea(new Rect(Screen.width*0.35f,Screen.height*0.1f,Screen.width*0.6f,Screen.height*0.4f));
 								GUILayout.Label(mensaje_no_dar_espada,estilo_descripcion,GUILayout.Width(Screen.width*0.6f),GUILayout.Height(Screen.height*0.4f));
@@ -131,7 +127,7 @@ public class RegalarEspada : MonoBehaviour {
 								GUILayout.EndArea();
 							}
 						}
-						if(ScriptCargarJuego.ingles == si){
+						if(ScriptCargarJuego.ingles == true){
 							if(ScriptMovimiento.estado_Yusuke == 4 || ScriptMovimiento.estado_Yusuke == 2){
 								GUILayout.BeginArea(new Rect(Screen.width*0.35f,Screen.height*0.1f,Screen.width*0.6f,Screen.height*0.4f));
 								GUILayout.Label(mensaje_no_dar_espada,estilo_descripcion,GUILayout.Width(Screen.width*0.6f),GUILayout.Height(Screen.height*0.4f));

@@ -29,7 +29,6 @@ using System;
 	
 	public  virtual void Update()
 	{
-		bool x = true;
         if (ScriptCargarJuego)
         {
             if (!(ScriptCargarJuego.ingles) && ScriptCargarJuego.capitulo_finalizado < 17)
@@ -52,7 +51,7 @@ using System;
                 }
             }
 
-            if (ScriptCargarJuego.ingles == x && ScriptCargarJuego.capitulo_finalizado < 17)
+            if (ScriptCargarJuego.ingles == true && ScriptCargarJuego.capitulo_finalizado < 17)
             {
 
                 if (num_mensaje == 1)
@@ -92,7 +91,7 @@ using System;
                 }
             }
 
-            if (ScriptCargarJuego.ingles == x && ScriptCargarJuego.capitulo_finalizado == 17)
+            if (ScriptCargarJuego.ingles == true && ScriptCargarJuego.capitulo_finalizado == 17)
             {
 
                 if (num_mensaje == 1)
@@ -131,20 +130,19 @@ using System;
 		{
 		for(int i = 0; i < Input.touchCount; i++)
 		{
-		if (Input.GetTouch(i).phase == TouchPhase.Began && ScriptMovimiento.canaccion == x ) num_mensaje ++;
+		if (Input.GetTouch(i).phase == TouchPhase.Began && ScriptMovimiento.canaccion == true ) num_mensaje ++;
 		}
 		}
 	}
 
 	
 	public  virtual void OnGUI () {
-		bool x = true;
 		estilo_letras.normal.background = background_text;
 		estilo_letras.fontSize = (int) (Screen.width * 0.1f / 2.5f);
 		estilo_letras.padding.left = (int) (Screen.width * 0.2f);
 		
 
-		if (ScriptMovimiento && ScriptMovimiento.canaccion == x && puede_hablar == x)
+		if (ScriptMovimiento && ScriptMovimiento.canaccion == true && puede_hablar == true)
 		{
 			Touches.touches_visibles = false;
 			direccionales.SetActive(false);

@@ -27,7 +27,6 @@ using System;
 	
 	public  virtual void Update()
 	{
-		bool x = true;
         if (ScriptCargarJuego)
         {
             if (!(ScriptCargarJuego.ingles))
@@ -50,7 +49,7 @@ using System;
                 }
             }
 
-            if (ScriptCargarJuego.ingles == x)
+            if (ScriptCargarJuego.ingles == true)
             {
 
                 if (num_mensaje == 1)
@@ -87,20 +86,19 @@ using System;
 		{
 		for(int i = 0; i < Input.touchCount; i++)
 		{
-		if (Input.GetTouch(i).phase == TouchPhase.Began && ScriptMovimiento.canaccion == x ) num_mensaje ++;
+		if (Input.GetTouch(i).phase == TouchPhase.Began && ScriptMovimiento.canaccion == true ) num_mensaje ++;
 		}
 		}
 	}
 
 	
 	public  virtual void OnGUI () {
-		bool x = true;
 		estilo_letras.fontSize = (int) (Screen.width * 0.1f / 2.5f);
 		estilo_letras.padding.left = (int) (Screen.width * 0.2f);
 		estilo_letras.normal.background = background_text;
 		estilo_letras.alignment = TextAnchor.MiddleLeft;
 
-		if (ScriptMovimiento && ScriptMovimiento.canaccion == x && puede_hablar == x)
+		if (ScriptMovimiento && ScriptMovimiento.canaccion == true && puede_hablar == true)
 		{
 			Touches.touches_visibles = false;
 			direccionales.SetActive(false);

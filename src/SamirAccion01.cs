@@ -26,7 +26,6 @@ using System;
 	
 	public  virtual void Update()
 	{
-		bool x = true;
         if (ScriptCargarJuego)
         {
             if (!(ScriptCargarJuego.ingles) && num_mensaje == 1)
@@ -37,7 +36,7 @@ using System;
                 mensaje_linea_3 = "sea grande, seré un aventurero como tú.";
             }
 
-            if (ScriptCargarJuego.ingles == x && num_mensaje == 1)
+            if (ScriptCargarJuego.ingles == true && num_mensaje == 1)
             {
 
                 nombre_persona = "Samir : ";
@@ -64,20 +63,19 @@ using System;
 		{
 		for(int i = 0; i < Input.touchCount; i++)
 		{
-		if (Input.GetTouch(i).phase == TouchPhase.Began && ScriptMovimiento.canaccion == x ) num_mensaje ++;
+		if (Input.GetTouch(i).phase == TouchPhase.Began && ScriptMovimiento.canaccion == true ) num_mensaje ++;
 		}
 		}
 	}
 
 	
 	public  virtual void OnGUI () {
-		bool x = true;
 		estilo_letras.fontSize = (int) (Screen.width * 0.1f / 2.5f);
 		estilo_letras.padding.left = (int) (Screen.width * 0.2f);
 		estilo_letras.normal.background = background_text;
 		estilo_letras.alignment = TextAnchor.MiddleLeft;
 
-		if (ScriptMovimiento && ScriptMovimiento.canaccion == x && puede_hablar == x)
+		if (ScriptMovimiento && ScriptMovimiento.canaccion == true && puede_hablar == true)
 		{
 			Touches.touches_visibles = false;
 			direccionales.SetActive(false);

@@ -54,7 +54,6 @@ public class ScriptCasaYusuke1 : MonoBehaviour
 
     public virtual void Update()
     {
-        bool verdadero = true;
         SpriteRenderer sprite_player = (SpriteRenderer)this.player_sprite.GetComponent(typeof(SpriteRenderer));
         SpriteRenderer sprite_casa = (SpriteRenderer)this.casa_sprite.GetComponent(typeof(SpriteRenderer));
         SpriteRenderer sprite_techo = (SpriteRenderer)this.techo_sprite.GetComponent(typeof(SpriteRenderer));
@@ -198,7 +197,7 @@ public class ScriptCasaYusuke1 : MonoBehaviour
                     this.mensaje_linea_3 = string.Empty;
                 }
             }
-            if (this.ScriptCargarJuego.ingles == verdadero)
+            if (this.ScriptCargarJuego.ingles == true)
             {
                 if (this.num_mensaje == 1)
                 {
@@ -339,11 +338,11 @@ public class ScriptCasaYusuke1 : MonoBehaviour
         {
             this.num_mensaje = 18;
             this.waypointYusukeH1.final_conversa = true;
-            if (this.ScriptCargarJuego.jugandoPartidaSlot1 == verdadero)
+            if (this.ScriptCargarJuego.jugandoPartidaSlot1 == true)
                 PlayerPrefs.SetInt("CapituloFinalizadoS1", 1);
-            if (this.ScriptCargarJuego.jugandoPartidaSlot2 == verdadero)
+            if (this.ScriptCargarJuego.jugandoPartidaSlot2 == true)
                 PlayerPrefs.SetInt("CapituloFinalizadoS2", 1);
-            if (this.ScriptCargarJuego.jugandoPartidaSlot3 == verdadero)
+            if (this.ScriptCargarJuego.jugandoPartidaSlot3 == true)
                 PlayerPrefs.SetInt("CapituloFinalizadoS3", 1);
         }
         if (sprite_player.color == Color.white && sprite_casa.color == Color.white && sprite_techo.color == Color.white)
@@ -352,7 +351,7 @@ public class ScriptCasaYusuke1 : MonoBehaviour
             return;
         for (int i_1 = 0; i_1 < Input.touchCount; ++i_1)
             if (!(Time.timeSinceLevelLoad <= 2))
-                if (Input.GetTouch(i_1).phase == TouchPhase.Began && this.puede_continuar == verdadero)
+                if (Input.GetTouch(i_1).phase == TouchPhase.Began && this.puede_continuar == true)
                     this.num_mensaje++;
     }
 

@@ -46,7 +46,6 @@ public class ScriptLeerHistoria1 : MonoBehaviour
 
     public virtual void Update()
     {
-        bool verdadero = true;
         if (this.ScriptCargarJuego)
         {
             if (!this.ScriptCargarJuego.ingles)
@@ -92,7 +91,7 @@ public class ScriptLeerHistoria1 : MonoBehaviour
                     this.waypointDrawde.huida = true;
                 }
             }
-            if (this.ScriptCargarJuego.ingles == verdadero)
+            if (this.ScriptCargarJuego.ingles == true)
             {
                 if (this.num_mensaje == 1)
                 {
@@ -154,11 +153,10 @@ public class ScriptLeerHistoria1 : MonoBehaviour
 
     public virtual void OnGUI()
     {
-        bool verdadero = true;
         this.estilo_letras.normal.background = this.background_text;
         this.estilo_letras.fontSize = (int)((Screen.width * 0.1f) / 2.5f);
         this.estilo_letras.padding.left = (int)(Screen.width * 0.2f);
-        if (this.mostrar_dialogos == verdadero)
+        if (this.mostrar_dialogos == true)
         {
             GUILayout.BeginArea(new Rect(0, Screen.height * 0.7f, Screen.width, Screen.height * 0.3f));
             GUILayout.Label(this.nombre_persona + "\n" + this.mensaje_linea_2 + "\n" + this.mensaje_linea_3, this.estilo_letras, GUILayout.Width(Screen.width), GUILayout.Height(Screen.height * 0.3f));

@@ -22,7 +22,6 @@ public class ScriptLeerHistoria3 : UnityEngine.MonoBehaviour {
 		UnityEngine.Time.timeScale = 1;
 	}
 	public virtual void Update() {
- 		bool x = true;
 		if((ScriptCargarJuego != null)) {
 			if(!ScriptCargarJuego.ingles) {
 				if((num_mensaje == 1)) {
@@ -248,7 +247,7 @@ public class ScriptLeerHistoria3 : UnityEngine.MonoBehaviour {
 					mensaje_linea_3 = "de los hechiceros y de Drawde.";
 				}
 			}
-			if((ScriptCargarJuego.ingles == x)) {
+			if((ScriptCargarJuego.ingles == true)) {
 				if((num_mensaje == 1)) {
 					fondo_boxes.normal.background = cara_yusuke_normal;
 					nombre_persona = "Yusuke : ";
@@ -479,7 +478,7 @@ public class ScriptLeerHistoria3 : UnityEngine.MonoBehaviour {
 		if((UnityEngine.Input.touches.Length <= 0)) {
 		}
 		else {
-			if((puede_leer == x)) {
+			if((puede_leer == true)) {
 				for(int b = 0; (b < UnityEngine.Input.touchCount); b++) {
 					if((UnityEngine.Input.GetTouch(b).phase == UnityEngine.TouchPhase.Began)) {
 						num_mensaje++;
@@ -498,27 +497,26 @@ public class ScriptLeerHistoria3 : UnityEngine.MonoBehaviour {
 		if((waypointHistoria3.currentWaypoint == 4)) {
 			ScriptCargarJuego.saliendoCasaErmitanoHistoria2 = true;
 			ScriptCargarJuego.entrandoCasaErmitanoHistoria2 = false;
-			if((ScriptCargarJuego.jugandoPartidaSlot1 == x)) {
+			if((ScriptCargarJuego.jugandoPartidaSlot1 == true)) {
 				UnityEngine.PlayerPrefs.SetInt("CapituloFinalizadoS1",4);
 				UnityEngine.Application.LoadLevel("LoadingRoom");
 			}
-			if((ScriptCargarJuego.jugandoPartidaSlot2 == x)) {
+			if((ScriptCargarJuego.jugandoPartidaSlot2 == true)) {
 				UnityEngine.PlayerPrefs.SetInt("CapituloFinalizadoS2",4);
 				UnityEngine.Application.LoadLevel("LoadingRoom");
 			}
-			if((ScriptCargarJuego.jugandoPartidaSlot3 == x)) {
+			if((ScriptCargarJuego.jugandoPartidaSlot3 == true)) {
 				UnityEngine.PlayerPrefs.SetInt("CapituloFinalizadoS3",4);
 				UnityEngine.Application.LoadLevel("LoadingRoom");
 			}
 		}
 	}
 	public virtual void OnGUI() {
-		bool b = true;
 		estilo_letras.normal.background = background_text;
 		estilo_letras.fontSize = ((int)((((float)UnityEngine.Screen.width) * 0.1f) / 2.5f));
 		estilo_letras.padding.left = ((int)(((float)UnityEngine.Screen.width) * 0.2f));
 		estilo_letras.alignment = UnityEngine.TextAnchor.MiddleLeft;
-		if((puede_leer == b)) {
+		if((puede_leer == true)) {
 			UnityEngine.GUILayout.BeginArea(new UnityEngine.Rect(0,0,((float)UnityEngine.Screen.width),(((float)UnityEngine.Screen.height) * 0.3f)));
 			UnityEngine.GUILayout.Label((((((nombre_persona + "\n") + mensaje_linea_2) + "\n")) + mensaje_linea_3), estilo_letras, new UnityEngine.GUILayoutOption[] {
                 UnityEngine.GUILayout.Width(((float)UnityEngine.Screen.width)), 

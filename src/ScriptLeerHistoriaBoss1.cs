@@ -45,7 +45,6 @@ public class ScriptLeerHistoriaBoss1 : MonoBehaviour
 	public virtual void Update ()
 	{
 		var lista_de_dedos = Input.touches;
-		bool y = true;
 		int i;
 		if (Time.timeSinceLevelLoad > 1 && termino_conversacion == false)
 		{
@@ -70,7 +69,7 @@ public class ScriptLeerHistoriaBoss1 : MonoBehaviour
 					mensaje_linea_3= "Tengo que darme prisa...";
 				}
 			}
-			if (this.ScriptCargarJuego.ingles == y)
+			if (this.ScriptCargarJuego.ingles == true)
 			{
 				if (num_mensaje == 1)
 				{
@@ -95,7 +94,7 @@ public class ScriptLeerHistoriaBoss1 : MonoBehaviour
 			termino_conversacion= true;
 			puede_leer= false;
 		}
-		if (lista_de_dedos.Length > 0 && puede_leer == y)
+		if (lista_de_dedos.Length > 0 && puede_leer == true)
 		{
 			for (i = 0; i < Input.touchCount; i++)
 			{
@@ -111,20 +110,20 @@ public class ScriptLeerHistoriaBoss1 : MonoBehaviour
 		{
 			this.ScriptCargarJuego.historiaCapitulo3= true;
 			this.ScriptCargarJuego.terminandoBoss1= false;
-			if (this.ScriptCargarJuego.jugandoPartidaSlot1 == y)
+			if (this.ScriptCargarJuego.jugandoPartidaSlot1 == true)
 			{
 				PlayerPrefs.SetInt("CapituloFinalizadoS1", 3);
 				this.ScriptCargarJuego.capitulo_finalizado= 3;
 				Application.LoadLevel("LoadingRoom");
 			}
 			//Si el player está jugando la segunda partida guardada, salvar al final del boss al getter de la partida 2, et cetera con las demás
-			if (this.ScriptCargarJuego.jugandoPartidaSlot2 == y)
+			if (this.ScriptCargarJuego.jugandoPartidaSlot2 == true)
 			{
 				PlayerPrefs.SetInt("CapituloFinalizadoS2", 3);
 				this.ScriptCargarJuego.capitulo_finalizado= 3;
 				Application.LoadLevel("LoadingRoom");
 			}
-			if (this.ScriptCargarJuego.jugandoPartidaSlot3 == y)
+			if (this.ScriptCargarJuego.jugandoPartidaSlot3 == true)
 			{
 				PlayerPrefs.SetInt("CapituloFinalizadoS3", 3);
 				this.ScriptCargarJuego.capitulo_finalizado= 3;
@@ -135,11 +134,10 @@ public class ScriptLeerHistoriaBoss1 : MonoBehaviour
 	
 	public virtual void OnGUI ()
 	{
-		bool h = true;
 		estilo_letras.normal.background= background_text;
 		estilo_letras.fontSize= (int)(Screen.width*0.1f/2.5f);
 		estilo_letras.padding.left= (int)(Screen.width*0.2f);
-		if (puede_leer == h)
+		if (puede_leer == true)
 		{
 			GUILayout.BeginArea(new Rect(0, 0, Screen.width, Screen.height*0.3f));
 			GUILayout.Label(nombre_persona+"\n"+mensaje_linea_2+"\n"+mensaje_linea_3, estilo_letras, GUILayout.Width(Screen.width), GUILayout.Height(Screen.height*0.3f));

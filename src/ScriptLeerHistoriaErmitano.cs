@@ -35,7 +35,6 @@ public class ScriptLeerHistoriaErmitano : MonoBehaviour
 	//---------UPDATES UnityScript.Lang----------
 	public virtual void Update()
 	{
-		bool sonido = true;
 		if (ScriptCargarJuego) 
 		{
 			if (ScriptCargarJuego.ingles == false) 
@@ -200,7 +199,7 @@ public class ScriptLeerHistoriaErmitano : MonoBehaviour
 					waypointScript1.detener = false;
 				}
 			}
-			if (ScriptCargarJuego.ingles == sonido) 
+			if (ScriptCargarJuego.ingles == true) 
 			{
 				if(num_mensaje == 1)
 				{
@@ -385,7 +384,7 @@ public class ScriptLeerHistoriaErmitano : MonoBehaviour
 		if (Input.touches.Length <= 0) 
 		{
 		}
-		else if(puede_leer == sonido) 
+		else if(puede_leer == true) 
 		{
 			for (int i = 0; i < Input.touchCount; i++) 
 			{
@@ -398,17 +397,17 @@ public class ScriptLeerHistoriaErmitano : MonoBehaviour
 		if(waypointScript1.currentWaypoint == 4)
 		{
 			ScriptCargarJuego.saliendoCasaErmitanoHistoria1 = true;
-			if(ScriptCargarJuego.jugandoPartidaSlot1 == sonido)
+			if(ScriptCargarJuego.jugandoPartidaSlot1 == true)
 			{
 				PlayerPrefs.SetInt("CapituloFinalizadoS1", 2);
 				Application.LoadLevel("LoadingRoom");
 			}
-			if(ScriptCargarJuego.jugandoPartidaSlot2 == sonido)
+			if(ScriptCargarJuego.jugandoPartidaSlot2 == true)
 			{
 				PlayerPrefs.SetInt("CapituloFinalizadoS2", 2);
 				Application.LoadLevel("LoadingRoom");
 			}
-			if(ScriptCargarJuego.jugandoPartidaSlot3 == sonido)
+			if(ScriptCargarJuego.jugandoPartidaSlot3 == true)
 			{
 				PlayerPrefs.SetInt("CapituloFinalizadoS3", 2);
 				Application.LoadLevel("LoadingRoom");
@@ -420,12 +419,11 @@ public class ScriptLeerHistoriaErmitano : MonoBehaviour
 	//---------PUBLIC UnityScript.Lang----------
 	public virtual void OnGUI()
 	{
-		bool sonido = true;
 		estilo_letras.normal.background = background_text;
 		estilo_letras.fontSize = (int)(Screen.width * 0.1f /2.5f);
 		estilo_letras.padding.left = (int)(Screen.width * 0.2f);
 		
-		if (puede_leer == sonido) 
+		if (puede_leer == true) 
 		{
 			GUILayout.BeginArea (new Rect (0, 0, Screen.width, Screen.height * 0.3f));
 			GUILayout.Label (nombre_persona + "\n" + mensaje_linea_2 + "\n" + mensaje_linea_3, estilo_letras, GUILayout.Width (Screen.width), GUILayout.Height (Screen.height * 0.3f));

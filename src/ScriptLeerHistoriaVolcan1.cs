@@ -38,7 +38,6 @@ public class ScriptLeerHistoriaVolcan1 : UnityEngine.MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool boolean = true;
 		if (this.ScriptCargarJuego)
 		{
 			if (this.waypointVolcan1.currentWaypoint == 3 && !(UnityEngine.Time.timeSinceLevelLoad >= 2))
@@ -54,7 +53,7 @@ public class ScriptLeerHistoriaVolcan1 : UnityEngine.MonoBehaviour
 				this.mensaje_linea_2 = "Demasiado caliente, no puedo pasar por ningún lado.";
 				this.mensaje_linea_3 = "Necesito algo más para poder seguir adelante.";
 			}
-			if (this.ScriptCargarJuego.ingles == boolean && this.num_mensaje == 1)
+			if (this.ScriptCargarJuego.ingles == true && this.num_mensaje == 1)
 			{
 				this.fondo_boxes.normal.background = this.cara_yusuke_triste;
 				this.nombre_persona = "Yusuke : ";
@@ -76,7 +75,7 @@ public class ScriptLeerHistoriaVolcan1 : UnityEngine.MonoBehaviour
 			{
 				return;
 			}
-			if (this.puede_leer == boolean)
+			if (this.puede_leer == true)
 			{
 				for (int index = 0; index < UnityEngine.Input.touchCount; index++)
 				{
@@ -91,12 +90,11 @@ public class ScriptLeerHistoriaVolcan1 : UnityEngine.MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		bool boolean = true;
 		this.estilo_letras.normal.background = this.background_text;
 		this.estilo_letras.fontSize = (int) ((float) UnityEngine.Screen.width * 0.10f / 2.50f);
 		this.estilo_letras.padding.left = (int) ((float) UnityEngine.Screen.width * 0.20f);
 		this.estilo_letras.alignment = UnityEngine.TextAnchor.MiddleLeft;
-		if (this.puede_leer == boolean)
+		if (this.puede_leer == true)
 		{
 			UnityEngine.GUILayout.BeginArea(new UnityEngine.Rect(0f, 0f, (float) UnityEngine.Screen.width, (float) UnityEngine.Screen.height * 0.30f));
 			UnityEngine.GUILayout.Label(this.nombre_persona + "\n" + this.mensaje_linea_2 + "\n" + this.mensaje_linea_3, this.estilo_letras, new UnityEngine.GUILayoutOption[]{UnityEngine.GUILayout.Width((float) UnityEngine.Screen.width), UnityEngine.GUILayout.Height((float) UnityEngine.Screen.height * 0.30f)});

@@ -178,10 +178,9 @@ public class Shop : MonoBehaviour
 
     public virtual void OnGUI()
     {
-        bool shopOpen = true;
         GUI.depth = 10;
 
-        if (this.shop_open == shopOpen)
+        if (this.shop_open == true)
         {        
             GUILayout.BeginArea(new Rect(Screen.width / 2 - 150, Screen.height / 2 - 120, 300, 600), this.shop_background);
         
@@ -189,7 +188,7 @@ public class Shop : MonoBehaviour
         // menú Principal de la Tienda
         //---------------------------------------------
 
-            if (this.pantalla_principal == shopOpen)
+            if (this.pantalla_principal == true)
             {
                 GUILayout.Label(this.dorian_bienvenida);
 
@@ -221,7 +220,7 @@ public class Shop : MonoBehaviour
         //---------------------------------------------
         // menú Comprar Items de la Tienda
         //---------------------------------------------
-            if (this.pantalla_comprar == shopOpen)
+            if (this.pantalla_comprar == true)
             {
                 GUILayout.Label(this.dorian_pregunta_comprar);
 
@@ -272,7 +271,7 @@ public class Shop : MonoBehaviour
         // menú Upgradar Items de la Tienda
         //---------------------------------------------
 
-            if (this.pantalla_upgradar == shopOpen)
+            if (this.pantalla_upgradar == true)
             {
                 GUILayout.Label(this.dorian_pregunta_upgradar);
 
@@ -328,7 +327,7 @@ public class Shop : MonoBehaviour
         // menú Confirmación Compra de Pócimas
         //---------------------------------------------
 
-            if (this.confirmar_comprar_pocion == shopOpen)
+            if (this.confirmar_comprar_pocion == true)
             {
                 GUILayout.Label(this.dorian_descripcion_pocion);
 
@@ -371,7 +370,7 @@ public class Shop : MonoBehaviour
         // menú Confirmación Compra de Teleports
         //---------------------------------------------
 
-            if (this.confirmar_comprar_teleport == shopOpen)
+            if (this.confirmar_comprar_teleport == true)
             {
                 GUILayout.Label(this.dorian_descripcion_teleport);
 
@@ -415,7 +414,7 @@ public class Shop : MonoBehaviour
         // menú Confirmación Compra de Espadas
         //---------------------------------------------
 
-            if (this.confirmar_comprar_espada == shopOpen)
+            if (this.confirmar_comprar_espada == true)
             {
                 GUILayout.Label(this.dorian_descripcion_espada);
 
@@ -462,7 +461,7 @@ public class Shop : MonoBehaviour
         // menú Confirmación Compra de Escudos
         //---------------------------------------------
 
-            if (this.confirmar_comprar_escudo == shopOpen)
+            if (this.confirmar_comprar_escudo == true)
             {
                 GUILayout.Label(this.dorian_descripcion_escudo);
 
@@ -510,7 +509,7 @@ public class Shop : MonoBehaviour
         // menú Upgradar Espada
         //---------------------------------------------
 
-        if (this.upgradar_espada == shopOpen)
+        if (this.upgradar_espada == true)
         {
             // upgradar desde nivel 0 (espada inicial)
             if(this.Inventario.espada_nivel == 0)
@@ -697,7 +696,7 @@ public class Shop : MonoBehaviour
         // menú Upgradar Escudo
         //---------------------------------------------
 
-        if (this.upgradar_escudo == shopOpen)
+        if (this.upgradar_escudo == true)
         {
             if(this.Inventario.escudo_nivel == 0)
             {
@@ -882,7 +881,7 @@ public class Shop : MonoBehaviour
         // menú Upgrade Escudo Sussess !
         //---------------------------------------------
 
-        if (this.escudo_sussess_upgrade_nivel1 == shopOpen)
+        if (this.escudo_sussess_upgrade_nivel1 == true)
         {
             GUILayout.Label(this.dorian_escudo_sussess_nivel1);
 
@@ -896,7 +895,7 @@ public class Shop : MonoBehaviour
             }
         }
 
-        if (this.escudo_sussess_upgrade_nivel2 == shopOpen)
+        if (this.escudo_sussess_upgrade_nivel2 == true)
         {
             GUILayout.Label(this.dorian_escudo_sussess_nivel2);
 
@@ -910,7 +909,7 @@ public class Shop : MonoBehaviour
             }
         }
 
-        if (this.escudo_sussess_upgrade_nivel3 == shopOpen)
+        if (this.escudo_sussess_upgrade_nivel3 == true)
         {
             GUILayout.Label(this.dorian_escudo_sussess_nivel3);
 
@@ -924,7 +923,7 @@ public class Shop : MonoBehaviour
             }
         }
 
-        if (this.escudo_sussess_upgrade_nivel4 == shopOpen)
+        if (this.escudo_sussess_upgrade_nivel4 == true)
         {
             GUILayout.Label(this.dorian_escudo_sussess_nivel4);
 
@@ -938,7 +937,7 @@ public class Shop : MonoBehaviour
             }
         }
 
-        if (this.escudo_sussess_upgrade_nivel5 == shopOpen)
+        if (this.escudo_sussess_upgrade_nivel5 == true)
         {
             GUILayout.Label(this.dorian_escudo_sussess_nivel5);
 
@@ -956,7 +955,7 @@ public class Shop : MonoBehaviour
         // menú Upgrade Espada Sussess !
         //---------------------------------------------
 
-        if (this.espada_sussess_upgrade_nivel1 == shopOpen)
+        if (this.espada_sussess_upgrade_nivel1 == true)
         {
             GUILayout.Label(this.dorian_sussess_upgrade_nivel1);
 
@@ -971,7 +970,7 @@ public class Shop : MonoBehaviour
 
         }
 
-        if (this.espada_sussess_upgrade_nivel2 == shopOpen)
+        if (this.espada_sussess_upgrade_nivel2 == true)
         {
             GUILayout.Label(this.dorian_sussess_upgrade_nivel2);
 
@@ -986,7 +985,7 @@ public class Shop : MonoBehaviour
 
         }
 
-        if (this.espada_sussess_upgrade_nivel3 == shopOpen)
+        if (this.espada_sussess_upgrade_nivel3 == true)
         {
             GUILayout.Label(this.dorian_sussess_upgrade_nivel3);
 
@@ -1001,7 +1000,7 @@ public class Shop : MonoBehaviour
 
         }
 
-        if (this.espada_sussess_upgrade_nivel4 == shopOpen)
+        if (this.espada_sussess_upgrade_nivel4 == true)
         {
             GUILayout.Label(this.dorian_sussess_upgrade_nivel4);
 
@@ -1016,7 +1015,7 @@ public class Shop : MonoBehaviour
 
         }
 
-        if (this.espada_sussess_upgrade_nivel5 == shopOpen)
+        if (this.espada_sussess_upgrade_nivel5 == true)
         {
             GUILayout.Label(this.dorian_sussess_upgrade_nivel5);
 
@@ -1035,7 +1034,7 @@ public class Shop : MonoBehaviour
         // menú Pócimas Sussess !
         //---------------------------------------------
 
-        if (this.compra_pocion_confirmada == shopOpen)
+        if (this.compra_pocion_confirmada == true)
         {
             GUILayout.Label(this.dorian_confirmacion);
 
@@ -1053,7 +1052,7 @@ public class Shop : MonoBehaviour
         // menú Teleports Sussess !
         //---------------------------------------------
         
-        if (this.compra_teleport_confirmada == shopOpen)
+        if (this.compra_teleport_confirmada == true)
         {
             GUILayout.Label(this.dorian_confirmacion);
 
@@ -1071,7 +1070,7 @@ public class Shop : MonoBehaviour
         // menú Espadas Sussess !
         //---------------------------------------------
 
-       if (this.compra_espada_confirmada == shopOpen)
+       if (this.compra_espada_confirmada == true)
         {
             GUILayout.Label(this.dorian_confirmacion);
 
@@ -1091,7 +1090,7 @@ public class Shop : MonoBehaviour
         // menú Escudos Sussess !
         //---------------------------------------------
 
-       if (this.compra_escudo_confirmada == shopOpen)
+       if (this.compra_escudo_confirmada == true)
         {
             GUILayout.Label(this.dorian_confirmacion);
 
@@ -1113,7 +1112,7 @@ public class Shop : MonoBehaviour
         // menú Rechazado =C
         //---------------------------------------------
 
-        if (this.compra_rechazada == shopOpen)
+        if (this.compra_rechazada == true)
         {
             GUILayout.Label(this.dorian_rechazo);
             if (GUILayout.Button("", this.boton_ok, GUILayout.Width(125), GUILayout.Height(30)))
@@ -1129,7 +1128,7 @@ public class Shop : MonoBehaviour
         // menú Compra Inutil =/
         //---------------------------------------------
 
-        if (this.compra_inutil == shopOpen)
+        if (this.compra_inutil == true)
         {
             GUILayout.Label(this.dorian_compra_inutil);
             if (GUILayout.Button("", this.boton_ok, GUILayout.Width(125), GUILayout.Height(30)))
@@ -1141,7 +1140,7 @@ public class Shop : MonoBehaviour
 
         }
 
-        if (this.upgrade_rechazado == shopOpen)
+        if (this.upgrade_rechazado == true)
         {
             GUILayout.Label(this.dorian_rechazo);
             if (GUILayout.Button("", this.boton_ok, GUILayout.Width(125), GUILayout.Height(30)))
@@ -1155,7 +1154,7 @@ public class Shop : MonoBehaviour
         //---------------------------------------------
         // menú Upgrade Miss: No tienes la espada puesta
         //---------------------------------------------
-        if (this.upgrade_miss == shopOpen)
+        if (this.upgrade_miss == true)
         {
             GUILayout.Label(this.dorian_upgrade_miss);
             if (GUILayout.Button("", this.boton_ok, GUILayout.Width(125), GUILayout.Height(30)))
@@ -1169,7 +1168,7 @@ public class Shop : MonoBehaviour
         //---------------------------------------------
         // menú Upgrade Miss: No tienes el escudo puesto
         //---------------------------------------------
-        if (this.upgrade_miss_escudo == shopOpen)
+        if (this.upgrade_miss_escudo == true)
         {
             GUILayout.Label(this.dorian_upgrade_miss_escudo);
             if (GUILayout.Button("", this.boton_ok, GUILayout.Width(125), GUILayout.Height(30)))

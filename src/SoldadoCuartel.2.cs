@@ -82,12 +82,11 @@ public class SoldadoCuartel04 : MonoBehaviour
 	
 	public virtual void OnGUI()
 	{
-		bool b = true;
 		estilo_letras.fontSize = (int) (Screen.width * 0.1f / 2.5f);
 		estilo_letras.padding.left = (int) (Screen.width * 0.2f);
 		estilo_letras.normal.background = background_text;
 		estilo_letras.alignment = TextAnchor.MiddleLeft;
-		if (ScriptMovimiento && ScriptMovimiento.canaccion == true && puede_hablar == b)
+		if (ScriptMovimiento && ScriptMovimiento.canaccion == true && puede_hablar == true)
 		{
 			Touches.touches_visibles = false;
 			direccionales.SetActive(false);
@@ -215,12 +214,11 @@ public class SoldadoCuartel05 : MonoBehaviour
 	
 	public virtual void OnGUI()
 	{
-		bool b = true;
 		estilo_letras.fontSize = (int) (Screen.width * 0.1f / 2.5f);
 		estilo_letras.padding.left = (int) (Screen.width * 0.2f);
 		estilo_letras.normal.background = background_text;
 		estilo_letras.alignment = TextAnchor.MiddleLeft;
-		if (ScriptMovimiento && ScriptMovimiento.canaccion == true && puede_hablar == b)
+		if (ScriptMovimiento && ScriptMovimiento.canaccion == true && puede_hablar == true)
 		{
 			Touches.touches_visibles = false;
 			direccionales.SetActive(false);
@@ -348,12 +346,11 @@ public class SoldadoCuartel06 : MonoBehaviour
 	
 	public virtual void OnGUI()
 	{
-		bool b = true;
 		estilo_letras.fontSize = (int) (Screen.width * 0.1f / 2.5f);
 		estilo_letras.padding.left = (int) (Screen.width * 0.17f);
 		estilo_letras.normal.background = background_text;
 		estilo_letras.alignment = TextAnchor.MiddleLeft;
-		if (ScriptMovimiento && ScriptMovimiento.canaccion == true && puede_hablar == b)
+		if (ScriptMovimiento && ScriptMovimiento.canaccion == true && puede_hablar == true)
 		{
 			Touches.touches_visibles = false;
 			direccionales.SetActive(false);
@@ -541,12 +538,11 @@ public class SoldadoCuartelEnt : MonoBehaviour
 	
 	public virtual void OnGUI()
 	{
-		bool b = true;
 		estilo_letras.fontSize = (int) (Screen.width * 0.1f / 2.5f);
 		estilo_letras.padding.left = (int) (Screen.width * 0.2f);
 		estilo_letras.normal.background = background_text;
 		estilo_letras.alignment = TextAnchor.MiddleLeft;
-		if (ScriptMovimiento && ScriptMovimiento.canaccion == true && puede_hablar == b)
+		if (ScriptMovimiento && ScriptMovimiento.canaccion == true && puede_hablar == true)
 		{
 			Touches.touches_visibles = false;
 			direccionales.SetActive(false);
@@ -673,12 +669,11 @@ public class SoldadoEntrada : MonoBehaviour
 	
 	public virtual void OnGUI()
 	{
-		bool b = true;
 		estilo_letras.fontSize = (int) (Screen.width * 0.1f / 2.5f);
 		estilo_letras.padding.left = (int) (Screen.width * 0.2f);
 		estilo_letras.normal.background = background_text;
 		estilo_letras.alignment = TextAnchor.MiddleLeft;
-		if (ScriptMovimiento && ScriptMovimiento.canaccion == true && puede_hablar == b)
+		if (ScriptMovimiento && ScriptMovimiento.canaccion == true && puede_hablar == true)
 		{
 			Touches.touches_visibles = false;
 			direccionales.SetActive(false);

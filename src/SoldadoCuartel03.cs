@@ -30,7 +30,6 @@ public class SoldadoCuartel03 : MonoBehaviour
 
     public virtual void Update()
     {
-        var verdadero = true;
         if (this.ScriptCargarJuego)
         {
             if (!this.ScriptCargarJuego.ingles)
@@ -42,7 +41,7 @@ public class SoldadoCuartel03 : MonoBehaviour
                     this.mensaje_linea_3 = "nuestra vida por la nación y por el rey.";
                 }
             }
-            if (this.ScriptCargarJuego.ingles == verdadero)
+            if (this.ScriptCargarJuego.ingles == true)
             {
                 if (num_mensaje == 1)
                 {
@@ -70,7 +69,7 @@ public class SoldadoCuartel03 : MonoBehaviour
             int i = 0;
             while (i < Input.touchCount)
             {
-                if ((Input.GetTouch(i).phase == TouchPhase.Began) && (this.ScriptMovimiento.canaccion == verdadero))
+                if ((Input.GetTouch(i).phase == TouchPhase.Began) && (this.ScriptMovimiento.canaccion == true))
                 {
                     num_mensaje++;
                 }
@@ -81,12 +80,11 @@ public class SoldadoCuartel03 : MonoBehaviour
 
     public virtual void OnGUI()
     {
-        var verdadero = true;
         this.estilo_letras.fontSize = ((int) ((Screen.width * 0.1f) / 2.5f));
         this.estilo_letras.padding.left = ((int) (Screen.width * 0.2f));
         this.estilo_letras.normal.background = this.background_text;
         this.estilo_letras.alignment = TextAnchor.LowerLeft;
-        if (this.ScriptMovimiento && ((this.ScriptMovimiento.canaccion == verdadero) && (this.puede_hablar == verdadero)))
+        if (this.ScriptMovimiento && ((this.ScriptMovimiento.canaccion == true) && (this.puede_hablar == true)))
         {
             this.Touches.touches_visibles = false;
             direccionales.SetActive(false);

@@ -43,7 +43,6 @@ public class SoldadoSalaEnt : MonoBehaviour
 
     public virtual void Update()
     {
-        bool verdadero = true;
     	
         if ((bool)(UnityEngine.Object)this.ScriptCargarJuego)
         {
@@ -104,7 +103,7 @@ public class SoldadoSalaEnt : MonoBehaviour
                     mensaje_linea_3 = "pueden moverse y defenderse... ¡¡¡jojojo!!!.";
                 }
             }
-            else if ((bool)this.ScriptCargarJuego.ingles == verdadero)
+            else if ((bool)this.ScriptCargarJuego.ingles == true)
             {
                 if (num_mensaje == 1)
                 {
@@ -181,7 +180,7 @@ public class SoldadoSalaEnt : MonoBehaviour
         {
             for (int i = 0; i < Input.touchCount; i++)
             {
-                if (Input.GetTouch(i).phase == TouchPhase.Began && (bool)this.ScriptMovimiento.canaccion == verdadero)
+                if (Input.GetTouch(i).phase == TouchPhase.Began && (bool)this.ScriptMovimiento.canaccion == true)
                 {
                     num_mensaje++;
                 }
@@ -191,13 +190,12 @@ public class SoldadoSalaEnt : MonoBehaviour
 
     public virtual void OnGUI()
     {
-        bool verdadero = true;
         estilo_letras.fontSize = (int)(UnityEngine.Screen.width * 0.1f / 2.5f);
         estilo_letras.padding.left = (int)(UnityEngine.Screen.width * 0.2f);
         estilo_letras.normal.background = background_text;
         estilo_letras.alignment = TextAnchor.MiddleLeft;
     
-        if ((bool)(UnityEngine.Object)this.ScriptMovimiento && (bool)(this.ScriptMovimiento.canaccion == verdadero) && (bool)(puede_hablar == verdadero))
+        if ((bool)(UnityEngine.Object)this.ScriptMovimiento && (bool)(this.ScriptMovimiento.canaccion == true) && (bool)(puede_hablar == true))
         {
             Touches.touches_visibles = false;
             direccionales.SetActive(false);

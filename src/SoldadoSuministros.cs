@@ -43,7 +43,6 @@ public class SoldadoSuministros : MonoBehaviour
 
     public virtual void Update()
     {
-        bool verdadero = true;
     	
         if ((bool)(UnityEngine.Object)ScriptCargarJuego)
         {
@@ -53,7 +52,7 @@ public class SoldadoSuministros : MonoBehaviour
                 mensaje_linea_2 = "Me han ordenado cuidar estos suministros para evitar";
                 mensaje_linea_3 = "los robos. No me distraigas.";
             }
-            else if ((bool)ScriptCargarJuego.ingles == verdadero && num_mensaje == 1)
+            else if ((bool)ScriptCargarJuego.ingles == true && num_mensaje == 1)
             {
                 nombre_persona = "Soldier : ";
                 mensaje_linea_2 = "I have ordered take care of these supplies to prevent ";
@@ -79,7 +78,7 @@ public class SoldadoSuministros : MonoBehaviour
         {
             for (int i = 0; i < Input.touchCount; i++)
             {
-                if (Input.GetTouch(i).phase == TouchPhase.Began && (bool)this.ScriptMovimiento.canaccion == verdadero)
+                if (Input.GetTouch(i).phase == TouchPhase.Began && (bool)this.ScriptMovimiento.canaccion == true)
                 {
                     num_mensaje++;
                 }
@@ -89,13 +88,12 @@ public class SoldadoSuministros : MonoBehaviour
 
     public virtual void OnGUI()
     {
-        bool verdadero = true;
         estilo_letras.fontSize = (int)(UnityEngine.Screen.width * 0.1f / 2.5f);
         estilo_letras.padding.left = (int)(UnityEngine.Screen.width * 0.2f);
         estilo_letras.normal.background = background_text;
         estilo_letras.alignment = TextAnchor.MiddleLeft;
     
-        if ((bool)(UnityEngine.Object)this.ScriptMovimiento && (bool)(this.ScriptMovimiento.canaccion == verdadero) && (bool)(puede_hablar == verdadero))
+        if ((bool)(UnityEngine.Object)this.ScriptMovimiento && (bool)(this.ScriptMovimiento.canaccion == true) && (bool)(puede_hablar == true))
         {
             Touches.touches_visibles = false;
             direccionales.SetActive(false);

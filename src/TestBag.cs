@@ -109,11 +109,10 @@ public class TestBag : MonoBehaviour {
 	}//AumentarItemComprado
 
 	public virtual void OnTriggerEnter2D(Collider2D col){
-		bool stackable = true;
 		if(col.gameObject.tag == "Item"){
 			sonido_pick.Play();
 			TestItem = (TestItem)col.gameObject.GetComponent("TestItem");
-			if( TestItem.item_stackable == stackable){
+			if( TestItem.item_stackable == true){
 
 
 				int indexx;
@@ -303,8 +302,7 @@ public class TestBag : MonoBehaviour {
 	}//metodo
 
 	public virtual void RecuperarDatos(){
-		bool jugando = true;
-		if(ScriptCargarJuego.jugandoPartidaSlot1 == jugando){
+		if(ScriptCargarJuego.jugandoPartidaSlot1 == true){
 
 			casillero_identificador[0] = PlayerPrefs.GetInt("Cas0IDS1");
 			casillero_identificador[1] = PlayerPrefs.GetInt("Cas1IDS1");
@@ -349,7 +347,7 @@ public class TestBag : MonoBehaviour {
 
 			cantidad_boss_key = PlayerPrefs.GetInt("NumBossKeyS1");
 	    }
-		if(ScriptCargarJuego.jugandoPartidaSlot2 == jugando){
+		if(ScriptCargarJuego.jugandoPartidaSlot2 == true){
 
 			casillero_identificador[0] = PlayerPrefs.GetInt("Cas0IDS2");
 			casillero_identificador[1] = PlayerPrefs.GetInt("Cas1IDS2");
@@ -394,7 +392,7 @@ public class TestBag : MonoBehaviour {
 
 			cantidad_boss_key = PlayerPrefs.GetInt("NumBossKeyS2");
 	    }
-	    if(ScriptCargarJuego.jugandoPartidaSlot3 == jugando){
+	    if(ScriptCargarJuego.jugandoPartidaSlot3 == true){
 
 			casillero_identificador[0] = PlayerPrefs.GetInt("Cas0IDS3");
 			casillero_identificador[1] = PlayerPrefs.GetInt("Cas1IDS3");

@@ -36,7 +36,6 @@ public class TestInventario : MonoBehaviour
 	
 	public virtual void Update()
 	{
-		bool VBTRUE = true;
 		if (ScriptCargarJuego)
 		{
 			//ESPAÑOL
@@ -153,7 +152,7 @@ public class TestInventario : MonoBehaviour
 				}
 			}
 			//INGLES
-			if (ScriptCargarJuego.ingles == VBTRUE)
+			if (ScriptCargarJuego.ingles == true)
 			{
 				if (item_touch_id == 0)
 				{
@@ -270,14 +269,13 @@ public class TestInventario : MonoBehaviour
 
 	public virtual void  OnGUI()
 	{
-		bool VBTRUE = true;
 		GUI.skin = skin;
 		GUI.depth = 0;
 		skin.box.fontSize = (int)((Screen.width * 0.1f) / 2.5f);
 		skin.label.fontSize = (int)((Screen.width * 0.1f) / 3.2f);
 		skin.button.fontSize = (int)((Screen.width * 0.1f) / 3);
 		
-		if (inventario_activado == VBTRUE)
+		if (inventario_activado == true)
 		{
 			GUILayout.BeginArea(new Rect((Screen.width * 0.01f), (Screen.height * 0.01f), Screen.width, Screen.height));
 				GUILayout.BeginHorizontal();
@@ -307,7 +305,7 @@ public class TestInventario : MonoBehaviour
 								{
 									descripcion_tooltip = ("Actualmente no posees una espada.");
 								}
-								if (ScriptCargarJuego.ingles == VBTRUE)
+								if (ScriptCargarJuego.ingles == true)
 								{
 									descripcion_tooltip = ("Currently don't have a sword.");
 								}
@@ -324,7 +322,7 @@ public class TestInventario : MonoBehaviour
 								{
 									descripcion_tooltip = ("Espada nivel : " + Inventario.espada_nivel + "\n Poder de ataque : " + EspadaDamage.damage);
 								}
-								if (ScriptCargarJuego.ingles == VBTRUE)
+								if (ScriptCargarJuego.ingles == true)
 								{
 									descripcion_tooltip = ("Sword Level : " + Inventario.espada_nivel + "\n Attack Power : " + EspadaDamage.damage);
 								}
@@ -341,7 +339,7 @@ public class TestInventario : MonoBehaviour
 								{
 									descripcion_tooltip = ("Espada nivel : Espada de Madera" + "\n Poder de ataque : " + EspadaDamage.damage);
 								}
-								if (ScriptCargarJuego.ingles == VBTRUE)
+								if (ScriptCargarJuego.ingles == true)
 								{
 									descripcion_tooltip = ("Sword Level : Wooden Sword" + "\n Attack Power : " + EspadaDamage.damage);
 								}
@@ -362,7 +360,7 @@ public class TestInventario : MonoBehaviour
 								{
 									descripcion_tooltip = ("Actualmente no posees un escudo.");
 								}
-								if (ScriptCargarJuego.ingles == VBTRUE)
+								if (ScriptCargarJuego.ingles == true)
 								{
 									descripcion_tooltip = ("Currently don't have a shield.");
 								}
@@ -379,7 +377,7 @@ public class TestInventario : MonoBehaviour
 								{
 									descripcion_tooltip = ("Escudo nivel : " + Inventario.escudo_nivel + "\n Daño de repulsión : " + EscudoDamage.damage);
 								}
-								if (ScriptCargarJuego.ingles == VBTRUE)
+								if (ScriptCargarJuego.ingles == true)
 								{
 									descripcion_tooltip = ("Shield Level : " + Inventario.escudo_nivel + "\n Repulsion damage : " + EscudoDamage.damage);
 								}
@@ -397,7 +395,7 @@ public class TestInventario : MonoBehaviour
 				GUILayout.Label(descripcion_tooltip, GUILayout.Width(Screen.width * 0.56f), GUILayout.Height(Screen.height * 0.2f));
 				
 				GUILayout.BeginHorizontal();
-					if (item_touch_stackeable == VBTRUE)
+					if (item_touch_stackeable == true)
 					{
 						if (ScriptCargarJuego.ingles == false)
 						{
@@ -408,7 +406,7 @@ public class TestInventario : MonoBehaviour
 							}
 							GUILayout.Label("Cant: " + cantidad_item, GUILayout.Width(Screen.width * 0.2f), GUILayout.Height(Screen.height * 0.1f));
 						}
-						if (ScriptCargarJuego.ingles == VBTRUE)
+						if (ScriptCargarJuego.ingles == true)
 						{
 							if (GUILayout.Button("Use", GUILayout.Width(Screen.width * 0.15f), GUILayout.Height(Screen.height * 0.1f)))
 							{
@@ -428,7 +426,7 @@ public class TestInventario : MonoBehaviour
 								sonido_seleccion.Play();
 							}
 						}
-						if (ScriptCargarJuego.ingles == VBTRUE)
+						if (ScriptCargarJuego.ingles == true)
 						{
 							if (GUILayout.Button("Destroy", GUILayout.Width(Screen.width * 0.2f), GUILayout.Height(Screen.height * 0.1f)))
 							{
@@ -941,7 +939,6 @@ public class TestInventario : MonoBehaviour
 	
 	public virtual void  UsarItem()
 	{
-		bool _True = true;
 		//pociones 25hp
 		if (item_touch_id == 1001)
 		{
@@ -1036,7 +1033,7 @@ public class TestInventario : MonoBehaviour
 		//BOSS KEY
 		if (item_touch_id == 1019)
 		{
-			if (puede_usar_llave == _True)
+			if (puede_usar_llave == true)
 			{
 				if (PuertaCerrada)
 				{

@@ -47,7 +47,6 @@ public class TimAccion01 : MonoBehaviour
 
     public virtual void Update()
     {
-        bool verdadero = true;
     	
         if ((bool)(UnityEngine.Object)ScriptCargarJuego)
         {
@@ -83,7 +82,7 @@ public class TimAccion01 : MonoBehaviour
                     }
                 }
             }
-            else if (ScriptCargarJuego.capitulo_finalizado < 2 && (bool)ScriptCargarJuego.ingles == verdadero)
+            else if (ScriptCargarJuego.capitulo_finalizado < 2 && (bool)ScriptCargarJuego.ingles == true)
             {
                 if (num_mensaje == 1)
                 {
@@ -155,7 +154,7 @@ public class TimAccion01 : MonoBehaviour
                     }
                 }
             }
-            else if (ScriptCargarJuego.capitulo_finalizado >= 2 && (bool)ScriptCargarJuego.ingles == verdadero)
+            else if (ScriptCargarJuego.capitulo_finalizado >= 2 && (bool)ScriptCargarJuego.ingles == true)
             {
                 if (num_mensaje == 1)
                 {
@@ -201,7 +200,7 @@ public class TimAccion01 : MonoBehaviour
         {
             for (int i = 0; i < Input.touchCount; i++)
             {
-                if (Input.GetTouch(i).phase == TouchPhase.Began && (bool)this.ScriptMovimiento.canaccion == verdadero)
+                if (Input.GetTouch(i).phase == TouchPhase.Began && (bool)this.ScriptMovimiento.canaccion == true)
                 {
                     num_mensaje++;
                 }
@@ -211,12 +210,11 @@ public class TimAccion01 : MonoBehaviour
 
     public virtual void OnGUI()
     {
-        bool verdadero = true;
         estilo_letras.normal.background = background_text;
         estilo_letras.fontSize = (int)(UnityEngine.Screen.width * 0.1f / 2.5f);
         estilo_letras.padding.left = (int)(UnityEngine.Screen.width * 0.2f);
     
-        if ((bool)(UnityEngine.Object)this.ScriptMovimiento && (bool)(this.ScriptMovimiento.canaccion == verdadero) && (bool)(puede_hablar == verdadero))
+        if ((bool)(UnityEngine.Object)this.ScriptMovimiento && (bool)(this.ScriptMovimiento.canaccion == true) && (bool)(puede_hablar == true))
         {
             Touches.touches_visibles = false;
             direccionales.SetActive(false);

@@ -43,7 +43,6 @@ public class TimAccion02 : MonoBehaviour
 
     public virtual void Update()
     {
-        bool verdadero = true;
     	
         if ((bool)(UnityEngine.Object)ScriptCargarJuego)
         {
@@ -53,7 +52,7 @@ public class TimAccion02 : MonoBehaviour
                 mensaje_linea_2 = "Ahora que ya no podemos salir de Aldea Capital dudo";
                 mensaje_linea_3 = "que tengamos trabajo rompiendo rocas.";
             }
-            else if ((bool)ScriptCargarJuego.ingles == verdadero && num_mensaje == 1)
+            else if ((bool)ScriptCargarJuego.ingles == true && num_mensaje == 1)
             {
                 nombre_persona = "Tim : ";
                 mensaje_linea_2 = "Now that we can no longer leave village Capital, I";
@@ -79,7 +78,7 @@ public class TimAccion02 : MonoBehaviour
         {
             for (int i = 0; i < Input.touchCount; i++)
             {
-                if (Input.GetTouch(i).phase == TouchPhase.Began && (bool)this.ScriptMovimiento.canaccion == verdadero)
+                if (Input.GetTouch(i).phase == TouchPhase.Began && (bool)this.ScriptMovimiento.canaccion == true)
                 {
                     num_mensaje++;
                 }
@@ -89,13 +88,12 @@ public class TimAccion02 : MonoBehaviour
 
     public virtual void OnGUI()
     {
-        bool verdadero = true;
         estilo_letras.fontSize = (int)(UnityEngine.Screen.width * 0.1f / 2.5f);
         estilo_letras.padding.left = (int)(UnityEngine.Screen.width * 0.2f);
         estilo_letras.normal.background = background_text;
         estilo_letras.alignment = TextAnchor.MiddleLeft;
     
-        if ((bool)(UnityEngine.Object)this.ScriptMovimiento && (bool)(this.ScriptMovimiento.canaccion == verdadero) && (bool)(puede_hablar == verdadero))
+        if ((bool)(UnityEngine.Object)this.ScriptMovimiento && (bool)(this.ScriptMovimiento.canaccion == true) && (bool)(puede_hablar == true))
         {
             Touches.touches_visibles = false;
             direccionales.SetActive(false);

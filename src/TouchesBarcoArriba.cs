@@ -25,7 +25,6 @@ public class TouchesBarcoArriba : MonoBehaviour
 
 	void Update ()
 	{
-		bool habilitado = true;
 
 		// Layout is redone every frame so it follows resolution changes. On 1280×720 this gives x
 		// 140.8, y 180 and a 192×192 square, because the height is also taken from screen width.
@@ -66,7 +65,7 @@ public class TouchesBarcoArriba : MonoBehaviour
 		}
 		botonHabilitado = true;
 
-		if (botonHabilitado == habilitado) {
+		if (botonHabilitado == true) {
 			if (Input.touches.Length > 0) {
 				for (var g = 0;g < Input.touchCount; g++){
 					if (gameObject.GetComponent<GUITexture>().HitTest(Input.GetTouch(g).position)) {

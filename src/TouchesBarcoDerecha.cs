@@ -26,7 +26,6 @@ public class TouchesBarcoDerecha : MonoBehaviour
 
 	void Update ()
 	{
-		bool habilitado = true;
 
 		// At 1280×720 the button sits at x 281.6, y 86.4 and is 192×192, one step right of the
 		// up/down column.
@@ -69,7 +68,7 @@ public class TouchesBarcoDerecha : MonoBehaviour
 		}
 		botonHabilitado = true;
 
-		if (botonHabilitado == habilitado) {
+		if (botonHabilitado == true) {
 			if (Input.touches.Length > 0) {
 				for (var g = 0;g < Input.touchCount; g++){
 					if (gameObject.GetComponent<GUITexture>().HitTest(Input.GetTouch(g).position)) {

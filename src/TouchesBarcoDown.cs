@@ -26,7 +26,6 @@ public class TouchesBarcoDown : MonoBehaviour
 
 	void Update ()
 	{
-		bool habilitado = true;
 
 		float Xpos = Screen.width * 0.11f;
 		Rect inset = gameObject.GetComponent<GUITexture>().pixelInset;
@@ -68,7 +67,7 @@ public class TouchesBarcoDown : MonoBehaviour
 		}
 		botonHabilitado = true;
 
-		if (botonHabilitado == habilitado) {
+		if (botonHabilitado == true) {
 			if (Input.touches.Length > 0) {
 				for (var g = 0;g < Input.touchCount; g++){
 					if (gameObject.GetComponent<GUITexture>().HitTest(Input.GetTouch(g).position)) {

@@ -25,7 +25,6 @@ public class TouchesBarcoIzquierda : MonoBehaviour
 
 	void Update ()
 	{
-		bool habilitado = true;
 
 		// Pinned to the left edge. At 1280×720 the button is at x 0, y 86.4 and 192×192, level
 		// with the right button.
@@ -67,7 +66,7 @@ public class TouchesBarcoIzquierda : MonoBehaviour
 		}
 		botonHabilitado = true;
 
-		if (botonHabilitado == habilitado) {
+		if (botonHabilitado == true) {
 			if (Input.touches.Length > 0) {
 				for (var g = 0;g < Input.touchCount; g++){
 					if (gameObject.GetComponent<GUITexture>().HitTest(Input.GetTouch(g).position)) {

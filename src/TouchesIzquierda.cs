@@ -17,7 +17,6 @@ public class TouchesIzquierda : MonoBehaviour {
 	}
 	
 	void Update() {
-		bool test = true;
 		
 		int x =Screen.width * 0;
 		var pixelInset = guiTexture.pixelInset;
@@ -58,7 +57,7 @@ public class TouchesIzquierda : MonoBehaviour {
 			botonHabilitado = true;
 		
 		
-		if (botonHabilitado==test)
+		if (botonHabilitado==true)
 		{
 			
 			if (Input.touches.Length > 0) 

@@ -44,12 +44,11 @@ public class Vidas : MonoBehaviour
 	}
 	public void Start()
 	{
-		var b = true;
 		if (!ScriptCargarJuego) ScriptCargarJuego = (ScriptCargarJuego)GameObject.FindGameObjectWithTag("SaveLoadGame").GetComponent("ScriptCargarJuego");
 		if (!guis) guis = GameObject.FindGameObjectWithTag("GUIs");
 		// The three slot checks are independent, not else-if, so if several flags are true the
 		// last matching slot wins; if none is true, the Inspector values stay.
-		if (ScriptCargarJuego.jugandoPartidaSlot1 == b)
+		if (ScriptCargarJuego.jugandoPartidaSlot1 == true)
 		{
 			// Health loads only when both keys exist, so a save holding just one of them falls
 			// back to 100/100.
@@ -65,7 +64,7 @@ public class Vidas : MonoBehaviour
 			}
 			if (PlayerPrefs.HasKey("NumCoinsS1")) numero_de_coins = PlayerPrefs.GetInt("NumCoinsS1"); else numero_de_coins = 0;
 		}
-		if (ScriptCargarJuego.jugandoPartidaSlot2 == b)
+		if (ScriptCargarJuego.jugandoPartidaSlot2 == true)
 		{
 			if (PlayerPrefs.HasKey("MaxHealthS2") && PlayerPrefs.HasKey("CurHealthS2"))
 			{
@@ -79,7 +78,7 @@ public class Vidas : MonoBehaviour
 			}
 			if (PlayerPrefs.HasKey("NumCoinsS2")) numero_de_coins = PlayerPrefs.GetInt("NumCoinsS2"); else numero_de_coins = 0;
 		}
-		if (ScriptCargarJuego.jugandoPartidaSlot3 == b)
+		if (ScriptCargarJuego.jugandoPartidaSlot3 == true)
 		{
 			if (PlayerPrefs.HasKey("MaxHealthS3") && PlayerPrefs.HasKey("CurHealthS3"))
 			{
@@ -96,14 +95,13 @@ public class Vidas : MonoBehaviour
 	}
 	public void Update()
 	{
-		var b = true;
 		// Keeps health within 0..maxHealth, e.g. 120 with a max of 100 becomes 100, and -15
 		// becomes 0.
 		if (curHealth <= 0) curHealth = 0;
 		if (curHealth >= maxHealth) curHealth = maxHealth;
 		// The interface shows only when timeScale is exactly 1, visible is true and this object is
 		// tagged Player; in any other case it is hidden every frame.
-		if (Time.timeScale==1 && visible == b && this.gameObject.tag == "Player") guis.SetActive(true); else guis.SetActive(false);
+		if (Time.timeScale==1 && visible == true && this.gameObject.tag == "Player") guis.SetActive(true); else guis.SetActive(false);
 	}
 	public void OnCollisionEnter2D(Collision2D other)
 	{

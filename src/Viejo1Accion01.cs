@@ -21,14 +21,13 @@ public class Viejo1Accion01 : MonoBehaviour {
 	}
 
 	public void Update () {
-		bool x = true;
 		if(ScriptCargarJuego != null){
 			if(!ScriptCargarJuego.ingles && num_mensaje == 1){
 				nombre_persona = "Aldeano : ";
 				mensaje_linea_2 = "¡¡¡Auxilio... Un demonio se ha llevado a mi esposa...!!!";
 				mensaje_linea_3 = "";
 			}
-			if(ScriptCargarJuego.ingles == x && num_mensaje == 1){
+			if(ScriptCargarJuego.ingles == true && num_mensaje == 1){
 				nombre_persona = "Villager : ";
 				mensaje_linea_2 = "Help!!!... A demon has taken my wife!!!...";
 				mensaje_linea_3 = "";
@@ -47,7 +46,7 @@ public class Viejo1Accion01 : MonoBehaviour {
 		}
 		if(ScriptMovimiento != null){
 			for( int i = 0; i < Input.touchCount; i++ ) {
-				if (Input.GetTouch(i).phase == TouchPhase.Began && ScriptMovimiento.canaccion == x){
+				if (Input.GetTouch(i).phase == TouchPhase.Began && ScriptMovimiento.canaccion == true){
 					num_mensaje = num_mensaje + 1;
 				}
 			}
@@ -55,11 +54,10 @@ public class Viejo1Accion01 : MonoBehaviour {
 	}
 
 	public void OnGUI () {
-		bool b = true;
 		estilo_letras.fontSize = (int)(Screen.width * 0.1f / 2.5f);
 		estilo_letras.padding.left = (int)(Screen.width * 0.2f);
 		estilo_letras.normal.background = background_text;
-		if(ScriptMovimiento != null && ScriptMovimiento.canaccion == b && puede_hablar == b){
+		if(ScriptMovimiento != null && ScriptMovimiento.canaccion == true && puede_hablar == true){
 			Touches.touches_visibles = false;
 			direccionales.SetActive(false);
 			Vidas.visible = false;

@@ -21,14 +21,13 @@ public class Viejo4Accion01 : MonoBehaviour {
 	}
 
 	public void Update () {
-		bool x = true;
 		if(ScriptCargarJuego != null){
 			if(!ScriptCargarJuego.ingles && num_mensaje == 1){
 				nombre_persona = "Aldeano : ";
 				mensaje_linea_2 = "¡¡¡Alerta, el demonio nos ataca!!!";
 				mensaje_linea_3 = "¡¡¡Salgan todos a pelear contra el mal!!!";
 			}
-			if(ScriptCargarJuego.ingles == x && num_mensaje == 1){
+			if(ScriptCargarJuego.ingles == true && num_mensaje == 1){
 				nombre_persona = "Villager : ";
 				mensaje_linea_2 = "Alert, the demons attacks us!!!";
 				mensaje_linea_3 = "Go out all to fight against the evil!!!";
@@ -48,7 +47,7 @@ public class Viejo4Accion01 : MonoBehaviour {
 		}
 		if(ScriptMovimiento != null){
 			for( int i = 0; i < Input.touchCount; i++ ) {
-				if (Input.GetTouch(i).phase == TouchPhase.Began && ScriptMovimiento.canaccion == x){
+				if (Input.GetTouch(i).phase == TouchPhase.Began && ScriptMovimiento.canaccion == true){
 					num_mensaje = num_mensaje + 1;
 				}
 			}
@@ -56,11 +55,10 @@ public class Viejo4Accion01 : MonoBehaviour {
 	}
 
 	public void OnGUI () {
-		bool b = true;
 		estilo_letras.fontSize = (int)(Screen.width * 0.1f / 2.5f);
 		estilo_letras.padding.left = (int)(Screen.width * 0.2f);
 		estilo_letras.normal.background = background_text;
-		if(ScriptMovimiento != null && ScriptMovimiento.canaccion == b && puede_hablar == b){
+		if(ScriptMovimiento != null && ScriptMovimiento.canaccion == true && puede_hablar == true){
 			Touches.touches_visibles = false;
 			direccionales.SetActive(false);
 			Vidas.visible = false;

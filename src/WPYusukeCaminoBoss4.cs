@@ -26,9 +26,8 @@ public class WPYusukeCaminoBoss4 : MonoBehaviour {
 	public void Update () {
 		
 		
-		bool	verdadero=true;
 		
-		if(wp_activo==verdadero){
+		if(wp_activo==true){
 			
 			var rigidbody2d = this.GetComponent<Rigidbody2D>();
 			Vector2 velocity = Vector2.zero;
@@ -66,7 +65,7 @@ public class WPYusukeCaminoBoss4 : MonoBehaviour {
 				alerta.SetActive(true);
 				DialogoCaminoBoss4.puede_leer=true;
 			}
-			if(currentWaypoint==3 && retomar_wp==verdadero){
+			if(currentWaypoint==3 && retomar_wp==true){
 				animadorNPC.SetBool("MiraArriba",false);
 				animadorNPC.SetBool("VaArriba",true);
 				rigidbody2d.velocity=velocity;

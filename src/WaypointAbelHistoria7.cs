@@ -22,13 +22,12 @@ public class WaypointAbelHistoria7 : MonoBehaviour {
 		
 	public void  Update (){
 		//variable true
-		var trueBool = true;
 		
-		if(DialogoLibreria2.termino_leer == trueBool)
+		if(DialogoLibreria2.termino_leer == true)
 			wp_activo = true;
 				
 		Vector2 velocity = Vector2.zero;
-		if(wp_activo == trueBool){
+		if(wp_activo == true){
 			
 			if(currentWaypoint < waypoint.Length){
 				Vector2 target = waypoint[currentWaypoint].position;

@@ -26,10 +26,9 @@ public class WaypointYusukeHistoria7 : MonoBehaviour {
 		
 	public void  Update (){
 		//variable true
-		var trueBool = true;
 		
 		Vector2 velocity = Vector2.zero;
-		if(wp_activo == trueBool){
+		if(wp_activo == true){
 			if(currentWaypoint < waypoint.Length){
 				Vector2 target = waypoint[currentWaypoint].position;
 				Vector2 moveDirection = target - (Vector2)transform.position;
@@ -88,7 +87,7 @@ public class WaypointYusukeHistoria7 : MonoBehaviour {
 			
 		}
 		
-		if(currentWaypoint==5 && DialogoLibreria2.termino_leer==trueBool){
+		if(currentWaypoint==5 && DialogoLibreria2.termino_leer==true){
 			animadorNPC.SetBool("VaArriba", false);
 			animadorNPC.SetBool("VaDerecha", false);
 			animadorNPC.SetBool("MiraDerecha", false);
@@ -102,7 +101,7 @@ public class WaypointYusukeHistoria7 : MonoBehaviour {
 			
 		}
 		
-		if(currentWaypoint<2 && DialogoLibreria2.puede_leer == trueBool)
+		if(currentWaypoint<2 && DialogoLibreria2.puede_leer == true)
 			icono_alerta.SetActive(true);
 		
 	}

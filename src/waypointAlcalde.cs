@@ -37,7 +37,6 @@ public class waypointAlcalde : MonoBehaviour
 
     public virtual void Update()
     {
-        bool verdadero = true;
         if (Mathf.Round(this.rigidbody2D.velocity.y) == this.speed)
             this.animadorNPC.SetBool("VaArriba", true);
         if (Mathf.Round(this.rigidbody2D.velocity.x) == -this.speed)
@@ -59,7 +58,7 @@ public class waypointAlcalde : MonoBehaviour
             this.animadorNPC.SetBool("MiraDerecha", false);
             this.animadorNPC.SetBool("MiraAbajo", true);
         }
-        if (this.comienzo_conversa == verdadero)
+        if (this.comienzo_conversa == true)
         {
             Vector2 velocity = default(Vector2);
             if (this.currentWaypoint < this.waypoint.Length)

@@ -38,14 +38,13 @@ public class waypointDrawde : MonoBehaviour
 
     public virtual void Update()
     {
-        bool verdadero = true;
         if (this.ScriptCargarJuego)
             this.ScriptCargarJuego.historiaCapitulo1 = false;
         if (Mathf.Round(this.rigidbody2D.velocity.x) == this.speed)
             this.animadorNPC.SetBool("VaDerecha", true);
         else
             this.animadorNPC.SetBool("VaDerecha", false);
-        if (this.huida == verdadero)
+        if (this.huida == true)
         {
             Vector2 velocity = default(Vector2);
             if (this.currentWaypoint < this.waypoint.Length)

@@ -17,7 +17,6 @@ public class waypointHistoria3 : UnityEngine.MonoBehaviour {
 		animadorNPC.SetBool("MiraArriba",false);
 	}
 	public virtual void Update() {
- 		bool cy = true;
 		if((UnityEngine.Mathf.Round(rigidbody2D.velocity.x) == speed)) {
 			animadorNPC.SetBool("VaIzquierda",false);
 			animadorNPC.SetBool("VaAbajo",false);
@@ -47,7 +46,7 @@ public class waypointHistoria3 : UnityEngine.MonoBehaviour {
 			animadorNPC.SetBool("MiraArriba",false);
 		}
 		UnityEngine.Vector2 x = default(UnityEngine.Vector2);
-		if((wpencendido == cy)) {
+		if((wpencendido == true)) {
 			if((currentWaypoint < waypoint.Length)) {
 				UnityEngine.Vector2 b = ((UnityEngine.Vector2)(waypoint[currentWaypoint].position));
 				UnityEngine.Vector2 g = (b - ((UnityEngine.Vector2)(transform.position)));

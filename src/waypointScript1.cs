@@ -24,7 +24,6 @@ public class waypointScript1 : MonoBehaviour
 	//---------UPDATES UnityScript.Lang----------
 	public virtual void Update()
 	{
-		bool sonido = true;
 		if (currentWaypoint == 3) 
 		{
 			if (!(Time.timeSinceLevelLoad >= 5)) 
@@ -32,7 +31,7 @@ public class waypointScript1 : MonoBehaviour
 				detener = true;
 			}
 		}
-		if (detener == sonido) 
+		if (detener == true) 
 		{
 			if (!(Time.timeSinceLevelLoad >= 6)) 
 			{	
@@ -45,7 +44,7 @@ public class waypointScript1 : MonoBehaviour
 		{
 			alerta.SetActive (false);
 		}
-		if (mira_hermitano == sonido) 
+		if (mira_hermitano == true) 
 		{
 			animadorNPC.SetBool ("LlegoHermitaño", true);
 		}

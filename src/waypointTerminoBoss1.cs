@@ -26,11 +26,10 @@ public class waypointTerminoBoss1 : MonoBehaviour
 	// Update is called once per frame
 	public virtual void Update ()
 	{
-		bool y = true;
 		Vector2 direction;
 		Vector2 calculo_dirs;
 		Vector2 velocity = default(Vector2);
-		if (activarwp == y)
+		if (activarwp == true)
 		{
 			animadorNPC.SetBool("VaAbajo", true);
 			if (currentWaypoint < waypoint.Length)

@@ -18,9 +18,8 @@ public class waypointTerminoBoss4 : MonoBehaviour {
 	// Update is called once per frame
 	public void Update () {
 		
-		bool	verdadero=true;
 		
-		if(activarwp==verdadero){
+		if(activarwp==true){
 			
 			animadorNPC.enabled=true;
 			

@@ -32,7 +32,6 @@ public class waypointVolcan1 : UnityEngine.MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool boolean = true;
 		float num = UnityEngine.Mathf.Round(this.GetComponent<UnityEngine.Rigidbody2D>().velocity.y);
 		if (num == this.speed)
 		{
@@ -48,7 +47,7 @@ public class waypointVolcan1 : UnityEngine.MonoBehaviour
 			this.animadorNPC.SetBool("MiraArriba", false);
 		}
 		UnityEngine.Vector2 velocity = default(UnityEngine.Vector2);
-		if (this.wpencendido == boolean)
+		if (this.wpencendido == true)
 		{
 			if (this.currentWaypoint < this.waypoint.Length)
 			{
