@@ -55,7 +55,7 @@ public class BotonEscape : MonoBehaviour
 				visible = false;
 			}
 			// WaitForSeconds uses scaled time, so the wait stalls while the game is paused.
-			yield return new WaitForSeconds ((float) PreguntasIrrepetibles.tiempo_autodestruccion);
+			yield return new WaitForSeconds (PreguntasIrrepetibles.tiempo_autodestruccion);
 			visible = true;
 		}
 	}

@@ -373,13 +373,13 @@ public class CompradorItems : MonoBehaviour
             BotonEscape.visible = false;
             if (iniciar_conversacion == true)
             {
-                GUILayout.BeginArea(new Rect(((float)((Screen.width * 0))), Screen.height * 0.01f, ((float)Screen.width), ((float)Screen.height)));
+                GUILayout.BeginArea(new Rect((Screen.width * 0), Screen.height * 0.01f, Screen.width, Screen.height));
                 GUILayout.Box(String.Empty, estilo_fondo, GUILayout.Height(Screen.height * 0.95f));
                 GUILayout.EndArea();
-                GUILayout.BeginArea(new Rect(Screen.width * 0.01f, Screen.height * 0.03f, ((float)(Screen.width - 10)), ((float)Screen.height)));
+                GUILayout.BeginArea(new Rect(Screen.width * 0.01f, Screen.height * 0.03f, Screen.width - 10, Screen.height));
                 GUILayout.Box(String.Empty, estilo_cara_vendedor, GUILayout.Width(Screen.width * 0.25f), GUILayout.Height(Screen.width * 0.25f));
                 GUILayout.EndArea();
-                GUILayout.BeginArea(new Rect(Screen.width * 0.33f, Screen.height * 0.1f, ((float)Screen.width), ((float)Screen.height)));
+                GUILayout.BeginArea(new Rect(Screen.width * 0.33f, Screen.height * 0.1f, Screen.width, Screen.height));
                 if (ScriptCargarJuego.ingles == false)
                     GUILayout.Label("Hola Yusuke:\n\nMi nombre es Dick y soy dueño de esta posada. Me gusta mi trabajo pero también soy coleccionista de objetos raros. Si tienes algún objeto que no estés usando, pueda ser que te lo compre. ¿Qué dices, tienes algo para vender?", estilo_dialogo_comprador, GUILayout.Width(Screen.width * 0.56f), GUILayout.Height(Screen.height * 0.6f));
                 if (ScriptCargarJuego.ingles == true)
@@ -422,23 +422,23 @@ public class CompradorItems : MonoBehaviour
                 }
 
                 GUILayout.EndArea();
-                GUILayout.BeginArea(new Rect(Screen.width * 0.12f, Screen.height * 0.35f, ((float)Screen.width), ((float)Screen.height)));
+                GUILayout.BeginArea(new Rect(Screen.width * 0.12f, Screen.height * 0.35f, Screen.width, Screen.height));
                 GUILayout.Label(nombre_vendedor, estilo_nombre_vendedor, GUILayout.Width(Screen.width * 0.3f), GUILayout.Height(Screen.height * 0.3f));
                 GUILayout.EndArea();
             }
 
             if (mostrar_inventario == true)
             {
-                GUILayout.BeginArea(new Rect(((float)((Screen.width * 0))), Screen.height * 0.01f, ((float)Screen.width), ((float)Screen.height)));
+                GUILayout.BeginArea(new Rect((Screen.width * 0), Screen.height * 0.01f, Screen.width, Screen.height));
                 GUILayout.Box("Inventory", estilo_fondo, GUILayout.Height(Screen.height * 0.95f));
                 GUILayout.EndArea();
-                GUILayout.BeginArea(new Rect(Screen.width * 0.01f, Screen.height * 0.03f, ((float)(Screen.width - 10)), ((float)Screen.height)));
+                GUILayout.BeginArea(new Rect(Screen.width * 0.01f, Screen.height * 0.03f, Screen.width - 10, Screen.height));
                 GUILayout.Box(String.Empty, estilo_cara_vendedor, GUILayout.Width(Screen.width * 0.25f), GUILayout.Height(Screen.width * 0.25f));
                 GUILayout.EndArea();
-                GUILayout.BeginArea(new Rect(Screen.width * 0.12f, Screen.height * 0.35f, ((float)Screen.width), ((float)Screen.height)));
+                GUILayout.BeginArea(new Rect(Screen.width * 0.12f, Screen.height * 0.35f, Screen.width, Screen.height));
                 GUILayout.Label(nombre_vendedor, estilo_nombre_vendedor, GUILayout.Width(Screen.width * 0.3f), GUILayout.Height(Screen.height * 0.3f));
                 GUILayout.EndArea();
-                GUILayout.BeginArea(new Rect(Screen.width * 0.4f, Screen.height * 0.12f, ((float)Screen.width), ((float)Screen.height)));
+                GUILayout.BeginArea(new Rect(Screen.width * 0.4f, Screen.height * 0.12f, Screen.width, Screen.height));
                 GUILayout.Label(descripcion_tooltip, estilo_descripcion, GUILayout.Width(Screen.width * 0.56f), GUILayout.Height(Screen.height * 0.2f));
                 GUILayout.BeginHorizontal();
                 if (item_touch_stackeable == true)
@@ -474,7 +474,7 @@ public class CompradorItems : MonoBehaviour
 
                 GUILayout.EndHorizontal();
                 GUILayout.EndArea();
-                GUILayout.BeginArea(new Rect(Screen.width * 0.4f, Screen.height * 0.5f, ((float)Screen.width), ((float)Screen.height)));
+                GUILayout.BeginArea(new Rect(Screen.width * 0.4f, Screen.height * 0.5f, Screen.width, Screen.height));
                 GUILayout.BeginVertical();
                 GUILayout.BeginHorizontal();
                 if (GUILayout.Button(TestBag.casillero_icono[0], estilo_botones, GUILayout.Width(Screen.width * 0.06f), GUILayout.Height(Screen.height * 0.09f)))

@@ -25,7 +25,7 @@ public class ContadordePreguntas : MonoBehaviour
 			PreguntasIrrepetibles pregunta = (PreguntasIrrepetibles)col.gameObject.GetComponent("PreguntasIrrepetibles");
 			int numero = pregunta.numeroPregunta;
 			//Se cuenta como vista cuando termina su tiempo
-			yield return new WaitForSeconds((float)pregunta.tiempo_autodestruccion);
+			yield return new WaitForSeconds(pregunta.tiempo_autodestruccion);
 			if (preguntas_vistas < numero) preguntas_vistas = numero;
 		}
 	}

@@ -73,16 +73,16 @@ public class DialogoCasaErmitano : MonoBehaviour
 	public void OnGUI()
 	{
 		estilo_letras.normal.background = background_text;
-		estilo_letras.fontSize = (int)((float)Screen.width * 0.1f / 2.5f);
-		estilo_letras.padding.left = (int)((float)Screen.width * 0.2f);
+		estilo_letras.fontSize = (int)(Screen.width * 0.1f / 2.5f);
+		estilo_letras.padding.left = (int)(Screen.width * 0.2f);
 		estilo_letras.alignment = TextAnchor.MiddleLeft;
 		if (puede_leer)
 		{
-			GUILayout.BeginArea(new Rect(0f, 0f, Screen.width, (float)Screen.height * 0.3f));
-			GUILayout.Label(nombre_persona + "\n" + mensaje_linea_2 + "\n" + mensaje_linea_3, estilo_letras, GUILayout.Width(Screen.width), GUILayout.Height((float)Screen.height * 0.3f));
+			GUILayout.BeginArea(new Rect(0f, 0f, Screen.width, Screen.height * 0.3f));
+			GUILayout.Label(nombre_persona + "\n" + mensaje_linea_2 + "\n" + mensaje_linea_3, estilo_letras, GUILayout.Width(Screen.width), GUILayout.Height(Screen.height * 0.3f));
 			GUILayout.EndArea();
-			GUILayout.BeginArea(new Rect(0f, 0f, Screen.width, (float)Screen.height * 0.3f));
-			GUILayout.Box(string.Empty, fondo_boxes, GUILayout.Width((float)Screen.width * 0.19f), GUILayout.Height((float)Screen.width * 0.19f));
+			GUILayout.BeginArea(new Rect(0f, 0f, Screen.width, Screen.height * 0.3f));
+			GUILayout.Box(string.Empty, fondo_boxes, GUILayout.Width(Screen.width * 0.19f), GUILayout.Height(Screen.width * 0.19f));
 			GUILayout.EndArea();
 		}
 	}

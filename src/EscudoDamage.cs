@@ -37,7 +37,7 @@ public class EscudoDamage : MonoBehaviour
     {
         // Unity's overloaded equality treats a destroyed component as null, so the bars vanish
         // once the enemy object is destroyed and OnGUI stops reading it.
-        if ((UnityEngine.Object) EnemyAi == (UnityEngine.Object) null) gui_activo = false;
+        if (EnemyAi == null) gui_activo = false;
     }
 
     public virtual void OnCollisionEnter2D(Collision2D other)
@@ -52,7 +52,7 @@ public class EscudoDamage : MonoBehaviour
 
     public virtual void OnGUI()
     {
-        estilo_letras.fontSize = (int) ((float) Screen.width * 0.1f / 2.2f);
+        estilo_letras.fontSize = (int) (Screen.width * 0.1f / 2.2f);
         estilo_letras.padding.left = 0;
         estilo_letras.alignment = TextAnchor.MiddleRight;
         if (gui_activo == true)

@@ -36,7 +36,7 @@ public class EspadaDamage : MonoBehaviour
     public virtual void Update()
     {
         damage += NivelPersonaje.attack_power;
-        if ((UnityEngine.Object) EnemyAi == (UnityEngine.Object) null) gui_activo = false;
+        if (EnemyAi == null) gui_activo = false;
     }
 
     public virtual void OnCollisionEnter2D(Collision2D other)
@@ -52,7 +52,7 @@ public class EspadaDamage : MonoBehaviour
     {
         // Font size follows screen width: 1000 pixels gives 1000 × 0.1 / 2.2 ≈ 45.45, truncated to
         // 45.
-        estilo_letras.fontSize = (int) ((float) Screen.width * 0.1f / 2.2f);
+        estilo_letras.fontSize = (int) (Screen.width * 0.1f / 2.2f);
         estilo_letras.padding.left = 0;
         estilo_letras.alignment = TextAnchor.MiddleRight;
         // gui_activo is only set to true in the collision handler, right after EnemyAi is

@@ -28,7 +28,7 @@ public class Fuerzadeviento : MonoBehaviour
     {
         // A zero-delay Invoke runs the lookup after Start returns. It runs only once, so if no
         // ContViento object exists at that point, the wind never acts on this object.
-        Invoke("BuscarControlador", (float) 0);
+        Invoke("BuscarControlador", 0);
     }
 
     public virtual void Update()
@@ -40,7 +40,7 @@ public class Fuerzadeviento : MonoBehaviour
             // code 2 is the mirror case.
             if (ControladorViento.direccion_actual_viento == 1)
             {
-                ((Component) this).rigidbody2D.AddForce(new Vector2(-ControladorViento.velocidad_viento, (float) 0));
+                this.rigidbody2D.AddForce(new Vector2(-ControladorViento.velocidad_viento, 0));
                 viento_derecha.SetActive(false);
                 Viento_abajo.SetActive(false);
                 viento_arriba.SetActive(false);
@@ -49,7 +49,7 @@ public class Fuerzadeviento : MonoBehaviour
 
             if (ControladorViento.direccion_actual_viento == 2)
             {
-                ((Component) this).rigidbody2D.AddForce(new Vector2(ControladorViento.velocidad_viento, (float) 0));
+                this.rigidbody2D.AddForce(new Vector2(ControladorViento.velocidad_viento, 0));
                 viento_derecha.SetActive(true);
                 Viento_abajo.SetActive(false);
                 viento_arriba.SetActive(false);
@@ -58,7 +58,7 @@ public class Fuerzadeviento : MonoBehaviour
 
             if (ControladorViento.direccion_actual_viento == 3)
             {
-                ((Component) this).rigidbody2D.AddForce(new Vector2((float) 0, ControladorViento.velocidad_viento));
+                this.rigidbody2D.AddForce(new Vector2(0, ControladorViento.velocidad_viento));
                 viento_derecha.SetActive(false);
                 Viento_abajo.SetActive(false);
                 viento_arriba.SetActive(true);
@@ -67,7 +67,7 @@ public class Fuerzadeviento : MonoBehaviour
 
             // Any code other than 1 to 4 applies no force and leaves the indicators as they were.
             if (ControladorViento.direccion_actual_viento != 4) return;
-            ((Component) this).rigidbody2D.AddForce(new Vector2((float) 0, -ControladorViento.velocidad_viento));
+            this.rigidbody2D.AddForce(new Vector2(0, -ControladorViento.velocidad_viento));
             viento_derecha.SetActive(false);
             Viento_abajo.SetActive(true);
             viento_arriba.SetActive(false);

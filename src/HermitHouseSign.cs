@@ -126,8 +126,8 @@ public class HermitHouseSign : MonoBehaviour {
 	}
 	
 	public void BuscarScripts(){
-		if(!Touches) { Touches = ((GameObject) GameObject.FindGameObjectWithTag("Touches")).GetComponent("Touches") as Touches; }
-		if(!ScriptCargarJuego) { ScriptCargarJuego = ((GameObject) GameObject.FindGameObjectWithTag("SaveLoadGame")).GetComponent("ScriptCargarJuego") as ScriptCargarJuego; }
+		if(!Touches) { Touches = GameObject.FindGameObjectWithTag("Touches").GetComponent("Touches") as Touches; }
+		if(!ScriptCargarJuego) { ScriptCargarJuego = GameObject.FindGameObjectWithTag("SaveLoadGame").GetComponent("ScriptCargarJuego") as ScriptCargarJuego; }
 		if (!direccionales) { direccionales = GameObject.FindGameObjectWithTag("Direccionales"); }
 	}
 }

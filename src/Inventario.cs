@@ -131,7 +131,7 @@ public class Inventario : MonoBehaviour
     {
         // Only leaving an object tagged Cofre writes to PlayerPrefs, using the key suffix of the
         // slot being played.
-        if (((UnityEngine.Component) other).gameObject.tag != "Cofre") return;
+        if (other.gameObject.tag != "Cofre") return;
         if (ScriptCargarJuego.jugandoPartidaSlot1 == true)
         {
             PlayerPrefs.SetInt("NumeroTeleportsS1", num_actual_teleport);

@@ -22,7 +22,7 @@ public class LanzadorBalasBarco : MonoBehaviour {
 	
     void OnGUI() {
 		
-            if (puede_disparar==true && GUI.Button (new Rect( Screen.width*0.75f, Screen.height * 0.7f , Screen.width * 0.1f, Screen.width * 0.1f ), string.Empty, (GUIStyle) estilo_boton) )
+            if (puede_disparar==true && GUI.Button (new Rect( Screen.width*0.75f, Screen.height * 0.7f , Screen.width * 0.1f, Screen.width * 0.1f ), string.Empty, estilo_boton) )
 			Disparar();
 			
 			

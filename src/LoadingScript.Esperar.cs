@@ -13,7 +13,7 @@ public partial class LoadingScript : MonoBehaviour {
 	}
 
 	public virtual IEnumerator Esperar (int segundos) {
-		yield return new WaitForSeconds((float) segundos);
+		yield return new WaitForSeconds(segundos);
 		int partida = ScriptCargarJuego.PartidaActual();
 		if(partida > 0)
 			Application.LoadLevel(PlayerPrefs.GetString("SavedSlot" + partida));

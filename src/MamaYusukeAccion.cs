@@ -41,12 +41,12 @@ public class MamaYusukeAccion : MonoBehaviour
 
 	public virtual void Start()
 	{
-		((MonoBehaviour)this).InvokeRepeating("BuscarScripts", (float)0, (float)0);
+        this.InvokeRepeating("BuscarScripts", 0, 0);
 	}
 
 	public virtual void Update()
 	{
-		if ((UnityEngine.Object)(object)ScriptCargarJuego != (UnityEngine.Object)null)
+		if ((UnityEngine.Object)(object)ScriptCargarJuego != null)
 		{
 			if (true != ScriptCargarJuego.ingles && num_mensaje == 1)
 			{
@@ -68,7 +68,7 @@ public class MamaYusukeAccion : MonoBehaviour
 			num_mensaje = 1;
 			Touches.touches_visibles = true;
 			direccionales.SetActive(true);
-			if ((UnityEngine.Object)(object)ScriptMovimiento != (UnityEngine.Object)null)
+			if ((UnityEngine.Object)(object)ScriptMovimiento != null)
 			{
 				ScriptMovimiento.canaccion = false;
 				ScriptMovimiento.accion_leido = true;
@@ -76,7 +76,7 @@ public class MamaYusukeAccion : MonoBehaviour
 				BotonEscape.visible = true;
 			}
 		}
-		if ((UnityEngine.Object)(object)ScriptMovimiento != (UnityEngine.Object)null)
+		if ((UnityEngine.Object)(object)ScriptMovimiento != null)
 		{
 			for (int i = 0; i < Input.touchCount; i++)
 			{
@@ -91,10 +91,10 @@ public class MamaYusukeAccion : MonoBehaviour
 	public virtual void OnGUI()
 	{
 		estilo_letras.normal.background = background_text;
-		estilo_letras.fontSize = (int)((float)Screen.width * 0.1f / 2.5f);
-		estilo_letras.padding.left = (int)((float)Screen.width * 0.2f);
+		estilo_letras.fontSize = (int)(Screen.width * 0.1f / 2.5f);
+		estilo_letras.padding.left = (int)(Screen.width * 0.2f);
 		estilo_letras.alignment = TextAnchor.MiddleLeft;
-		if ((UnityEngine.Object)(object)ScriptMovimiento != (UnityEngine.Object)null && ScriptMovimiento.canaccion == true)
+		if ((UnityEngine.Object)(object)ScriptMovimiento != null && ScriptMovimiento.canaccion == true)
 		{
 			if (puede_hablar == true)
 			{
@@ -102,18 +102,18 @@ public class MamaYusukeAccion : MonoBehaviour
 				direccionales.SetActive(false);
 				Vidas.visible = false;
 				BotonEscape.visible = false;
-				GUILayout.BeginArea(new Rect((float)0, (float)Screen.height * 0.7f, (float)Screen.width, (float)Screen.height * 0.3f));
+				GUILayout.BeginArea(new Rect(0, Screen.height * 0.7f, Screen.width, Screen.height * 0.3f));
 				GUILayout.Label(nombre_persona + "\n" + mensaje_linea_2 + "\n" + mensaje_linea_3, estilo_letras, (GUILayoutOption[])(object)new GUILayoutOption[]
 				{
-					GUILayout.Width((float)Screen.width),
-					GUILayout.Height((float)Screen.height * 0.3f)
+					GUILayout.Width(Screen.width),
+					GUILayout.Height(Screen.height * 0.3f)
 				});
 				GUILayout.EndArea();
-				GUILayout.BeginArea(new Rect((float)0, (float)Screen.height * 0.7f, (float)Screen.width, (float)Screen.height * 0.3f));
+				GUILayout.BeginArea(new Rect(0, Screen.height * 0.7f, Screen.width, Screen.height * 0.3f));
 				GUILayout.Box(string.Empty, fondo_boxes, (GUILayoutOption[])(object)new GUILayoutOption[]
 				{
-					GUILayout.Width((float)Screen.width * 0.19f),
-					GUILayout.Height((float)Screen.width * 0.19f)
+					GUILayout.Width(Screen.width * 0.19f),
+					GUILayout.Height(Screen.width * 0.19f)
 				});
 				GUILayout.EndArea();
 			}
@@ -122,18 +122,18 @@ public class MamaYusukeAccion : MonoBehaviour
 
 	public virtual void OnTriggerEnter2D(Collider2D colision)
 	{
-		if (((Component)colision).gameObject.tag == "Player")
+		if (colision.gameObject.tag == "Player")
 		{
-			ScriptMovimiento = (ScriptMovimiento)((Component)colision).gameObject.GetComponent("ScriptMovimiento");
-			Vidas = (Vidas)((Component)colision).gameObject.GetComponent("Vidas");
-			BotonEscape = (BotonEscape)((Component)colision).gameObject.GetComponent("BotonEscape");
+			ScriptMovimiento = (ScriptMovimiento)colision.gameObject.GetComponent("ScriptMovimiento");
+			Vidas = (Vidas)colision.gameObject.GetComponent("Vidas");
+			BotonEscape = (BotonEscape)colision.gameObject.GetComponent("BotonEscape");
 			puede_hablar = true;
 		}
 	}
 
 	public virtual void OnTriggerExit2D(Collider2D other)
 	{
-		if (((Component)other).gameObject.tag == "Player")
+		if (other.gameObject.tag == "Player")
 		{
 			ScriptMovimiento = null;
 			puede_hablar = false;
@@ -143,15 +143,15 @@ public class MamaYusukeAccion : MonoBehaviour
 
 	public virtual void BuscarScripts()
 	{
-		if ((UnityEngine.Object)(object)Touches == (UnityEngine.Object)null)
+		if ((UnityEngine.Object)(object)Touches == null)
 		{
 			Touches = (Touches)GameObject.FindGameObjectWithTag("Touches").GetComponent("Touches");
 		}
-		if ((UnityEngine.Object)(object)ScriptCargarJuego == (UnityEngine.Object)null)
+		if ((UnityEngine.Object)(object)ScriptCargarJuego == null)
 		{
 			ScriptCargarJuego = (ScriptCargarJuego)GameObject.FindGameObjectWithTag("SaveLoadGame").GetComponent("ScriptCargarJuego");
 		}
-		if ((UnityEngine.Object)(object)direccionales == (UnityEngine.Object)null)
+		if ((UnityEngine.Object)(object)direccionales == null)
 		{
 			direccionales = GameObject.FindGameObjectWithTag("Direccionales");
 		}

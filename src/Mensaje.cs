@@ -47,7 +47,7 @@ public class Mensaje : MonoBehaviour
 
     public virtual void Start()
     {
-        InvokeRepeating("BuscarScripts", (float) 0, (float) 0);
+        InvokeRepeating("BuscarScripts", 0, 0);
     }
 
     public virtual void Update()
@@ -75,9 +75,9 @@ public class Mensaje : MonoBehaviour
     {
         // Text scales with screen width: at 1000 pixels the message font is 1000 × 0.1 / 3 ≈ 33,
         // and the level-up font is 50.
-        mensaje_background.fontSize = (int) ((float) Screen.width * 0.1f / 3);
+        mensaje_background.fontSize = (int) (Screen.width * 0.1f / 3);
         mensaje_background.wordWrap = true;
-        levelup_background.fontSize = (int) ((float) Screen.width * 0.1f / 2);
+        levelup_background.fontSize = (int) (Screen.width * 0.1f / 2);
         if (!(bool) ScriptCargarJuego) return;
         if (mensaje_on == true)
         {
@@ -108,17 +108,17 @@ public class Mensaje : MonoBehaviour
 
     public virtual void OnTriggerEnter2D(Collider2D other)
     {
-        if (((UnityEngine.Component) other).gameObject.tag == "ItemBonus") mensaje_on = true;
-        if (((UnityEngine.Component) other).gameObject.tag != "ErmitanoDoor") return;
-        PuertaErmitano = (PuertaErmitano) ((UnityEngine.Component) other).gameObject.GetComponent("PuertaErmitano");
+        if (other.gameObject.tag == "ItemBonus") mensaje_on = true;
+        if (other.gameObject.tag != "ErmitanoDoor") return;
+        PuertaErmitano = (PuertaErmitano)other.gameObject.GetComponent("PuertaErmitano");
         // A door that can be entered produces no message. A locked one shows the block message and
         // moves this object 1 unit along positive x.
         if (PuertaErmitano.puede_entrar) return;
         puerta_block = true;
-        float nueva_x = ((UnityEngine.Component) this).transform.position.x + 1;
-        Vector3 posicion = ((UnityEngine.Component) this).transform.position;
+        float nueva_x = this.transform.position.x + 1;
+        Vector3 posicion = this.transform.position;
         posicion.x = nueva_x;
-        ((UnityEngine.Component) this).transform.position = posicion;
+        this.transform.position = posicion;
     }
 
     /// <summary>
@@ -127,7 +127,7 @@ public class Mensaje : MonoBehaviour
     /// </summary>
     public virtual IEnumerator DesaparecerMSG(int time)
     {
-        yield return new WaitForSeconds((float) time);
+        yield return new WaitForSeconds(time);
         mensaje_on = false;
         level_up = false;
         puerta_block = false;

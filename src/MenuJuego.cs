@@ -44,7 +44,7 @@ public class MenuJuego : MonoBehaviour
 
     public virtual void Start()
     {
-        InvokeRepeating("BuscarScripts", (float) 0, (float) 0);
+        InvokeRepeating("BuscarScripts", 0, 0);
     }
 
     public virtual void Update()
@@ -55,7 +55,7 @@ public class MenuJuego : MonoBehaviour
     {
         GUI.skin = estilo_botones;
         // Button font is screen width / 20, so 1000 pixels gives 50.
-        estilo_botones.button.fontSize = (int) ((float) Screen.width * 0.1f / 2);
+        estilo_botones.button.fontSize = (int) (Screen.width * 0.1f / 2);
         estilo_botones.button.alignment = TextAnchor.MiddleCenter;
         if (menu_activado != true) return;
         // While the menu is open, these two are hidden again on every GUI pass, so they only come
@@ -80,7 +80,7 @@ public class MenuJuego : MonoBehaviour
                 // direction controls and touch input again.
                 sonido_seleccion.Play();
                 menu_activado = false;
-                Time.timeScale = (float) 1;
+                Time.timeScale = 1;
                 BotonEscape.visible = true;
                 direccionales.SetActive(true);
                 Touches.touches_visibles = true;
@@ -110,7 +110,7 @@ public class MenuJuego : MonoBehaviour
                 // normal speed.
                 AutomaticSaveGame.SalvarJuego();
                 Application.LoadLevel("MenuIntro");
-                Time.timeScale = (float) 1;
+                Time.timeScale = 1;
             }
         }
 
@@ -121,7 +121,7 @@ public class MenuJuego : MonoBehaviour
             {
                 sonido_seleccion.Play();
                 menu_activado = false;
-                Time.timeScale = (float) 1;
+                Time.timeScale = 1;
                 BotonEscape.visible = true;
                 direccionales.SetActive(true);
                 Touches.touches_visibles = true;
@@ -146,7 +146,7 @@ public class MenuJuego : MonoBehaviour
                 sonido_seleccion.Play();
                 AutomaticSaveGame.SalvarJuego();
                 Application.LoadLevel("MenuIntro");
-                Time.timeScale = (float) 1;
+                Time.timeScale = 1;
             }
         }
 

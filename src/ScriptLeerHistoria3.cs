@@ -513,20 +513,20 @@ public class ScriptLeerHistoria3 : UnityEngine.MonoBehaviour {
 	}
 	public virtual void OnGUI() {
 		estilo_letras.normal.background = background_text;
-		estilo_letras.fontSize = ((int)((((float)UnityEngine.Screen.width) * 0.1f) / 2.5f));
-		estilo_letras.padding.left = ((int)(((float)UnityEngine.Screen.width) * 0.2f));
+		estilo_letras.fontSize = ((int)((UnityEngine.Screen.width * 0.1f) / 2.5f));
+		estilo_letras.padding.left = ((int)(UnityEngine.Screen.width * 0.2f));
 		estilo_letras.alignment = UnityEngine.TextAnchor.MiddleLeft;
 		if((puede_leer == true)) {
-			UnityEngine.GUILayout.BeginArea(new UnityEngine.Rect(0,0,((float)UnityEngine.Screen.width),(((float)UnityEngine.Screen.height) * 0.3f)));
+			UnityEngine.GUILayout.BeginArea(new UnityEngine.Rect(0,0, UnityEngine.Screen.width, (UnityEngine.Screen.height * 0.3f)));
 			UnityEngine.GUILayout.Label((((((nombre_persona + "\n") + mensaje_linea_2) + "\n")) + mensaje_linea_3), estilo_letras, new UnityEngine.GUILayoutOption[] {
-                UnityEngine.GUILayout.Width(((float)UnityEngine.Screen.width)), 
-                    UnityEngine.GUILayout.Height((((float)UnityEngine.Screen.height) * 0.3f))}
+                UnityEngine.GUILayout.Width(UnityEngine.Screen.width), 
+                    UnityEngine.GUILayout.Height((UnityEngine.Screen.height * 0.3f))}
             );
 			UnityEngine.GUILayout.EndArea();
-			UnityEngine.GUILayout.BeginArea(new UnityEngine.Rect(0,0,((float)UnityEngine.Screen.width),(((float)UnityEngine.Screen.height) * 0.3f)));
+			UnityEngine.GUILayout.BeginArea(new UnityEngine.Rect(0,0, UnityEngine.Screen.width, (UnityEngine.Screen.height * 0.3f)));
 			UnityEngine.GUILayout.Box("", fondo_boxes, new UnityEngine.GUILayoutOption[] {
-                UnityEngine.GUILayout.Width((((float)UnityEngine.Screen.width) * 0.19f)), 
-                    UnityEngine.GUILayout.Height((((float)UnityEngine.Screen.width) * 0.19f))}
+                UnityEngine.GUILayout.Width((UnityEngine.Screen.width * 0.19f)), 
+                    UnityEngine.GUILayout.Height((UnityEngine.Screen.width * 0.19f))}
             );
 			UnityEngine.GUILayout.EndArea();
 		}

@@ -91,16 +91,16 @@ public class ScriptLeerHistoriaVolcan1 : UnityEngine.MonoBehaviour
 	public virtual void OnGUI()
 	{
 		this.estilo_letras.normal.background = this.background_text;
-		this.estilo_letras.fontSize = (int) ((float) UnityEngine.Screen.width * 0.10f / 2.50f);
-		this.estilo_letras.padding.left = (int) ((float) UnityEngine.Screen.width * 0.20f);
+		this.estilo_letras.fontSize = (int) (UnityEngine.Screen.width * 0.10f / 2.50f);
+		this.estilo_letras.padding.left = (int) (UnityEngine.Screen.width * 0.20f);
 		this.estilo_letras.alignment = UnityEngine.TextAnchor.MiddleLeft;
 		if (this.puede_leer == true)
 		{
-			UnityEngine.GUILayout.BeginArea(new UnityEngine.Rect(0f, 0f, (float) UnityEngine.Screen.width, (float) UnityEngine.Screen.height * 0.30f));
-			UnityEngine.GUILayout.Label(this.nombre_persona + "\n" + this.mensaje_linea_2 + "\n" + this.mensaje_linea_3, this.estilo_letras, new UnityEngine.GUILayoutOption[]{UnityEngine.GUILayout.Width((float) UnityEngine.Screen.width), UnityEngine.GUILayout.Height((float) UnityEngine.Screen.height * 0.30f)});
+			UnityEngine.GUILayout.BeginArea(new UnityEngine.Rect(0f, 0f, UnityEngine.Screen.width, UnityEngine.Screen.height * 0.30f));
+			UnityEngine.GUILayout.Label(this.nombre_persona + "\n" + this.mensaje_linea_2 + "\n" + this.mensaje_linea_3, this.estilo_letras, new UnityEngine.GUILayoutOption[]{UnityEngine.GUILayout.Width(UnityEngine.Screen.width), UnityEngine.GUILayout.Height(UnityEngine.Screen.height * 0.30f)});
 			UnityEngine.GUILayout.EndArea();
-			UnityEngine.GUILayout.BeginArea(new UnityEngine.Rect(0f, 0f, (float) UnityEngine.Screen.width, (float) UnityEngine.Screen.height * 0.30f));
-			UnityEngine.GUILayout.Box(string.Empty, this.fondo_boxes, new UnityEngine.GUILayoutOption[]{UnityEngine.GUILayout.Width((float) UnityEngine.Screen.width * 0.19f), UnityEngine.GUILayout.Height((float) UnityEngine.Screen.width * 0.19f)});
+			UnityEngine.GUILayout.BeginArea(new UnityEngine.Rect(0f, 0f, UnityEngine.Screen.width, UnityEngine.Screen.height * 0.30f));
+			UnityEngine.GUILayout.Box(string.Empty, this.fondo_boxes, new UnityEngine.GUILayoutOption[]{UnityEngine.GUILayout.Width(UnityEngine.Screen.width * 0.19f), UnityEngine.GUILayout.Height(UnityEngine.Screen.width * 0.19f)});
 			UnityEngine.GUILayout.EndArea();
 		}
 	}

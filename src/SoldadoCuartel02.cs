@@ -25,7 +25,7 @@ public class SoldadoCuartel02 : MonoBehaviour
 
     public virtual void Start()
     {
-        base.InvokeRepeating("BuscarScripts", ((float) 0), ((float) 0));
+        base.InvokeRepeating("BuscarScripts", 0, 0);
     }
 
     public virtual void Update()
@@ -90,8 +90,8 @@ public class SoldadoCuartel02 : MonoBehaviour
             direccionales.SetActive(false);
             this.Vidas.visible = false;
             this.BotonEscape.visible = false;
-            GUILayout.BeginArea(new Rect(((float) 0), Screen.height * 0.7f, ((float) Screen.width), Screen.height * 0.3f));
-            GUILayout.Label(((((this.nombre_persona + "\n") + this.mensaje_linea_2) + "\n") + this.mensaje_linea_3), this.estilo_letras, new GUILayoutOption[] {GUILayout.Width(((float) Screen.width)),GUILayout.Height(Screen.height * 0.3f)});
+            GUILayout.BeginArea(new Rect(0, Screen.height * 0.7f, Screen.width, Screen.height * 0.3f));
+            GUILayout.Label(((((this.nombre_persona + "\n") + this.mensaje_linea_2) + "\n") + this.mensaje_linea_3), this.estilo_letras, new GUILayoutOption[] {GUILayout.Width(Screen.width),GUILayout.Height(Screen.height * 0.3f)});
             GUILayout.EndArea();
         }
     }

@@ -38,15 +38,15 @@ public class SoldadoSalaEnt : MonoBehaviour
 
     public virtual void Start()
     {
-        InvokeRepeating("BuscarScripts", (float)0, (float)0);
+        InvokeRepeating("BuscarScripts", 0, 0);
     }
 
     public virtual void Update()
     {
     	
-        if ((bool)(UnityEngine.Object)this.ScriptCargarJuego)
+        if ((bool)ScriptCargarJuego)
         {
-            if (!(bool)this.ScriptCargarJuego.ingles)
+            if (!ScriptCargarJuego.ingles)
             {
                 if (num_mensaje == 1)
                 {
@@ -103,7 +103,7 @@ public class SoldadoSalaEnt : MonoBehaviour
                     mensaje_linea_3 = "pueden moverse y defenderse... ¡¡¡jojojo!!!.";
                 }
             }
-            else if ((bool)this.ScriptCargarJuego.ingles == true)
+            else if (ScriptCargarJuego.ingles == true)
             {
                 if (num_mensaje == 1)
                 {
@@ -167,7 +167,7 @@ public class SoldadoSalaEnt : MonoBehaviour
             num_mensaje = 1;
             Touches.touches_visibles = true;
             direccionales.SetActive(true);
-            if ((bool)(UnityEngine.Object)ScriptMovimiento)
+            if ((bool)ScriptMovimiento)
             {
                 ScriptMovimiento.canaccion = false;
                 ScriptMovimiento.accion_leido = true;
@@ -176,11 +176,11 @@ public class SoldadoSalaEnt : MonoBehaviour
             }
         }
     
-        if ((bool)(UnityEngine.Object)this.ScriptMovimiento)
+        if ((bool)ScriptMovimiento)
         {
             for (int i = 0; i < Input.touchCount; i++)
             {
-                if (Input.GetTouch(i).phase == TouchPhase.Began && (bool)this.ScriptMovimiento.canaccion == true)
+                if (Input.GetTouch(i).phase == TouchPhase.Began && ScriptMovimiento.canaccion == true)
                 {
                     num_mensaje++;
                 }
@@ -195,17 +195,17 @@ public class SoldadoSalaEnt : MonoBehaviour
         estilo_letras.normal.background = background_text;
         estilo_letras.alignment = TextAnchor.MiddleLeft;
     
-        if ((bool)(UnityEngine.Object)this.ScriptMovimiento && (bool)(this.ScriptMovimiento.canaccion == true) && (bool)(puede_hablar == true))
+        if ((bool)ScriptMovimiento && this.ScriptMovimiento.canaccion == true && puede_hablar == true)
         {
             Touches.touches_visibles = false;
             direccionales.SetActive(false);
             Vidas.visible = false;
             BotonEscape.visible = false;
-            GUILayout.BeginArea(new Rect(0, (float)Screen.height * 0.7f, (float)UnityEngine.Screen.width, (float)UnityEngine.Screen.height * 0.3f));
+            GUILayout.BeginArea(new Rect(0, Screen.height * 0.7f, Screen.width, Screen.height * 0.3f));
             GUILayout.Label(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(nombre_persona, "\n"), mensaje_linea_2), "\n"), mensaje_linea_3), estilo_letras, new GUILayoutOption[2]
                 {
-                    GUILayout.Width((float)UnityEngine.Screen.width),
-                    GUILayout.Height((float)UnityEngine.Screen.height * 0.3f)
+                    GUILayout.Width(Screen.width),
+                    GUILayout.Height(Screen.height * 0.3f)
                 });
             GUILayout.EndArea();
         }
@@ -234,11 +234,11 @@ public class SoldadoSalaEnt : MonoBehaviour
 
     public virtual void BuscarScripts()
     {
-        if (!(bool)(UnityEngine.Object)Touches)
+        if (!(bool)Touches)
             Touches = (Touches)(object)GameObject.FindGameObjectWithTag("Touches").GetComponent("Touches");
-        if (!(bool)(UnityEngine.Object)ScriptCargarJuego)
+        if (!(bool)ScriptCargarJuego)
             ScriptCargarJuego = (ScriptCargarJuego)(object)GameObject.FindGameObjectWithTag("SaveLoadGame").GetComponent("ScriptCargarJuego");
-        if (!(bool)(UnityEngine.Object)direccionales)
+        if (!(bool)direccionales)
             direccionales = GameObject.FindGameObjectWithTag("Direccionales");
     }
 

@@ -442,7 +442,7 @@ public class TestInventario : MonoBehaviour
 				GUILayout.BeginVertical();
 					//Fila 1 - Espacio 0 al 7
 					GUILayout.BeginHorizontal();
-						if (GUILayout.Button((Texture)TestBag.casillero_icono[0], GUILayout.Width(Screen.width * 0.06f), GUILayout.Height(Screen.height * 0.09f)))
+						if (GUILayout.Button(TestBag.casillero_icono[0], GUILayout.Width(Screen.width * 0.06f), GUILayout.Height(Screen.height * 0.09f)))
 						{
 							item_touch_id = TestBag.casillero_identificador[0];
 							item_touch_stackeable = TestBag.casillero_item_stackeable[0];
@@ -450,7 +450,7 @@ public class TestInventario : MonoBehaviour
 							sonido_seleccion.Play();
 						}
 						
-						if (GUILayout.Button((Texture)TestBag.casillero_icono[1], GUILayout.Width(Screen.width * 0.06f), GUILayout.Height(Screen.height * 0.09f)))
+						if (GUILayout.Button(TestBag.casillero_icono[1], GUILayout.Width(Screen.width * 0.06f), GUILayout.Height(Screen.height * 0.09f)))
 						{
 							item_touch_id = TestBag.casillero_identificador[1];
 							item_touch_stackeable = TestBag.casillero_item_stackeable[1];
@@ -458,7 +458,7 @@ public class TestInventario : MonoBehaviour
 							sonido_seleccion.Play();
 						}
 						
-						if (GUILayout.Button((Texture)TestBag.casillero_icono[2], GUILayout.Width(Screen.width * 0.06f), GUILayout.Height(Screen.height * 0.09f)))
+						if (GUILayout.Button(TestBag.casillero_icono[2], GUILayout.Width(Screen.width * 0.06f), GUILayout.Height(Screen.height * 0.09f)))
 						{
 							item_touch_id = TestBag.casillero_identificador[2];
 							item_touch_stackeable = TestBag.casillero_item_stackeable[2];
@@ -466,7 +466,7 @@ public class TestInventario : MonoBehaviour
 							sonido_seleccion.Play();
 						}
 						
-						if (GUILayout.Button((Texture)TestBag.casillero_icono[3], GUILayout.Width(Screen.width * 0.06f), GUILayout.Height(Screen.height * 0.09f)))
+						if (GUILayout.Button(TestBag.casillero_icono[3], GUILayout.Width(Screen.width * 0.06f), GUILayout.Height(Screen.height * 0.09f)))
 						{
 							item_touch_id = TestBag.casillero_identificador[3];
 							item_touch_stackeable = TestBag.casillero_item_stackeable[3];
@@ -474,7 +474,7 @@ public class TestInventario : MonoBehaviour
 							sonido_seleccion.Play();
 						}
 						
-						if (GUILayout.Button((Texture)TestBag.casillero_icono[4], GUILayout.Width(Screen.width * 0.06f), GUILayout.Height(Screen.height * 0.09f)))
+						if (GUILayout.Button(TestBag.casillero_icono[4], GUILayout.Width(Screen.width * 0.06f), GUILayout.Height(Screen.height * 0.09f)))
 						{
 							item_touch_id = TestBag.casillero_identificador[4];
 							item_touch_stackeable = TestBag.casillero_item_stackeable[4];
@@ -482,7 +482,7 @@ public class TestInventario : MonoBehaviour
 							sonido_seleccion.Play();
 						}
 						
-						if (GUILayout.Button((Texture)TestBag.casillero_icono[5], GUILayout.Width(Screen.width * 0.06f), GUILayout.Height(Screen.height * 0.09f)))
+						if (GUILayout.Button(TestBag.casillero_icono[5], GUILayout.Width(Screen.width * 0.06f), GUILayout.Height(Screen.height * 0.09f)))
 						{
 							item_touch_id = TestBag.casillero_identificador[5];
 							item_touch_stackeable = TestBag.casillero_item_stackeable[5];
@@ -490,7 +490,7 @@ public class TestInventario : MonoBehaviour
 							sonido_seleccion.Play();
 						}
 						
-						if (GUILayout.Button((Texture)TestBag.casillero_icono[6], GUILayout.Width(Screen.width * 0.06f), GUILayout.Height(Screen.height * 0.09f)))
+						if (GUILayout.Button(TestBag.casillero_icono[6], GUILayout.Width(Screen.width * 0.06f), GUILayout.Height(Screen.height * 0.09f)))
 						{
 							item_touch_id = TestBag.casillero_identificador[6];
 							item_touch_stackeable = TestBag.casillero_item_stackeable[6];
@@ -498,7 +498,7 @@ public class TestInventario : MonoBehaviour
 							sonido_seleccion.Play();
 						}		
 						
-						if (GUILayout.Button((Texture)TestBag.casillero_icono[7], GUILayout.Width(Screen.width * 0.06f), GUILayout.Height(Screen.height * 0.09f)))
+						if (GUILayout.Button(TestBag.casillero_icono[7], GUILayout.Width(Screen.width * 0.06f), GUILayout.Height(Screen.height * 0.09f)))
 						{
 							item_touch_id = TestBag.casillero_identificador[7];
 							item_touch_stackeable = TestBag.casillero_item_stackeable[7];
@@ -508,7 +508,7 @@ public class TestInventario : MonoBehaviour
 					GUILayout.EndHorizontal();
 					//Fila 2 - 8 al 15
 					GUILayout.BeginHorizontal();
-						if (GUILayout.Button((Texture)TestBag.casillero_icono[8], GUILayout.Width(Screen.width * 0.06f), GUILayout.Height(Screen.height * 0.09f)))
+						if (GUILayout.Button(TestBag.casillero_icono[8], GUILayout.Width(Screen.width * 0.06f), GUILayout.Height(Screen.height * 0.09f)))
 						{
 							item_touch_id = TestBag.casillero_identificador[8];
 							item_touch_stackeable = TestBag.casillero_item_stackeable[8];
@@ -516,7 +516,7 @@ public class TestInventario : MonoBehaviour
 							sonido_seleccion.Play();
 						}
 						
-						if (GUILayout.Button((Texture)TestBag.casillero_icono[9], GUILayout.Width(Screen.width * 0.06f), GUILayout.Height(Screen.height * 0.09f)))
+						if (GUILayout.Button(TestBag.casillero_icono[9], GUILayout.Width(Screen.width * 0.06f), GUILayout.Height(Screen.height * 0.09f)))
 						{
 							item_touch_id = TestBag.casillero_identificador[9];
 							item_touch_stackeable = TestBag.casillero_item_stackeable[9];
@@ -524,7 +524,7 @@ public class TestInventario : MonoBehaviour
 							sonido_seleccion.Play();
 						}
 						
-						if (GUILayout.Button((Texture)TestBag.casillero_icono[10], GUILayout.Width(Screen.width * 0.06f), GUILayout.Height(Screen.height * 0.09f)))
+						if (GUILayout.Button(TestBag.casillero_icono[10], GUILayout.Width(Screen.width * 0.06f), GUILayout.Height(Screen.height * 0.09f)))
 						{
 							item_touch_id = TestBag.casillero_identificador[10];
 							item_touch_stackeable = TestBag.casillero_item_stackeable[10];
@@ -532,7 +532,7 @@ public class TestInventario : MonoBehaviour
 							sonido_seleccion.Play();
 						}
 						
-						if (GUILayout.Button((Texture)TestBag.casillero_icono[11], GUILayout.Width(Screen.width * 0.06f), GUILayout.Height(Screen.height * 0.09f)))
+						if (GUILayout.Button(TestBag.casillero_icono[11], GUILayout.Width(Screen.width * 0.06f), GUILayout.Height(Screen.height * 0.09f)))
 						{
 							item_touch_id = TestBag.casillero_identificador[11];
 							item_touch_stackeable = TestBag.casillero_item_stackeable[11];
@@ -540,7 +540,7 @@ public class TestInventario : MonoBehaviour
 							sonido_seleccion.Play();
 						}
 						
-						if (GUILayout.Button((Texture)TestBag.casillero_icono[12], GUILayout.Width(Screen.width * 0.06f), GUILayout.Height(Screen.height * 0.09f)))
+						if (GUILayout.Button(TestBag.casillero_icono[12], GUILayout.Width(Screen.width * 0.06f), GUILayout.Height(Screen.height * 0.09f)))
 						{
 							item_touch_id = TestBag.casillero_identificador[12];
 							item_touch_stackeable = TestBag.casillero_item_stackeable[12];
@@ -548,7 +548,7 @@ public class TestInventario : MonoBehaviour
 							sonido_seleccion.Play();
 						}
 						
-						if (GUILayout.Button((Texture)TestBag.casillero_icono[13], GUILayout.Width(Screen.width * 0.06f), GUILayout.Height(Screen.height * 0.09f)))
+						if (GUILayout.Button(TestBag.casillero_icono[13], GUILayout.Width(Screen.width * 0.06f), GUILayout.Height(Screen.height * 0.09f)))
 						{
 							item_touch_id = TestBag.casillero_identificador[13];
 							item_touch_stackeable = TestBag.casillero_item_stackeable[13];
@@ -556,7 +556,7 @@ public class TestInventario : MonoBehaviour
 							sonido_seleccion.Play();
 						}
 						
-						if (GUILayout.Button((Texture)TestBag.casillero_icono[14], GUILayout.Width(Screen.width * 0.06f), GUILayout.Height(Screen.height * 0.09f)))
+						if (GUILayout.Button(TestBag.casillero_icono[14], GUILayout.Width(Screen.width * 0.06f), GUILayout.Height(Screen.height * 0.09f)))
 						{
 							item_touch_id = TestBag.casillero_identificador[14];
 							item_touch_stackeable = TestBag.casillero_item_stackeable[14];
@@ -564,7 +564,7 @@ public class TestInventario : MonoBehaviour
 							sonido_seleccion.Play();
 						}		
 						
-						if (GUILayout.Button((Texture)TestBag.casillero_icono[15], GUILayout.Width(Screen.width * 0.06f), GUILayout.Height(Screen.height * 0.09f)))
+						if (GUILayout.Button(TestBag.casillero_icono[15], GUILayout.Width(Screen.width * 0.06f), GUILayout.Height(Screen.height * 0.09f)))
 						{
 							item_touch_id = TestBag.casillero_identificador[15];
 							item_touch_stackeable = TestBag.casillero_item_stackeable[15];
@@ -574,7 +574,7 @@ public class TestInventario : MonoBehaviour
 					GUILayout.EndHorizontal();
 					//Fila 3 - 16 al 23
 					GUILayout.BeginHorizontal();
-						if (GUILayout.Button((Texture)TestBag.casillero_icono[16], GUILayout.Width(Screen.width * 0.06f), GUILayout.Height(Screen.height * 0.09f)))
+						if (GUILayout.Button(TestBag.casillero_icono[16], GUILayout.Width(Screen.width * 0.06f), GUILayout.Height(Screen.height * 0.09f)))
 						{
 							item_touch_id = TestBag.casillero_identificador[16];
 							item_touch_stackeable = TestBag.casillero_item_stackeable[16];
@@ -582,7 +582,7 @@ public class TestInventario : MonoBehaviour
 							sonido_seleccion.Play();
 						}
 						
-						if (GUILayout.Button((Texture)TestBag.casillero_icono[17], GUILayout.Width(Screen.width * 0.06f), GUILayout.Height(Screen.height * 0.09f)))
+						if (GUILayout.Button(TestBag.casillero_icono[17], GUILayout.Width(Screen.width * 0.06f), GUILayout.Height(Screen.height * 0.09f)))
 						{
 							item_touch_id = TestBag.casillero_identificador[17];
 							item_touch_stackeable = TestBag.casillero_item_stackeable[17];
@@ -590,7 +590,7 @@ public class TestInventario : MonoBehaviour
 							sonido_seleccion.Play();
 						}
 						
-						if (GUILayout.Button((Texture)TestBag.casillero_icono[18], GUILayout.Width(Screen.width * 0.06f), GUILayout.Height(Screen.height * 0.09f)))
+						if (GUILayout.Button(TestBag.casillero_icono[18], GUILayout.Width(Screen.width * 0.06f), GUILayout.Height(Screen.height * 0.09f)))
 						{
 							item_touch_id = TestBag.casillero_identificador[18];
 							item_touch_stackeable = TestBag.casillero_item_stackeable[18];
@@ -598,7 +598,7 @@ public class TestInventario : MonoBehaviour
 							sonido_seleccion.Play();
 						}
 						
-						if (GUILayout.Button((Texture)TestBag.casillero_icono[19], GUILayout.Width(Screen.width * 0.06f), GUILayout.Height(Screen.height * 0.09f)))
+						if (GUILayout.Button(TestBag.casillero_icono[19], GUILayout.Width(Screen.width * 0.06f), GUILayout.Height(Screen.height * 0.09f)))
 						{
 							item_touch_id = TestBag.casillero_identificador[19];
 							item_touch_stackeable = TestBag.casillero_item_stackeable[19];
@@ -606,7 +606,7 @@ public class TestInventario : MonoBehaviour
 							sonido_seleccion.Play();
 						}
 						
-						if (GUILayout.Button((Texture)TestBag.casillero_icono[20], GUILayout.Width(Screen.width * 0.06f), GUILayout.Height(Screen.height * 0.09f)))
+						if (GUILayout.Button(TestBag.casillero_icono[20], GUILayout.Width(Screen.width * 0.06f), GUILayout.Height(Screen.height * 0.09f)))
 						{
 							item_touch_id = TestBag.casillero_identificador[20];
 							item_touch_stackeable = TestBag.casillero_item_stackeable[20];
@@ -614,7 +614,7 @@ public class TestInventario : MonoBehaviour
 							sonido_seleccion.Play();
 						}
 						
-						if (GUILayout.Button((Texture)TestBag.casillero_icono[21], GUILayout.Width(Screen.width * 0.06f), GUILayout.Height(Screen.height * 0.09f)))
+						if (GUILayout.Button(TestBag.casillero_icono[21], GUILayout.Width(Screen.width * 0.06f), GUILayout.Height(Screen.height * 0.09f)))
 						{
 							item_touch_id = TestBag.casillero_identificador[21];
 							item_touch_stackeable = TestBag.casillero_item_stackeable[21];
@@ -622,7 +622,7 @@ public class TestInventario : MonoBehaviour
 							sonido_seleccion.Play();
 						}		
 						
-						if (GUILayout.Button((Texture)TestBag.casillero_icono[22], GUILayout.Width(Screen.width * 0.06f), GUILayout.Height(Screen.height * 0.09f)))
+						if (GUILayout.Button(TestBag.casillero_icono[22], GUILayout.Width(Screen.width * 0.06f), GUILayout.Height(Screen.height * 0.09f)))
 						{
 							item_touch_id = TestBag.casillero_identificador[22];
 							item_touch_stackeable = TestBag.casillero_item_stackeable[22];
@@ -630,7 +630,7 @@ public class TestInventario : MonoBehaviour
 							sonido_seleccion.Play();
 						}
 						
-						if (GUILayout.Button((Texture)TestBag.casillero_icono[23], GUILayout.Width(Screen.width * 0.06f), GUILayout.Height(Screen.height * 0.09f)))
+						if (GUILayout.Button(TestBag.casillero_icono[23], GUILayout.Width(Screen.width * 0.06f), GUILayout.Height(Screen.height * 0.09f)))
 						{
 							item_touch_id = TestBag.casillero_identificador[23];
 							item_touch_stackeable = TestBag.casillero_item_stackeable[23];
@@ -640,7 +640,7 @@ public class TestInventario : MonoBehaviour
 					GUILayout.EndHorizontal();
 					//Fila 4 - 24 al 31
 					GUILayout.BeginHorizontal();
-						if (GUILayout.Button((Texture)TestBag.casillero_icono[24], GUILayout.Width(Screen.width * 0.06f), GUILayout.Height(Screen.height * 0.09f)))
+						if (GUILayout.Button(TestBag.casillero_icono[24], GUILayout.Width(Screen.width * 0.06f), GUILayout.Height(Screen.height * 0.09f)))
 						{
 							item_touch_id = TestBag.casillero_identificador[24];
 							item_touch_stackeable = TestBag.casillero_item_stackeable[24];
@@ -648,7 +648,7 @@ public class TestInventario : MonoBehaviour
 							sonido_seleccion.Play();
 						}
 						
-						if (GUILayout.Button((Texture)TestBag.casillero_icono[25], GUILayout.Width(Screen.width * 0.06f), GUILayout.Height(Screen.height * 0.09f)))
+						if (GUILayout.Button(TestBag.casillero_icono[25], GUILayout.Width(Screen.width * 0.06f), GUILayout.Height(Screen.height * 0.09f)))
 						{
 							item_touch_id = TestBag.casillero_identificador[25];
 							item_touch_stackeable = TestBag.casillero_item_stackeable[25];
@@ -656,7 +656,7 @@ public class TestInventario : MonoBehaviour
 							sonido_seleccion.Play();
 						}
 						
-						if (GUILayout.Button((Texture)TestBag.casillero_icono[26], GUILayout.Width(Screen.width * 0.06f), GUILayout.Height(Screen.height * 0.09f)))
+						if (GUILayout.Button(TestBag.casillero_icono[26], GUILayout.Width(Screen.width * 0.06f), GUILayout.Height(Screen.height * 0.09f)))
 						{
 							item_touch_id = TestBag.casillero_identificador[26];
 							item_touch_stackeable = TestBag.casillero_item_stackeable[26];
@@ -664,7 +664,7 @@ public class TestInventario : MonoBehaviour
 							sonido_seleccion.Play();
 						}
 						
-						if (GUILayout.Button((Texture)TestBag.casillero_icono[27], GUILayout.Width(Screen.width * 0.06f), GUILayout.Height(Screen.height * 0.09f)))
+						if (GUILayout.Button(TestBag.casillero_icono[27], GUILayout.Width(Screen.width * 0.06f), GUILayout.Height(Screen.height * 0.09f)))
 						{
 							item_touch_id = TestBag.casillero_identificador[27];
 							item_touch_stackeable = TestBag.casillero_item_stackeable[27];
@@ -672,7 +672,7 @@ public class TestInventario : MonoBehaviour
 							sonido_seleccion.Play();
 						}
 						
-						if (GUILayout.Button((Texture)TestBag.casillero_icono[28], GUILayout.Width(Screen.width * 0.06f), GUILayout.Height(Screen.height * 0.09f)))
+						if (GUILayout.Button(TestBag.casillero_icono[28], GUILayout.Width(Screen.width * 0.06f), GUILayout.Height(Screen.height * 0.09f)))
 						{
 							item_touch_id = TestBag.casillero_identificador[28];
 							item_touch_stackeable = TestBag.casillero_item_stackeable[28];
@@ -680,7 +680,7 @@ public class TestInventario : MonoBehaviour
 							sonido_seleccion.Play();
 						}
 						
-						if (GUILayout.Button((Texture)TestBag.casillero_icono[29], GUILayout.Width(Screen.width * 0.06f), GUILayout.Height(Screen.height * 0.09f)))
+						if (GUILayout.Button(TestBag.casillero_icono[29], GUILayout.Width(Screen.width * 0.06f), GUILayout.Height(Screen.height * 0.09f)))
 						{
 							item_touch_id = TestBag.casillero_identificador[29];
 							item_touch_stackeable = TestBag.casillero_item_stackeable[29];
@@ -688,7 +688,7 @@ public class TestInventario : MonoBehaviour
 							sonido_seleccion.Play();
 						}		
 						
-						if (GUILayout.Button((Texture)TestBag.casillero_icono[30], GUILayout.Width(Screen.width * 0.06f), GUILayout.Height(Screen.height * 0.09f)))
+						if (GUILayout.Button(TestBag.casillero_icono[30], GUILayout.Width(Screen.width * 0.06f), GUILayout.Height(Screen.height * 0.09f)))
 						{
 							item_touch_id = TestBag.casillero_identificador[30];
 							item_touch_stackeable = TestBag.casillero_item_stackeable[30];
@@ -696,7 +696,7 @@ public class TestInventario : MonoBehaviour
 							sonido_seleccion.Play();
 						}
 						
-						if (GUILayout.Button((Texture)TestBag.casillero_icono[31], GUILayout.Width(Screen.width * 0.06f), GUILayout.Height(Screen.height * 0.09f)))
+						if (GUILayout.Button(TestBag.casillero_icono[31], GUILayout.Width(Screen.width * 0.06f), GUILayout.Height(Screen.height * 0.09f)))
 						{
 							item_touch_id = TestBag.casillero_identificador[31];
 							item_touch_stackeable = TestBag.casillero_item_stackeable[31];

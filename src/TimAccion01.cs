@@ -42,19 +42,19 @@ public class TimAccion01 : MonoBehaviour
 
     public virtual void Start()
     {
-        InvokeRepeating("BuscarScripts", (float)0, (float)0);
+        InvokeRepeating("BuscarScripts", 0, 0);
     }
 
     public virtual void Update()
     {
     	
-        if ((bool)(UnityEngine.Object)ScriptCargarJuego)
+        if ((bool)ScriptCargarJuego)
         {
-            if (ScriptCargarJuego.capitulo_finalizado < 2 && !(bool)ScriptCargarJuego.ingles)
+            if (ScriptCargarJuego.capitulo_finalizado < 2 && !ScriptCargarJuego.ingles)
             {
                 if (num_mensaje == 1)
                 {
-                    fondo_boxes.normal.background = (Texture2D) null;
+                    fondo_boxes.normal.background = null;
                     nombre_persona = "Tim : ";
                     mensaje_linea_2 = "Hola, mi nombre es Tim, mi hermano Tom y yo estamos";
                     mensaje_linea_3 = "limpiando el camino que quedó destruido tras la retirada";
@@ -62,7 +62,7 @@ public class TimAccion01 : MonoBehaviour
     
                 if (num_mensaje == 2)
                 {
-                    fondo_boxes.normal.background = (Texture2D) null;
+                    fondo_boxes.normal.background = null;
                     nombre_persona = "Tim : ";
                     mensaje_linea_2 = "del demonio. Tendrás que esperar un poco para que";
                     mensaje_linea_3 = "puedas pasar.";
@@ -73,7 +73,7 @@ public class TimAccion01 : MonoBehaviour
                     num_mensaje = 1;
                     Touches.touches_visibles = true;
                     direccionales.SetActive(true);
-                    if ((bool)(UnityEngine.Object)ScriptMovimiento)
+                    if ((bool)ScriptMovimiento)
                     {
                         ScriptMovimiento.canaccion = false;
                         ScriptMovimiento.accion_leido = true;
@@ -82,11 +82,11 @@ public class TimAccion01 : MonoBehaviour
                     }
                 }
             }
-            else if (ScriptCargarJuego.capitulo_finalizado < 2 && (bool)ScriptCargarJuego.ingles == true)
+            else if (ScriptCargarJuego.capitulo_finalizado < 2 && ScriptCargarJuego.ingles == true)
             {
                 if (num_mensaje == 1)
                 {
-                    fondo_boxes.normal.background = (Texture2D) null;
+                    fondo_boxes.normal.background = null;
                     nombre_persona = "Tim : ";
                     mensaje_linea_2 = "Hi, my name is Tim, my brother Tom and I are cleaning";
                     mensaje_linea_3 = "the path that was destroyed after the withdrawal of ";
@@ -94,7 +94,7 @@ public class TimAccion01 : MonoBehaviour
     
                 if (num_mensaje == 2)
                 {
-                    fondo_boxes.normal.background = (Texture2D) null;
+                    fondo_boxes.normal.background = null;
                     nombre_persona = "Tim : ";
                     mensaje_linea_2 = "the demon. You'll have to wait a little so you can";
                     mensaje_linea_3 = "go ahead.";
@@ -105,7 +105,7 @@ public class TimAccion01 : MonoBehaviour
                     num_mensaje = 1;
                     Touches.touches_visibles = true;
                     direccionales.SetActive(true);
-                    if ((bool)(UnityEngine.Object)ScriptMovimiento)
+                    if ((bool)ScriptMovimiento)
                     {
                         ScriptMovimiento.canaccion = false;
                         ScriptMovimiento.accion_leido = true;
@@ -114,11 +114,11 @@ public class TimAccion01 : MonoBehaviour
                     }
                 }
             }
-            else if (ScriptCargarJuego.capitulo_finalizado >= 2 && !(bool)ScriptCargarJuego.ingles)
+            else if (ScriptCargarJuego.capitulo_finalizado >= 2 && !ScriptCargarJuego.ingles)
             {
                 if (num_mensaje == 1)
                 {
-                    fondo_boxes.normal.background = (Texture2D) null;
+                    fondo_boxes.normal.background = null;
                     nombre_persona = "Tim : ";
                     mensaje_linea_2 = "Ya hemos logrado hacer un pequeño camino a través de";
                     mensaje_linea_3 = "estas rocas. Espero que dentro de poco las personas";
@@ -126,7 +126,7 @@ public class TimAccion01 : MonoBehaviour
     
                 if (num_mensaje == 2)
                 {
-                    fondo_boxes.normal.background = (Texture2D) null;
+                    fondo_boxes.normal.background = null;
                     nombre_persona = "Tim : ";
                     mensaje_linea_2 = "puedan transitar libremente como antes. Aún así, ten ";
                     mensaje_linea_3 = "cuidado más adelante, sobretodo con los elfos traviesos.";
@@ -134,7 +134,7 @@ public class TimAccion01 : MonoBehaviour
     
                 if (num_mensaje == 3)
                 {
-                    fondo_boxes.normal.background = (Texture2D) null;
+                    fondo_boxes.normal.background = null;
                     nombre_persona = "Tim : ";
                     mensaje_linea_2 = "Esos elfos te podrían robar tu espada o tu escudo sólo";
                     mensaje_linea_3 = "para molestarte.";
@@ -145,7 +145,7 @@ public class TimAccion01 : MonoBehaviour
                     num_mensaje = 1;
                     Touches.touches_visibles = true;
                     direccionales.SetActive(true);
-                    if ((bool)(UnityEngine.Object)ScriptMovimiento)
+                    if ((bool)ScriptMovimiento)
                     {
                         ScriptMovimiento.canaccion = false;
                         ScriptMovimiento.accion_leido = true;
@@ -154,11 +154,11 @@ public class TimAccion01 : MonoBehaviour
                     }
                 }
             }
-            else if (ScriptCargarJuego.capitulo_finalizado >= 2 && (bool)ScriptCargarJuego.ingles == true)
+            else if (ScriptCargarJuego.capitulo_finalizado >= 2 && ScriptCargarJuego.ingles == true)
             {
                 if (num_mensaje == 1)
                 {
-                    fondo_boxes.normal.background = (Texture2D) null;
+                    fondo_boxes.normal.background = null;
                     nombre_persona = "Tim : ";
                     mensaje_linea_2 = "We have already managed to make a small road through ";
                     mensaje_linea_3 = "these rocks. I hope that soon people can travel freely";
@@ -166,7 +166,7 @@ public class TimAccion01 : MonoBehaviour
     
                 if (num_mensaje == 2)
                 {
-                    fondo_boxes.normal.background = (Texture2D) null;
+                    fondo_boxes.normal.background = null;
                     nombre_persona = "Tim : ";
                     mensaje_linea_2 = "as before. Even so, be careful, especially with the";
                     mensaje_linea_3 = "mischievous elves.";
@@ -174,7 +174,7 @@ public class TimAccion01 : MonoBehaviour
     
                 if (num_mensaje == 3)
                 {
-                    fondo_boxes.normal.background = (Texture2D) null;
+                    fondo_boxes.normal.background = null;
                     nombre_persona = "Tim : ";
                     mensaje_linea_2 = "These elves could steal your sword or your shield only";
                     mensaje_linea_3 = "to bother you.";
@@ -185,7 +185,7 @@ public class TimAccion01 : MonoBehaviour
                     num_mensaje = 1;
                     Touches.touches_visibles = true;
                     direccionales.SetActive(true);
-                    if ((bool)(UnityEngine.Object)ScriptMovimiento)
+                    if ((bool)ScriptMovimiento)
                     {
                         ScriptMovimiento.canaccion = false;
                         ScriptMovimiento.accion_leido = true;
@@ -196,11 +196,11 @@ public class TimAccion01 : MonoBehaviour
             }
         }
     
-        if ((bool)(UnityEngine.Object)this.ScriptMovimiento)
+        if ((bool)ScriptMovimiento)
         {
             for (int i = 0; i < Input.touchCount; i++)
             {
-                if (Input.GetTouch(i).phase == TouchPhase.Began && (bool)this.ScriptMovimiento.canaccion == true)
+                if (Input.GetTouch(i).phase == TouchPhase.Began && ScriptMovimiento.canaccion == true)
                 {
                     num_mensaje++;
                 }
@@ -214,26 +214,26 @@ public class TimAccion01 : MonoBehaviour
         estilo_letras.fontSize = (int)(UnityEngine.Screen.width * 0.1f / 2.5f);
         estilo_letras.padding.left = (int)(UnityEngine.Screen.width * 0.2f);
     
-        if ((bool)(UnityEngine.Object)this.ScriptMovimiento && (bool)(this.ScriptMovimiento.canaccion == true) && (bool)(puede_hablar == true))
+        if ((bool)ScriptMovimiento && this.ScriptMovimiento.canaccion == true && puede_hablar == true)
         {
             Touches.touches_visibles = false;
             direccionales.SetActive(false);
             Vidas.visible = false;
             BotonEscape.visible = false;
-            GUILayout.BeginArea(new Rect(0, (float)Screen.height * 0.7f, (float)UnityEngine.Screen.width, (float)UnityEngine.Screen.height * 0.3f));
+            GUILayout.BeginArea(new Rect(0, Screen.height * 0.7f, Screen.width, Screen.height * 0.3f));
             GUILayout.Label(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(nombre_persona, "\n"), mensaje_linea_2), "\n"), mensaje_linea_3), estilo_letras, new GUILayoutOption[2]
                 {
-                    GUILayout.Width((float)UnityEngine.Screen.width),
-                    GUILayout.Height((float)UnityEngine.Screen.height * 0.3f)
+                    GUILayout.Width(Screen.width),
+                    GUILayout.Height(Screen.height * 0.3f)
                 });
             GUILayout.EndArea();
-            GUILayout.BeginArea(new Rect(0, (float)Screen.height * 0.7f, (float)UnityEngine.Screen.width, (float)UnityEngine.Screen.height * 0.3f));
+            GUILayout.BeginArea(new Rect(0, Screen.height * 0.7f, Screen.width, Screen.height * 0.3f));
             GUILayout.Box(
                 "",fondo_boxes,
                 new GUILayoutOption[2]
                 {
-                    GUILayout.Width((float)UnityEngine.Screen.width * 0.19f),
-                    GUILayout.Height((float)UnityEngine.Screen.width * 0.19f)
+                    GUILayout.Width(Screen.width * 0.19f),
+                    GUILayout.Height(Screen.width * 0.19f)
                 });
             GUILayout.EndArea();
         }
@@ -264,11 +264,11 @@ public class TimAccion01 : MonoBehaviour
 
     public virtual void BuscarScripts()
     {
-        if (!(bool)(UnityEngine.Object)Touches)
+        if (!(bool)Touches)
             Touches = (Touches)(object)GameObject.FindGameObjectWithTag("Touches").GetComponent("Touches");
-        if (!(bool)(UnityEngine.Object)ScriptCargarJuego)
+        if (!(bool)ScriptCargarJuego)
             ScriptCargarJuego = (ScriptCargarJuego)(object)GameObject.FindGameObjectWithTag("SaveLoadGame").GetComponent("ScriptCargarJuego");
-        if (!(bool)(UnityEngine.Object)direccionales)
+        if (!(bool)direccionales)
             direccionales = GameObject.FindGameObjectWithTag("Direccionales");
     }
 

@@ -38,21 +38,21 @@ public class TimAccion02 : MonoBehaviour
 
     public virtual void Start()
     {
-        InvokeRepeating("BuscarScripts", (float)0, (float)0);
+        InvokeRepeating("BuscarScripts", 0, 0);
     }
 
     public virtual void Update()
     {
     	
-        if ((bool)(UnityEngine.Object)ScriptCargarJuego)
+        if ((bool)ScriptCargarJuego)
         {
-            if (!(bool)ScriptCargarJuego.ingles && num_mensaje == 1)
+            if (!ScriptCargarJuego.ingles && num_mensaje == 1)
             {
                 nombre_persona = "Tim : ";
                 mensaje_linea_2 = "Ahora que ya no podemos salir de Aldea Capital dudo";
                 mensaje_linea_3 = "que tengamos trabajo rompiendo rocas.";
             }
-            else if ((bool)ScriptCargarJuego.ingles == true && num_mensaje == 1)
+            else if (ScriptCargarJuego.ingles == true && num_mensaje == 1)
             {
                 nombre_persona = "Tim : ";
                 mensaje_linea_2 = "Now that we can no longer leave village Capital, I";
@@ -65,7 +65,7 @@ public class TimAccion02 : MonoBehaviour
             num_mensaje = 1;
             Touches.touches_visibles = true;
             direccionales.SetActive(true);
-            if ((bool)(UnityEngine.Object)ScriptMovimiento)
+            if ((bool)ScriptMovimiento)
             {
                 ScriptMovimiento.canaccion = false;
                 ScriptMovimiento.accion_leido = true;
@@ -74,11 +74,11 @@ public class TimAccion02 : MonoBehaviour
             }
         }
     
-        if ((bool)(UnityEngine.Object)this.ScriptMovimiento)
+        if ((bool)ScriptMovimiento)
         {
             for (int i = 0; i < Input.touchCount; i++)
             {
-                if (Input.GetTouch(i).phase == TouchPhase.Began && (bool)this.ScriptMovimiento.canaccion == true)
+                if (Input.GetTouch(i).phase == TouchPhase.Began && ScriptMovimiento.canaccion == true)
                 {
                     num_mensaje++;
                 }
@@ -93,17 +93,17 @@ public class TimAccion02 : MonoBehaviour
         estilo_letras.normal.background = background_text;
         estilo_letras.alignment = TextAnchor.MiddleLeft;
     
-        if ((bool)(UnityEngine.Object)this.ScriptMovimiento && (bool)(this.ScriptMovimiento.canaccion == true) && (bool)(puede_hablar == true))
+        if ((bool)ScriptMovimiento && this.ScriptMovimiento.canaccion == true && puede_hablar == true)
         {
             Touches.touches_visibles = false;
             direccionales.SetActive(false);
             Vidas.visible = false;
             BotonEscape.visible = false;
-            GUILayout.BeginArea(new Rect(0, (float)Screen.height * 0.7f, (float)UnityEngine.Screen.width, (float)UnityEngine.Screen.height * 0.3f));
+            GUILayout.BeginArea(new Rect(0, Screen.height * 0.7f, Screen.width, Screen.height * 0.3f));
             GUILayout.Label(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(nombre_persona, "\n"), mensaje_linea_2), "\n"), mensaje_linea_3), estilo_letras, new GUILayoutOption[2]
                 {
-                    GUILayout.Width((float)UnityEngine.Screen.width),
-                    GUILayout.Height((float)UnityEngine.Screen.height * 0.3f)
+                    GUILayout.Width(Screen.width),
+                    GUILayout.Height(Screen.height * 0.3f)
                 });
             GUILayout.EndArea();
         }
@@ -132,11 +132,11 @@ public class TimAccion02 : MonoBehaviour
 
     public virtual void BuscarScripts()
     {
-        if (!(bool)(UnityEngine.Object)Touches)
+        if (!(bool)Touches)
             Touches = (Touches)(object)GameObject.FindGameObjectWithTag("Touches").GetComponent("Touches");
-        if (!(bool)(UnityEngine.Object)ScriptCargarJuego)
+        if (!(bool)ScriptCargarJuego)
             ScriptCargarJuego = (ScriptCargarJuego)(object)GameObject.FindGameObjectWithTag("SaveLoadGame").GetComponent("ScriptCargarJuego");
-        if (!(bool)(UnityEngine.Object)direccionales)
+        if (!(bool)direccionales)
             direccionales = GameObject.FindGameObjectWithTag("Direccionales");
     }
 

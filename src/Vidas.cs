@@ -143,7 +143,7 @@ public class Vidas : MonoBehaviour
 			// question's number, but it is shown again after the wait whether or not it was
 			// hidden.
 			if (ContadordePreguntas.preguntas_vistas < PreguntasIrrepetibles.numeroPregunta) visible = false;
-			yield return new WaitForSeconds((float)PreguntasIrrepetibles.tiempo_autodestruccion);
+			yield return new WaitForSeconds(PreguntasIrrepetibles.tiempo_autodestruccion);
 			visible = true;
 		}
 		if (col.gameObject.tag == "Puas" && this.gameObject.tag == "Player")
