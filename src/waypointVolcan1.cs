@@ -32,15 +32,13 @@ public class waypointVolcan1 : UnityEngine.MonoBehaviour
 
 	public virtual void Update()
 	{
-		float num = UnityEngine.Mathf.Round(this.GetComponent<UnityEngine.Rigidbody2D>().velocity.y);
-		if (num == this.speed)
+		if (UnityEngine.Mathf.Round(this.GetComponent<UnityEngine.Rigidbody2D>().velocity.y) == this.speed)
 		{
 			this.animadorNPC.SetBool("VaAbajo", false);
 			this.animadorNPC.SetBool("VaArriba", true);
 			this.animadorNPC.SetBool("MiraArriba", false);
 		}
-		float num2 = UnityEngine.Mathf.Round(this.GetComponent<UnityEngine.Rigidbody2D>().velocity.y);
-		if (num2 == -this.speed)
+		if (UnityEngine.Mathf.Round(this.GetComponent<UnityEngine.Rigidbody2D>().velocity.y) == -this.speed)
 		{
 			this.animadorNPC.SetBool("VaAbajo", true);
 			this.animadorNPC.SetBool("VaArriba", false);
